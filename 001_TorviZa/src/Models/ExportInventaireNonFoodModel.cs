@@ -1,0 +1,7 @@
+namespace TorviZa.Models;
+/// <summary>
+/// Declares no members.
+/// </summary>
+internal class ExportInventaireNonFoodModel
+{
+}

@@ -1,0 +1,39 @@
+namespace TorviZa.Models;
+
+/// <summary>
+/// Company details shown on documents, with two bank accounts and three approval numbers.
+/// </summary>
+public class FactoryModel
+{
+    public int Id { get; set; }
+    public string Nom { get; set; } = null!;
+    public string? Adresse { get; set; }
+    public string? Pays { get; set; }
+    public string? Tel { get; set; }
+    public string? Gsm { get; set; }
+    public string? NumTva { get; set; }
+    public string? NomBanque1 { get; set; }
+    public string? BicBanque1 { get; set; }
+    public string? IbanBanque1 { get; set; }
+    public string? NomBanque2 { get; set; }
+    public string? BicBanque2 { get; set; }
+    public string? IbanBanque2 { get; set; }
+    public string? EMail { get; set; }
+    public string? SiteWeb { get; set; }
+    /// <summary>
+    /// Logo image as raw bytes; null when no logo is stored.
+    /// </summary>
+    public byte[]? Logo { get; set; }
+    /// <summary>
+    /// Modification stamp: machine time, user and computer name.
+    /// </summary>
+    public DateTime DateModificationMachine { get; set; }
+    public string? UserModification { get; set; }
+    public string? ComputerModification { get; set; }
+    public string? AgreationNumero1 { get; set; }
+    public string? AgreationNumero2 { get; set; }
+    public string? AgreationNumero3 { get; set; }
+    public string? AgreationOrganisme1 { get; set; }
+    public string? AgreationOrganisme2 { get; set; }
+    public string? AgreationOrganisme3 { get; set; }
+}

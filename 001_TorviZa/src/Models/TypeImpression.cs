@@ -1,0 +1,13 @@
+namespace TorviZa.Models
+{
+    /// <summary>
+    /// PDF print types; the members have no explicit values, so reordering changes their numbers.
+    /// </summary>
+    public enum TypeImpression
+    {
+        PdfFicheTechnique,
+        PdfFicheFabricationUnitaire,
+        PdfFicheProductionUnitaire,
+        PdFicheProductionMultiple
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using Infrastructure.Services;
+using Microsoft.Win32;
+
+namespace Infrastructure
+{
+    /// <summary>
+    /// Read once, on first use of the class; later registry edits need a restart.
+    /// </summary>
+    public class ConnectionStringVariables
+    {
+        /// <summary>
+        /// An absent value gives "missing"; an absent key gives null, converted to an empty string.
+        /// </summary>
+        public static string server = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "SqlServerName", "missing"))!;
+        public static string database = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "SqlDataBaseName", "missing"))!;
+        public static string userLogin = DecryptService.DecryptString(Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "Login", "missing"))!)!;
+        public static string userPassword = DecryptService.DecryptString(Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "Password", "missing"))!)!;
+    }
+}

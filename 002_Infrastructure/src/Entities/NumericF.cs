@@ -1,0 +1,11 @@
+namespace Infrastructure.Entities
+{
+    /// <summary>
+    /// A numeric display format identified by ForId.
+    /// </summary>
+    public class NumericF
+    {
+        public int ForId { get; set; }
+        public string ForFormat { get; set; }
+    }
+}

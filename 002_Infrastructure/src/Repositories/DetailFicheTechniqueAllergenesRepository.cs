@@ -1,0 +1,34 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Infrastructure.Repositories
+{
+    public class DetailFicheTechniqueAllergenesRepository : BaseRepository, IDetailFicheTechniqueAllergenesRepository
+    {
+        public DetailFicheTechniqueAllergenesRepository(IClientContext context) : base(context)
+        {
+        }
+
+        public IEnumerable<DetailFtallergenes> GetDetailFtAllergenesById(int idFicheTechnique)
+        {
+            // DftaIdFicheTchnique holds the technical-sheet id, so this returns every allergen row
+            // of that sheet.
+            return gj.DetailFtallergenes.Where(x => x.DftaIdFicheTchnique == idFicheTechnique).ToList();
+        }
+        public void Insert(DetailFtallergenes detailAllergene)
+        {
+            gj.DetailFtallergenes.Add(detailAllergene);
+            gj.SaveChanges();
+        }
+
+        public void Delete(int id)
+        {
+            // The id is a technical-sheet id, and only that sheet's rows with DftaToBeDeleted set
+            // are removed; unflagged rows stay.
+            gj.DetailFtallergenes.RemoveRange(gj.DetailFtallergenes.Where(l => l.DftaIdFicheTchnique == id && l.DftaToBeDeleted == true));
+            gj.SaveChanges();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Infrastructure.Repositories
+{
+    /// <summary>
+    /// Implémentation du dépôt pour la gestion des étiquettes.
+    /// </summary>
+    public class EtiquetteRepository : BaseRepository, IEtiquetteRepository
+    {
+        public EtiquetteRepository(IClientContext context) : base(context) { }
+
+        public IEnumerable<Etiquettes> GetAll()
+        {
+            return gj.Etiquettes.ToList();
+        }
+
+        /// <summary>
+        /// Returns null when no label has this id.
+        /// </summary>
+        public Etiquettes? GetById(int id)
+        {
+            return gj.Etiquettes.FirstOrDefault(e => e.EtiId == id);
+        }
+
+        public void Insert(Etiquettes etiquette)
+        {
+            // Saves at once; any other pending changes on the shared context are saved with it.
+            gj.Etiquettes.Add(etiquette);
+            gj.SaveChanges();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+using Microsoft.EntityFrameworkCore;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Infrastructure.Repositories
+{
+    /// <summary>
+    /// Implémentation du dépôt pour la gestion des factures.
+    /// </summary>
+    public class FactureRepository : BaseRepository, IFactureRepository
+    {
+        public FactureRepository(IClientContext context) : base(context) { }
+
+        public FacAdmin GetByNumero(int numeroFacture)
+        {
+            return gj.FacAdmin.FirstOrDefault(x => x.FacNumero == numeroFacture);
+        }
+
+        /// <summary>
+        /// Both bounds are inclusive; if endDate carries a midnight time, invoices later that day
+        /// are left out.
+        /// </summary>
+        public IEnumerable<FacAdmin> GetByDates(DateTime startDate, DateTime endDate)
+        {
+            return gj.FacAdmin
+                .Where(x => x.FacDateFacture >= startDate && x.FacDateFacture <= endDate)
+                .Include(s=>s.FacIdShopNavigation)
+                .ToList();
+        }
+
+        public int Insert(FacAdmin facture)
+        {
+            gj.FacAdmin.Add(facture);
+            gj.SaveChanges();
+
+            // The id is only filled in after SaveChanges, when the database generates it.
+            return facture.FacId;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Infrastructure.Repositories
+{
+    /// <summary>
+    /// Implémentation du dépôt pour la gestion des familles.
+    /// </summary>
+    public class FamillesRepository : BaseRepository, IFamillesRepository
+    {
+        public FamillesRepository(IClientContext context) : base(context) { }
+
+        public IEnumerable<Familles> GetAll()
+        {
+            return gj.Familles.ToList();
+        }
+
+        /// <summary>
+        /// Returns null when no family has this id.
+        /// </summary>
+        public Familles? GetById(int id)
+        {
+            return gj.Familles.FirstOrDefault(f => f.FamId == id);
+        }
+
+        public void Insert(Familles famille)
+        {
+            // Each insert saves at once; several inserts are not grouped into one transaction.
+            gj.Familles.Add(famille);
+            gj.SaveChanges();
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+
+namespace Infrastructure.Repositories;
+
+public class InventaireRepository : BaseRepository, IInventaireRepository
+{
+    public InventaireRepository(IClientContext context) : base(context) { }
+
+    public IEnumerable<Inventaires>? GetByArticleId(int articleId)
+    {
+        var result = gj.Inventaires.Where(i => i.InvIdArticle == articleId).ToList();
+        return result;
+    }
+
+    /// <summary>
+    /// Both bounds are inclusive and compare full date-times, so an end date at midnight leaves out
+    /// rows later that same day.
+    /// </summary>
+    public IEnumerable<Inventaires>? GetBySiteIdAndDates(int siteId, DateTime startDate, DateTime endDate)
+    {
+        var result = gj.Inventaires.Where(i => i.InvDate >= startDate && i.InvDate <= endDate && i.InvIdSite == siteId)
+            .ToList();
+        return result;
+    }
+
+    /// <summary>
+    /// Open-ended: every row for the site from this date onward, with no upper bound.
+    /// </summary>
+    public IEnumerable<Inventaires> GetBySiteIdAndDate(int siteId, DateTime date)
+    {
+        var result = gj.Inventaires.Where(i => i.InvDate >= date && i.InvIdSite == siteId).ToList();
+        return result;
+    }
+
+    /// <summary>
+    /// Same lower bound as GetBySiteIdAndDate, narrowed to rows flagged for deletion; the result is
+    /// meant to be handed to Delete.
+    /// </summary>
+    public IEnumerable<Inventaires> GetToBeDeleted(int siteId, DateTime date)
+    {
+        var result = gj.Inventaires.Where(i => i.InvDate >= date && i.InvIdSite == siteId && i.InvToBeDeleted == true)
+            .ToList();
+        return result;
+    }
+
+    public void Insert(Inventaires inventaire)
+    {
+        gj.Inventaires.Add(inventaire);
+        gj.SaveChanges();
+    }
+
+    /// <summary>
+    /// All rows are removed in one SaveChanges call, so they reach the database together.
+    /// </summary>
+    public void Delete(IEnumerable<Inventaires>? inventaires)
+    {
+        gj.Inventaires.RemoveRange(inventaires);
+        gj.SaveChanges();
+    }
+
+    /// <summary>
+    /// Non-food counterpart of GetBySiteIdAndDates, with the same inclusive bounds.
+    /// </summary>
+    public IEnumerable<InventairesNf> GetNonFoodBySiteIdAndDates(int siteId, DateTime startDate, DateTime endDate)
+    {
+        var result = gj.InventairesNf.Where(i => i.InvnfDate >= startDate && i.InvnfDate <= endDate && i.InvnfIdSite == siteId)
+            .ToList();
+        return result;
+    }
+
+    public IEnumerable<InventairesNf> GetNonFoodBySiteIdAndDate(int siteId, DateTime date)
+    {
+        var result = gj.InventairesNf.Where(i => i.InvnfDate >= date && i.InvnfIdSite == siteId).ToList();
+        return result;
+    }
+
+    /// <summary>
+    /// Non-food counterpart of GetToBeDeleted, meant to be handed to DeleteNonFood.
+    /// </summary>
+    public IEnumerable<InventairesNf> GetNonFoodToBeDeleted(int siteId, DateTime date)
+    {
+        var result = gj.InventairesNf.Where(i => i.InvnfDate >= date && i.InvnfIdSite == siteId && i.InvnfToBeDeleted == true)
+            .ToList();
+        return result;
+    }
+
+    public void InsertNonFood(InventairesNf inventaire)
+    {
+        gj.InventairesNf.Add(inventaire);
+        gj.SaveChanges();
+    }
+
+    public void DeleteNonFood(IEnumerable<InventairesNf>? inventaires)
+    {
+        gj.InventairesNf.RemoveRange(inventaires);
+        gj.SaveChanges();
+    }
+}

@@ -1,0 +1,35 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+
+namespace Infrastructure.Repositories;
+
+public class MarquesRepository : BaseRepository, IMarquesRepository
+{
+    public MarquesRepository(IClientContext context) : base(context) { }
+
+    public IEnumerable<Marques> GetAll()
+    {
+        return gj.Marques.ToList();
+    }
+
+    /// <summary>
+    /// Returns null when no brand has this id.
+    /// </summary>
+    public Marques GetById(int id)
+    {
+        return gj.Marques.FirstOrDefault(x => x.MarId == id);
+    }
+
+    public IEnumerable<Marques> GetFromQuery(string query)
+    {
+        // Contains becomes a SQL LIKE, so case handling follows the database collation; results
+        // come sorted by name.
+        return gj.Marques.Where(m => m.MarNom.Contains(query)).OrderBy(m => m.MarNom).ToList();
+    }
+
+    public void Insert(Marques marque)
+    {
+        gj.Marques.Add(marque);
+        gj.SaveChanges();
+    }
+}

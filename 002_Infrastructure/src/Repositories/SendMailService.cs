@@ -1,0 +1,41 @@
+using Infrastructure.Repositories;
+using System;
+using System.Net.Http;
+using System.Net.Http.Json;
+using System.Text;
+using System.Text.Json;
+using System.Threading.Tasks;
+
+namespace Infrastructure.Repositories
+{
+    public class SendMailService
+    {
+        #region "attributs"
+        private readonly HttpClient _httpClient;
+        private readonly string _server = "https://mail-relay.example/";
+
+        const string EMAIL_ADMIN = "admin@mail-relay.example";
+        #endregion
+        #region "constructeur"
+        public SendMailService()
+        {
+            _httpClient = new HttpClient();
+        }
+        #endregion
+        #region "méthodes"
+        public async Task<HttpResponseMessage> PostMail(string message, string email, string subject)
+        {
+            MailSesModel mail = new MailSesModel()
+            {
+                fromAddresses = "info@mail-relay.example",
+                toAddresses = new string[] { email, EMAIL_ADMIN },
+                subject = subject,
+                bodyText = message
+            };
+
+            StringContent m = new StringContent(JsonSerializer.Serialize(mail), Encoding.UTF8, "text/plain");
+            return await _httpClient.PostAsync(this._server, m);
+        }
+        #endregion
+    }
+}

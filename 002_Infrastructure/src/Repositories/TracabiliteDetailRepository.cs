@@ -1,0 +1,35 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Infrastructure.Repositories
+{
+    public class TracabiliteDetailRepository : BaseRepository, ITracabiliteDetailRepository
+    {
+        public TracabiliteDetailRepository(IClientContext context) : base(context)
+        {
+
+        }
+
+        public IEnumerable<TracInDetail> GetTracabiliteDetailByAdminId(int adminId)
+        {
+            return this.gj.TracInDetail.Where(e => e.TracindetIdAdmin == adminId).ToList();
+        }
+
+        public IEnumerable<TracInDetail> GetTracToDelete(int adminId)
+        {
+            return this.gj.TracInDetail.Where(e => e.TracindetIdAdmin == adminId && e.TracindetToBeDeleted == true).ToList();
+        }
+        public void Delete(IEnumerable<TracInDetail> details)
+        {
+            this.gj.TracInDetail.RemoveRange(details);
+            this.gj.SaveChanges();
+        }
+        public void Insert(TracInDetail detail)
+        {
+            this.gj.TracInDetail.Add(detail);
+            this.gj.SaveChanges();
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Infrastructure.Entities;
+using Infrastructure.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Infrastructure.Repositories
+{
+    public class UserRepository : BaseRepository, IUserRepository
+    {
+        public UserRepository(IClientContext context) : base(context)
+        {
+
+        }
+
+        public IEnumerable<Users> GetAll()
+        {
+            return this.gj.Users.ToList();
+        }
+
+        public Users GetById(int id)
+        {
+            return this.gj.Users.FirstOrDefault(x => x.UsrId == id);
+        }
+
+        public int Insert(Users user)
+        {
+            this.gj.Users.Add(user);
+            this.gj.SaveChanges();
+            return user.UsrId;
+        }
+    }
+}
