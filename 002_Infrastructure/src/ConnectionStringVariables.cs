@@ -15,6 +15,11 @@ namespace Infrastructure
         public static string server = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "SqlServerName", "missing"))!;
         public static string database = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "SqlDataBaseName", "missing"))!;
         public static string userLogin = DecryptService.DecryptString(Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "Login", "missing"))!)!;
+        /// <summary>
+        /// Host of the maker's shared database (tfsmanagement); the maker's server unless the local
+        /// settings name another.
+        /// </summary>
+        public static string commonServer = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "CommonServerName", "db-server.example")) ?? "db-server.example";
         public static string userPassword = DecryptService.DecryptString(Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\DataBase\\", "Password", "missing"))!)!;
     }
 }

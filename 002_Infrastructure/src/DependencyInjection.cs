@@ -23,7 +23,7 @@ namespace Infrastructure
             // Both the context and its options are scoped, so each scope gets one ClientContext
             // that all repositories resolved in that scope share.
             services.AddDbContext<IClientContext, ClientContext>(options =>
-                options.UseSqlServer($"Server={server};Initial Catalog={catalog};User Id={login};Password={password};TrustServerCertificate=True;", providerOptions => 
+                options.UseNpgsql($"Host={server};Database={catalog};Username={login};Password={password};", providerOptions => 
                 { 
                     // The value is in seconds, so any single command may run for up to 200 s
                     // before it fails.
@@ -33,16 +33,12 @@ namespace Infrastructure
                     // strategy, user-started transactions must run inside the execution strategy,
                     // or EF Core throws.
                     providerOptions.EnableRetryOnFailure(10, TimeSpan.FromSeconds(30), null);
-                    // Included collections load through separate SQL statements, which avoids row
-                    // multiplication. Rows changed between those statements can give inconsistent
-                    // results.
-                    providerOptions.UseQuerySplittingBehavior(QuerySplittingBehavior.SplitQuery);
                 }), ServiceLifetime.Scoped, ServiceLifetime.Scoped);
 
-            // This second context has its own fixed connection string and a 180 s timeout. It uses
-            // the same retry settings but keeps single-query loading.
+            // This second context has its own connection string, on the host of the local
+            // settings' CommonServerName, and a 180 s timeout. It uses the same retry settings.
             services.AddDbContext<ITFSCommonContext, ZENVETOCommonContext>(options =>
-            options.UseSqlServer(@"Server=db-server.example;Initial Catalog=tfsmanagement;User Id=<db-user>;Password=<db-password>;TrustServerCertificate=True", providerOptions => providerOptions.CommandTimeout(180).EnableRetryOnFailure(10, TimeSpan.FromSeconds(30), null)), ServiceLifetime.Scoped, ServiceLifetime.Scoped);
+            options.UseNpgsql($"Host={ConnectionStringVariables.commonServer};Database=tfsmanagement;Username={login};Password={password};", providerOptions => providerOptions.CommandTimeout(180).EnableRetryOnFailure(10, TimeSpan.FromSeconds(30), null)), ServiceLifetime.Scoped, ServiceLifetime.Scoped);
 
             // Repositories are scoped to match the contexts. A singleton registration would hold
             // on to one scoped context beyond its scope.

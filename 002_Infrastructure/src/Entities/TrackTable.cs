@@ -7,6 +7,13 @@ namespace Infrastructure.Entities
     /// </summary>
     public class TrackTable
     {
+        public TrackTable(string tableName, string column, params EntityState[] states)
+        {
+            TableName = tableName;
+            ColumnToTrack = new[] { column };
+            States = states;
+        }
+
         public string TableName { get; set; }
         public EntityState[] States { get; set; }
         public string[] ColumnToTrack { get; set; }

@@ -1,4 +1,3 @@
-using DataBase.DataAccess;
 using Infrastructure.Configuration;
 using Infrastructure.Entities;
 

@@ -1,4 +1,3 @@
-using DataBase.DataAccess;
 using Infrastructure.Configuration;
 
 namespace Infrastructure.Interfaces;

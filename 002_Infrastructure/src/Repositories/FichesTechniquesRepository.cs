@@ -71,7 +71,7 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
         return gj.TorteVanAdmin
             .Include(l => l.FitIdConteneurNavigation)
             .Include(l => l.FitTypeCoefficientNavigation)
-            .Include(e => e.FitFormatEtiquetteNavigation).AsSplitQuery().ToList();
+            .Include(e => e.FitFormatEtiquetteNavigation).ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetByComposant(string composant)

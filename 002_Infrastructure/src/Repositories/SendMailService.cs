@@ -1,7 +1,6 @@
 using Infrastructure.Repositories;
 using System;
 using System.Net.Http;
-using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;

@@ -40,7 +40,9 @@ namespace Infrastructure.Repositories
         public void DeleteCustomerInUse(string customerId, string idMachine)
         {
             var customers = this._context.CustomerInUse.Where(c => c.CustomerId == customerId && c.CustomerIdMachine == idMachine && c.CustomerNameSpace == NAMESPACE);
-            customers.ExecuteDelete();
+            // EF Core 3.1 has no ExecuteDelete: the rows are removed and saved at once, as it did.
+            this._context.CustomerInUse.RemoveRange(customers);
+            this._context.SaveChanges();
         }
         public List<CustomerInUse> CheckOpeningProgram(string customerId, string idMachine)
         {
