@@ -1,0 +1,46 @@
+using Infrastructure;
+using Microsoft.Extensions.DependencyInjection;
+using Npgsql;
+
+namespace Tests;
+
+/// <summary>
+/// Every test run starts on a fresh client database (zenveto_tests) made from db/client.sql, on
+/// the local PostgreSQL server that db/create.sh prepares; tfsmanagement is the one it created.
+/// </summary>
+public static class TestDatabase
+{
+    public const string Name = "zenveto_tests";
+    private const string Server = "localhost", Login = "zenveto", Password = "zenveto";
+
+    static TestDatabase()
+    {
+        using (var connection = new NpgsqlConnection($"Host={Server};Database=postgres;Username={Login};Password={Password}"))
+        {
+            connection.Open();
+            foreach (var sql in new[] { $"DROP DATABASE IF EXISTS {Name}", $"CREATE DATABASE {Name}" })
+                using (var command = new NpgsqlCommand(sql, connection)) command.ExecuteNonQuery();
+        }
+        using (var connection = new NpgsqlConnection(ConnectionString(Name)))
+        {
+            connection.Open();
+            var schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "client.sql"));
+            using (var command = new NpgsqlCommand(schema, connection)) command.ExecuteNonQuery();
+        }
+        DependencyInjection.server = Server;
+        DependencyInjection.catalog = Name;
+        DependencyInjection.login = Login;
+        DependencyInjection.password = Password;
+        ConnectionStringVariables.commonServer = Server;
+    }
+
+    public static string ConnectionString(string database) => $"Host={Server};Database={database};Username={Login};Password={Password}";
+
+    /// <summary>A provider as the program joins the layers, on the test database.</summary>
+    public static IServiceProvider Provider()
+    {
+        var services = new ServiceCollection();
+        services.AddInfrastructure();
+        return services.BuildServiceProvider();
+    }
+}
