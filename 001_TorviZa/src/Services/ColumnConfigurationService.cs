@@ -1,6 +1,7 @@
 using AutoMapper;
 using TorviZa.Enums;
 using TorviZa.Interfaces;
+using TorviZa.Models;
 using Infrastructure.Entities;
 using Infrastructure.Interfaces;
 using System;
@@ -19,6 +20,11 @@ namespace TorviZa.Services
         {
             _columnConfigurationRepository = columnConfigurationRepository;
             _mapper = mapper;
+        }
+
+        public IEnumerable<ConfigurationModel> Get(GridTypeEnum gridType)
+        {
+            return _mapper.Map<IEnumerable<ConfigurationModel>>(_columnConfigurationRepository.Get(Convert.ToInt32(gridType)));
         }
 
         public bool HasFavorites(GridTypeEnum gridType)
