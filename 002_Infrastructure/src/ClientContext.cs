@@ -132,7 +132,7 @@ public partial class ClientContext : DbContext, IClientContext
     {
         if (value.Length <= maxLength) return value;
         // The result is always exactly maxLength long. For 1000 that is 997 characters plus "...".
-        return value.Substring(0, maxLength-3) + "...";
+        return value[..(maxLength-3)] + "...";
     }
     private bool HasPropertyChanged(Microsoft.EntityFrameworkCore.ChangeTracking.PropertyEntry prop)
     {

@@ -25,7 +25,7 @@ public class CryptoPwdService : ICryptoPwdService
 
             for (int j = 1; j <= 20; j++)
             {
-                RNDval = RandomNumberGenerator.GetInt32(MyString.Length);
+                RNDval = GetInt32(MyString.Length);
                 if (RNDval == 0) RNDval = 25;
                 ByteToCrypt += MyString.Substring(RNDval - 1, 1);
             }
@@ -36,6 +36,14 @@ public class CryptoPwdService : ICryptoPwdService
         }
 
         return ByteToCrypt;
+    }
+
+    // RandomNumberGenerator.GetInt32 does not exist on net48: the same draw, from the framework's generator.
+    private static int GetInt32(int toExclusive)
+    {
+        var bytes = new byte[4];
+        using (var generator = RandomNumberGenerator.Create()) generator.GetBytes(bytes);
+        return (int)(BitConverter.ToUInt32(bytes, 0) % (uint)toExclusive);
     }
 
     public String DecrypteString(String StringCrypted)

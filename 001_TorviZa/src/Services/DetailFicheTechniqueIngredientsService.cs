@@ -67,7 +67,7 @@ public class DetailFicheTechniqueIngredientsService : IDetailFicheTechniqueIngre
     /// </summary>
     public int CountSousRecetteReferencesById(int id)
     {
-        return _detailTorteVanRepository.CountReferences(id, isSousRecette: true);
+        return _detailTorteVanRepository.CountReferences(id, isFiche: true);
     }
 
     /// <summary>

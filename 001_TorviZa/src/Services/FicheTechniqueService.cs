@@ -269,7 +269,7 @@ public partial class FicheTechniqueService : IFicheTechniqueService
     public IEnumerable<FicheTechnique> GetDetailByComposantId(int id)
     {
         var fichesTechniques = new List<FicheTechnique>();
-        var ingredients = _detailIngredientService.GetIngredientByComposantId(id, onlySousRecettes: true);
+        var ingredients = _detailIngredientService.GetIngredientByComposantId(id, isFiche: true);
         foreach (var detail in ingredients)
         {
             // A sub-recipe detail whose sheet no longer exists is removed on the fly instead of
@@ -293,7 +293,7 @@ public partial class FicheTechniqueService : IFicheTechniqueService
     }
 
     public IEnumerable<FicheTechnique> GetFicheTechniquesByRecetteId(int id)
-        => _detailIngredientService.GetIngredientByComposantId(id, onlySousRecettes: true).Select(detail => GetById(detail.IdFicheTechnique));
+        => _detailIngredientService.GetIngredientByComposantId(id, isFiche: true).Select(detail => GetById(detail.IdFicheTechnique));
     
     public void UnselectFromListeFicheTechnique(IEnumerable<ComponentsListFicheTechniqueModel> fiches)
     {
@@ -466,7 +466,7 @@ public partial class FicheTechniqueService : IFicheTechniqueService
         if (visites.Contains(recetteCourante)) return false;
         visites.Add(recetteCourante);
 
-        var ingredients = _detailIngredientService.GetIngredientByComposantId(recetteCourante, onlySousRecettes: true);
+        var ingredients = _detailIngredientService.GetIngredientByComposantId(recetteCourante, isFiche: true);
         foreach (var sousRecette in ingredients)
         {
             if (sousRecette.IdFicheTechnique == recetteRecherchee)

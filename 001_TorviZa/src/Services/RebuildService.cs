@@ -264,7 +264,7 @@ public class RebuildService : IRebuildService
         for (var iteration = 0; iteration < recipeCount; iteration++)
         {
             var changed = false;
-            foreach (var (recipeId, subRecipeIds) in childrenByParent)
+            foreach (var (recipeId, subRecipeIds) in childrenByParent.Select(p => (p.Key, p.Value)))
             {
                 if (!level.ContainsKey(recipeId)) continue;
                 foreach (var subRecipeId in subRecipeIds)
@@ -429,7 +429,7 @@ public class RebuildService : IRebuildService
             // composite unit price reaches them; duplicates are removed by id.
             var compositeDetails = _detailLogistiqueRepository.GetByIdsIncludeFicheTechnique(compositeRecipesIds).ToList();
             simpleRecipes.AddRange(compositeDetails.Select(f => f.DetftlIdFicheTchniqueNavigation));
-            simpleRecipes = simpleRecipes.DistinctBy(f => f.FitId).ToList();
+            simpleRecipes = simpleRecipes.GroupBy(f => f.FitId).Select(g => g.First()).ToList();
         }
 
         var recipes = new List<TorteVanAdmin>();

@@ -50,9 +50,9 @@ namespace TorviZa.Services.EtiquetteLabel
         {
             return IngredientNameFormatter.Format(
                 nom: node.Nom,
-                detail: node.DetailComposant,
-                pourcent: node.PourcentageQuantite,
-                doitAfficherPourcent: context.Parametres.Any(p => node.IdComposants.Contains(p.ComposantId) && !p.IsSousRecette && p.PourcentageParametre),
+                detailComposant: node.DetailComposant,
+                pourcentageQuantite: node.PourcentageQuantite,
+                montrePourcent: context.Parametres.Any(p => node.IdComposants.Contains(p.ComposantId) && !p.IsSousRecette && p.PourcentageParametre),
                 isBio: context.IsBio && node.IsBio,
                 formatPourcent: context.FormatPourcent);
         }
@@ -77,9 +77,9 @@ namespace TorviZa.Services.EtiquetteLabel
             // organic mark appear.
             var label = IngredientNameFormatter.Format(
                 nom: sousRecette.Nom,
-                detail: string.Empty,
-                pourcent: sousRecette.PourcentageQuantite,
-                doitAfficherPourcent: context.Parametres.Any(p => sousRecette.IdComposants.Contains(p.ComposantId) && p.IsSousRecette && p.PourcentageParametre),
+                detailComposant: string.Empty,
+                pourcentageQuantite: sousRecette.PourcentageQuantite,
+                montrePourcent: context.Parametres.Any(p => sousRecette.IdComposants.Contains(p.ComposantId) && p.IsSousRecette && p.PourcentageParametre),
                 isBio: context.IsBio && sousRecette.IsBio,
                 formatPourcent: context.FormatPourcent);
 

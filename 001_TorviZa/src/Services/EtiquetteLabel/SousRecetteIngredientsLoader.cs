@@ -48,7 +48,7 @@ namespace TorviZa.Services.EtiquetteLabel
                     .GroupBy(i => i.DetftiIdFicheTchnique)
                     .ToDictionary(g => g.Key, g => g.ToList());
 
-                foreach (var (idFt, ings) in parFt)
+                foreach (var (idFt, ings) in parFt.Select(p => (p.Key, p.Value)))
                     resultat[idFt] = ings;
 
                 // HashSet.Add returns false for an id already seen, so each id is queried at most

@@ -1,0 +1,2 @@
+using AutoMapper;
+namespace TorviZa.MapperConfig.Profiles { public class FichesTechniqueProfile : Profile { } }
