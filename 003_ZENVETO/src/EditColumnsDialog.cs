@@ -1,7 +1,5 @@
 using TorviZa.Enums;
 using TorviZa.Helpers;
-using Infrastructure.EventLogging.Enums;
-using Infrastructure.EventLogging.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -13,7 +13,6 @@ using Microsoft.Extensions.DependencyInjection;
 using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
-using ZENVETO.Helpers;
 using ZENVETO.Interfaces;
 
 namespace ZENVETO

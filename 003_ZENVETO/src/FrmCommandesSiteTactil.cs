@@ -2,7 +2,6 @@ using TorviZa;
 using TorviZa.Interfaces;
 using TorviZa.Models;
 using Infrastructure;
-using Infrastructure.Services.DataBase;
 using Microsoft.Extensions.DependencyInjection;
 using PdfSharp;
 using PdfSharp.Drawing;

@@ -1,5 +1,3 @@
-using Infrastructure.Services.FactoryPrinter;
-using Infrastructure.Services.PrintPdf;
 using Microsoft.Extensions.DependencyInjection;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
@@ -11,7 +9,6 @@ using TorviZa;
 using TorviZa.Interfaces;
 using ZENVETO.Interfaces;
 using TorviZa.Models;
-using TorviZa.Services.FactoryPrinter;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 

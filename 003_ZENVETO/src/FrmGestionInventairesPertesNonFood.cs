@@ -15,7 +15,6 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.Drawing.Imaging;
 using TorviZa;
-using TorviZa.Functions;
 using TorviZa.Interfaces;
 using TorviZa.Models;
 using Microsoft.Extensions.DependencyInjection;
@@ -348,16 +347,16 @@ namespace ZENVETO
         {
             int Decalage = 0;
 
-            Gfx.DrawString("Code", PrinterFont.xPFf10Bold, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 5), Y: _readWriteData.MmToPixel(Ligne));
-            Gfx.DrawString("Groupe", PrinterFont.xPFf10Bold, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 15), Y: _readWriteData.MmToPixel(Ligne));
-            Gfx.DrawString("Article", PrinterFont.xPFf10Bold, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 60), Y: _readWriteData.MmToPixel(Ligne));
-            Gfx.DrawString("Cond.", PrinterFont.xPFf10Bold, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 120), Y: _readWriteData.MmToPixel(Ligne));
-            Gfx.DrawString("Px.Unit.", PrinterFont.xPFf10Bold, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 135), Y: _readWriteData.MmToPixel(Ligne));
-            Gfx.DrawString("T.Inv", PrinterFont.xPFf10Bold, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 155), Y: _readWriteData.MmToPixel(Ligne));
-            Gfx.DrawString("T.Lign.", PrinterFont.xPFf10Bold, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 165), Y: _readWriteData.MmToPixel(Ligne));
+            Gfx.DrawString("Code", PrinterFont.xPFf10Bold, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 5), y: _readWriteData.MmToPixel(Ligne));
+            Gfx.DrawString("Groupe", PrinterFont.xPFf10Bold, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 15), y: _readWriteData.MmToPixel(Ligne));
+            Gfx.DrawString("Article", PrinterFont.xPFf10Bold, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 60), y: _readWriteData.MmToPixel(Ligne));
+            Gfx.DrawString("Cond.", PrinterFont.xPFf10Bold, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 120), y: _readWriteData.MmToPixel(Ligne));
+            Gfx.DrawString("Px.Unit.", PrinterFont.xPFf10Bold, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 135), y: _readWriteData.MmToPixel(Ligne));
+            Gfx.DrawString("T.Inv", PrinterFont.xPFf10Bold, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 155), y: _readWriteData.MmToPixel(Ligne));
+            Gfx.DrawString("T.Lign.", PrinterFont.xPFf10Bold, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 165), y: _readWriteData.MmToPixel(Ligne));
             for (int index = 0; index < DgData.Columns.Count; index++)
             {
-                Gfx.DrawString(DgData.Columns[index].HeaderText.ToString(), PrinterFont.xPFf9Normal, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 179 + Decalage), Y: _readWriteData.MmToPixel(Ligne));
+                Gfx.DrawString(DgData.Columns[index].HeaderText.ToString(), PrinterFont.xPFf9Normal, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 179 + Decalage), y: _readWriteData.MmToPixel(Ligne));
                 Decalage += 10;
             }
             return (Ligne);
@@ -375,8 +374,8 @@ namespace ZENVETO
             MyFact._Logo.Save(stream, ImageFormat.Png);
             XImage Logo = XImage.FromStream(stream);
             Gfx.DrawRectangle(XBrushes.LightCyan, rect: new XRect(1, _readWriteData.MmToPixel(Ligne), mPage.Width - 1, _readWriteData.MmToPixel(32)));
-            Gfx.DrawImage(Logo, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 1), Y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne + 1), width: _readWriteData.MmToPixel(40), height: _readWriteData.MmToPixel(31));
-            Gfx.DrawString(Titre, PrinterFont.xPFf18Bold, XBrushes.Black, X: _readWriteData.MmToPixel(50), Y: _readWriteData.MmToPixel(20));
+            Gfx.DrawImage(Logo, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 1), y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne + 1), width: _readWriteData.MmToPixel(40), height: _readWriteData.MmToPixel(31));
+            Gfx.DrawString(Titre, PrinterFont.xPFf18Bold, XBrushes.Black, x: _readWriteData.MmToPixel(50), y: _readWriteData.MmToPixel(20));
             Ligne = 32;
             return (Ligne);
         }
@@ -404,10 +403,10 @@ namespace ZENVETO
                 // ToString() on each cell assumes it was filled in InitDataGridArticles or
                 // LoadData. Conditionnement and PrixUnitaire are set to "" only for articles
                 // matched by a record.
-                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["CodeInterne"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 5), Y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
-                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["GroupeLibelle"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 15), Y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
-                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["Designation"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 60), Y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
-                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["Conditionnement"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, X: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 125), Y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
+                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["CodeInterne"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 5), y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
+                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["GroupeLibelle"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 15), y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
+                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["Designation"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 60), y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
+                Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["Conditionnement"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, x: _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 125), y: _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne));
                 Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["PrixUnitaire"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 125), _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne - 2), _readWriteData.MmToPixel(15), _readWriteData.MmToPixel((2))), XStringFormats.TopRight);
                 Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["TotalInventaire"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 145), _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne - 2), _readWriteData.MmToPixel(15), _readWriteData.MmToPixel((2))), XStringFormats.TopRight);
                 Gfx.DrawString(DgStockCourant.Rows[NumeroRecordLigne].Cells["TotalLigne"].Value.ToString(), PrinterFont.xPFf8Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 160), _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne - 2), _readWriteData.MmToPixel(15), _readWriteData.MmToPixel((2))), XStringFormats.TopRight);

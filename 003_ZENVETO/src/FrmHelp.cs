@@ -2,7 +2,6 @@ using TorviZa.Interfaces;
 using TorviZa.Models;
 using TorviZa;
 
-using TorviZa.Extentions;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace ZENVETO

@@ -3,7 +3,6 @@ using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using TorviZa.Commands;
-using TorviZa.Commands.Checks;
 using TorviZa.Interfaces;
 using TorviZa.Models;
 using TorviZa.Services;

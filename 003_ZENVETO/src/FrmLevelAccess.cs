@@ -156,7 +156,7 @@ namespace ZENVETO
             
             // Runs on every activation, not only on first display, so the module in use is
             // recorded again each time the user returns to this form.
-            _userSession.RecordModuleInUse(CustomerId:GlobalVar.IdCustomer,ProgrammeName: ProductName, Name);
+            _userSession.RecordModuleInUse(CustomerId:GlobalVar.IdCustomer,NameSpaceApplication: ProductName, Name);
         }
 
         private void BtnQuitter_Click(object sender, EventArgs e)

@@ -8,7 +8,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZENVETO.Frames;
-using ZENVETO.Utilities;
 using ZENVETO.Interfaces;
 
 namespace ZENVETO

@@ -894,6 +894,7 @@ namespace ZENVETO
             HLTracabiliteSorties.TabIndex = 14;
             HLTracabiliteSorties.TabStop = true;
             HLTracabiliteSorties.Text = "- Sorties";
+            HLTracabiliteSorties.LinkClicked += HLTracabiliteSorties_LinkClicked;
             // 
             // HLTracabiliteEntrees
             // 

@@ -841,9 +841,14 @@ namespace ZENVETO
 
         private void HLTracabiliteEntrees_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // This form is created directly rather than from the service provider.
-            FrmTracabiliteLotsIn frmTracabiliteLotsIn = new();
+            FrmTracabiliteLotsIn frmTracabiliteLotsIn = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmTracabiliteLotsIn>();
             frmTracabiliteLotsIn.Show();
+        }
+
+        private void HLTracabiliteSorties_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            FrmTracabiliteLotsOut frmTracabiliteLotsOut = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmTracabiliteLotsOut>();
+            frmTracabiliteLotsOut.Show();
         }
 
         private void HLExportExcelComposants_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1095,7 +1100,7 @@ namespace ZENVETO
         /// Writes the stack trace to the Windows Application event log with event id 101, then
         /// shows the full exception to the user.
         /// </summary>
-        public void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        public void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             using (EventLog log = new("Application"))
             {

@@ -1,5 +1,4 @@
 using TorviZa;
-using TorviZa.Connexion;
 using TorviZa.Extensions;
 using TorviZa.Interfaces;
 using TorviZa.Models;

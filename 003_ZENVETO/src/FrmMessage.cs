@@ -1,8 +1,5 @@
-using Microsoft.Data.SqlClient;
 using Microsoft.IdentityModel.Tokens;
 using System;
-using Infrastructure.Data;
-using Infrastructure.Services.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using System.Diagnostics;
 using System.Diagnostics.Eventing.Reader;
@@ -11,8 +8,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic.Devices;
 using Microsoft.VisualBasic.Logging;
 using Microsoft.VisualBasic.CompilerServices;
-using static ZENVETO.DataFileRecord;
-using ZENVETO.Data;
 using Keyboard = Microsoft.VisualBasic.Devices.Keyboard;
 using System.Runtime;
 using Process = System.Diagnostics.Process;
@@ -43,12 +38,10 @@ namespace ZENVETO
 
         private IContainer components;
         private Label LblMessage;
-        private SqlCommand sqlCommand1;
 
         private void InitializeComponent()
         {
             LblMessage = new Label();
-            sqlCommand1 = new SqlCommand();
             SuspendLayout();
             // 
             // LblMessage
@@ -60,11 +53,6 @@ namespace ZENVETO
             LblMessage.TabIndex = 0;
             LblMessage.Text = "LblMessage";
             LblMessage.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // sqlCommand1
-            // 
-            sqlCommand1.CommandTimeout = 30;
-            sqlCommand1.EnableOptimizedParameterBinding = false;
             // 
             // FrmMessage
             // 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using TorviZa;
 using TorviZa.Models;
-using TorviZa.Enumerations;
 
 namespace ZENVETO
 {

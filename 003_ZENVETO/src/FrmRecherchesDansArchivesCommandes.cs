@@ -1,6 +1,4 @@
 using TorviZa;
-using TorviZa.GestionDynamicDataGridView;
-using TorviZa.GestionLog;
 using TorviZa.Interfaces;
 using TorviZa.Models;
 using Microsoft.Extensions.DependencyInjection;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZENVETO.Interfaces;
 using TorviZa;
-using TorviZa.Controls;
 using TorviZa.Models;
 using Infrastructure.Repositories;
 using Microsoft.Extensions.DependencyInjection;

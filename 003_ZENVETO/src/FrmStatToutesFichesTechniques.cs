@@ -711,9 +711,9 @@ namespace ZENVETO
         private void FrmStatParDetailGroupes_Activated(object sender, EventArgs e)
         {
             _userSession.RecordModuleInUse(
-                customer: GlobalVar.IdCustomer,
-                userControlName: this.ProductName,
-                mdiChildrenName: this.Name);
+                CustomerId: GlobalVar.IdCustomer,
+                NameSpaceApplication: this.ProductName,
+                ModuleInUse: this.Name);
         }
         private void TDateTime_Tick(object sender, EventArgs e)
         {

@@ -1,9 +1,7 @@
-using AdvancedDataGridView;
 using TorviZa;
 using TorviZa.Commands;
 using TorviZa.Interfaces;
 using TorviZa.Models;
-using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.DependencyInjection;
 using System.ComponentModel;
 using System.Data;
@@ -20,8 +18,11 @@ namespace ZENVETO
         private readonly ITracabiliteLotsInService _tracabiliteService;
         private readonly IZaltariaUserSession _userSession;
 
-        public FrmTracabiliteLotsIn()
+        public FrmTracabiliteLotsIn(IReadWriteData readWriteData, ITracabiliteLotsInService tracabiliteService, IZaltariaUserSession userSession)
         {
+            _readWriteData = readWriteData;
+            _tracabiliteService = tracabiliteService;
+            _userSession = userSession;
             InitializeComponent();
         }
 

@@ -6,5 +6,14 @@ namespace TorviZa.Enums;
 public enum GridTypeEnum
 {
     Recettes = 1,
-    Ingredients = 2
+    Ingredients = 2,
+
+    // Other names of the two grids, as the list and mass-edit services name them.
+    FichesTechniques = Recettes,
+    FicheTechnique = Recettes,
+    ficheTechnique = Recettes,
+    Composants = Ingredients,
+    Ingredient = Ingredients,
+    IngredientMain = Ingredients,
+    MassEditIngredient = Ingredients
 }

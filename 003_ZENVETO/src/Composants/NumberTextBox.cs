@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Globalization;
-using System.Numerics;
+using TorviZa.Helpers;
 
 namespace ZENVETO.Composants;
 
@@ -8,7 +8,7 @@ namespace ZENVETO.Composants;
 /// Only float, double and decimal accept a decimal separator while typing.
 /// </summary>
 public class NumberTextBox<T> : CustomTextBox
-    where T : struct, INumber<T>
+    where T : struct, IFormattable
 {
     #region Properties
     /// <summary>
@@ -69,7 +69,12 @@ public class NumberTextBox<T> : CustomTextBox
     [Obsolete("Pour compatibilité -> utilisez la propriété Value à la place")]
     [Browsable(false)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public string StringValue => Value.ToString(null, CultureInfo.CurrentCulture);
+    public string StringValue
+    {
+        get => Value.ToString(null, CultureInfo.CurrentCulture);
+        // Stored texts use either separator ("12,5" or "12.5"); an empty text gives 0.
+        set => Value = (T)Convert.ChangeType(value.StringToDecimal(), typeof(T));
+    }
     #endregion
 
     #region Methods

@@ -1,16 +1,12 @@
 using System.Data;
-using TorviZa.ApiClients;
 using TorviZa.Commands;
 using TorviZa.Helpers;
 using TorviZa.Interfaces;
 using TorviZa.Models;
 using TorviZa.Services;
-using ZENVETO.Reports;
 using System.Windows.Forms.DataVisualization.Charting;
 using TorviZa;
 using ZENVETO.Interfaces;
-using ZENVETO.Controller;
-using TorviZa.Queries;
 using ZENVETO.Frames;
 
 namespace ZENVETO.Frames

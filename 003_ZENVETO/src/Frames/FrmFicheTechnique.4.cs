@@ -139,8 +139,8 @@ namespace ZENVETO.Frames
                 IdAllergen = Convert.ToInt32(allergenes.Substring(x, 2));
 
                 // Every row whose Id matches is highlighted and added, so an id found twice in the
-                // text adds duplicate entries; the technical sheet print removes them with
-                // DistinctBy.
+                // text adds duplicate entries; the technical sheet print keeps one per
+                // id.
                 for (int y = 0; y < DgAllergenes.Rows.Count; y++)
                 {
                     if (Convert.ToInt32(DgAllergenes.Rows[y].Cells["Id"].Value) == IdAllergen)
@@ -328,7 +328,7 @@ namespace ZENVETO.Frames
 
             // The same allergen can have been added several times by SetColorAllergeneLines, so
             // each id is listed once.
-            var allList = AllergenesList.DistinctBy(x => x.Id);
+            var allList = AllergenesList.GroupBy(x => x.Id).Select(g => g.First());
 
             foreach (var item in allList)
             {

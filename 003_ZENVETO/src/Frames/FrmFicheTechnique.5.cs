@@ -1,5 +1,4 @@
 using TorviZa;
-using ZENVETO.Avalonia.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,14 +9,11 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
-using ZENVETO.Entities;
-using System.Windows.Documents;
 using Infrastructure;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.IdentityModel.Tokens;
 using TorviZa.Services;
 using ZENVETO.Composants;
-using ZENVETO.UserControls;
 using TorviZa.Models;
 using TorviZa.Helpers;
 
@@ -211,7 +207,7 @@ public partial class FrmFicheTechnique : Form
             };
             foreach (var item in listVn)
             {
-                item.Value = _valeurNutritionnelleService.GetAjustementParCoefficient(item.Value, coefficient);
+                item.Value = _valeurNutritionnelleService.GetAjustementParCoefficient(item.Value, coefficient, false);
             }
         }
     }
@@ -331,13 +327,10 @@ public partial class FrmFicheTechnique : Form
 
     public string RtfToPlainText(string rtf)
     {
-        var doc = new FlowDocument();
-        var range = new TextRange(doc.ContentStart, doc.ContentEnd);
-        // A null RTF becomes an empty string. The text is read as UTF-8 bytes for the WPF RTF
-        // loader.
-        using var stream = new MemoryStream(Encoding.UTF8.GetBytes(rtf ?? string.Empty));
-        range.Load(stream, DataFormats.Rtf);
-        return range.Text;
+        // A null RTF becomes an empty string; a WinForms RichTextBox reads the RTF (WPF's
+        // FlowDocument is not available here).
+        using var box = new RichTextBox { Rtf = rtf ?? string.Empty };
+        return box.Text;
     }
 
 

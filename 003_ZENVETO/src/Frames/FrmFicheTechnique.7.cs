@@ -1,7 +1,6 @@
 using System.Data;
 using System.Diagnostics;
 using System.Drawing.Imaging;
-using AdvancedDataGridView;
 using TorviZa;
 using TorviZa.Commands;
 using TorviZa.Helpers;
@@ -9,9 +8,7 @@ using TorviZa.Models;
 using TorviZa.Services;
 using Infrastructure.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
-using ZENVETO.Model;
 using ZENVETO.Properties;
-using ZENVETO.Skins;
 using DataTable = System.Data.DataTable;
 using Process = System.Diagnostics.Process;
 

@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using ZENVETO_Library;
 
 namespace ZENVETO.Frames
 {

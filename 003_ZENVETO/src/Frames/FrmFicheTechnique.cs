@@ -8,16 +8,15 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using TorviZa;
 using TorviZa.Interfaces;
 using TorviZa.Models;
 using ZENVETO.Composants;
 using ZENVETO.Frames;
-using ZENVETO.Frames.Admin.ParamGeneraux;
 using ZENVETO.Interfaces;
 using ZENVETO.Models;
 using ZENVETO.Properties;
 using ZENVETO.Services;
-using Paragraph = TorviZa.Models.Paragraph;
 
 namespace ZENVETO.Frames
 {
@@ -30,6 +29,7 @@ namespace ZENVETO.Frames
         public List<ComposantFicheTechnique> DetailComposants;
         public List<DetailFicheTechniqueParametres> DetailParametres;
         public List<Allergen> AllergenesList;
+        public event FrmPanel.GoBackToListEvent BackToList;
         public void RebuildLabel()
         {
             BuildLabel(_isFusion, _isBio);

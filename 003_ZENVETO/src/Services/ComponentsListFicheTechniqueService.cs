@@ -7,7 +7,6 @@ using Microsoft.Extensions.DependencyInjection;
 using System.ComponentModel;
 using System.Data;
 using ZENVETO.Frames;
-using ZENVETO.Helpers;
 using ZENVETO.Interfaces;
 using ZENVETO.Models;
 using ZENVETO.Extensions;
@@ -241,7 +240,7 @@ namespace ZENVETO.Services
             {
                 // "[Nom] DESC" yields column Nom sorted descending. Any sort string without DESC
                 // sorts ascending.
-                columnName = dataGrid.SortString.Split("]")[0].Replace("[", "");
+                columnName = dataGrid.SortString.Split(']')[0].Replace("[", "");
                 direction = dataGrid.SortString.Contains("DESC") ? ListSortDirection.Descending : ListSortDirection.Ascending;
             }
 
@@ -358,7 +357,7 @@ namespace ZENVETO.Services
         {
             // "([Groupe] IN ('a'))" gives "Groupe", the first bracketed column name in the filter
             // string.
-            var filterName = filterString.Split("]")[0].Replace("([", "");
+            var filterName = filterString.Split(']')[0].Replace("([", "");
             // Only recipes flagged Selected in the full list are edited, whether or not they are
             // currently shown.
             var selectedRecipes = _fichesTechniques.Where(c => c.Selected).ToList();

@@ -224,7 +224,7 @@ internal class ComponentsListIngredientService : IComponentsListService
         {
             // Reads the first column from a sort string shaped like "[Col] ASC"; the direction is
             // descending if "DESC" appears anywhere in the string.
-            text = dataGrid.SortString.Split("]")[0].Replace("[", "");
+            text = dataGrid.SortString.Split(']')[0].Replace("[", "");
             direction = dataGrid.SortString.Contains("DESC") ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending;
         }
 

@@ -2,7 +2,6 @@ using TorviZa.Enums;
 using TorviZa.Helpers;
 using TorviZa.Interfaces;
 using TorviZa.Models;
-using ZENVETO.Enums;
 using ZENVETO.Interfaces;
 using ZENVETO.Models;
 using Zuby.ADGV;

@@ -478,11 +478,11 @@ namespace ZENVETO.Services
                     // The stored column key is the enum's numeric value, so reordering or
                     // renumbering RecetteFieldsEnum changes which saved settings apply to which
                     // column.
-                    int Colomn = Convert.ToInt32(Enum.Parse<RecetteFieldsEnum>(dataGrid.Columns[i].Name.ToString()));
+                    int Colomn = Convert.ToInt32((RecetteFieldsEnum)Enum.Parse(typeof(RecetteFieldsEnum), dataGrid.Columns[i].Name.ToString()));
                     columns.Add(new ColumnModel()
                     {
                         IsVisible = dataGrid.Columns[i].Visible,
-                        DisplayName = EnumHelper.GetEnumDescription(Enum.Parse<RecetteFieldsEnum>(dataGrid.Columns[i].Name.ToString())),
+                        DisplayName = EnumHelper.GetEnumDescription((RecetteFieldsEnum)Enum.Parse(typeof(RecetteFieldsEnum), dataGrid.Columns[i].Name.ToString())),
                         Name = Colomn,
                         Category = _columnConfigurationService.GetCategoryFicheTechniqueFromEnum(Colomn)
                     });
@@ -522,7 +522,7 @@ namespace ZENVETO.Services
                 if (dataGrid.Columns[i].Name != "GenerateEan")
                 {
                     DataGridViewColumn col = dataGrid.Columns[i];
-                    var option = columns.FirstOrDefault(c => c.Name == (int)Enum.Parse<RecetteFieldsEnum>(dataGrid.Columns[i].Name.ToString()));
+                    var option = columns.FirstOrDefault(c => c.Name == (int)(RecetteFieldsEnum)Enum.Parse(typeof(RecetteFieldsEnum), dataGrid.Columns[i].Name.ToString()));
                     col.Visible = option.IsVisible;
                 }
             }

@@ -452,11 +452,11 @@ namespace ZENVETO.Services
             // or Enum.Parse throws.
             for (int i = 1; i < dataGrid.Columns.Count; i++)
             {
-                var columnNameAsEnum = Convert.ToInt32(Enum.Parse<IngredientFieldsEnum>(dataGrid.Columns[i].Name.ToString()));
+                var columnNameAsEnum = Convert.ToInt32((IngredientFieldsEnum)Enum.Parse(typeof(IngredientFieldsEnum), dataGrid.Columns[i].Name.ToString()));
                 columns.Add(new ColumnModel
                 {
                     IsVisible = dataGrid.Columns[i].Visible,
-                    DisplayName = TorviZa.Helpers.EnumHelper.GetEnumDescription(Enum.Parse<IngredientFieldsEnum>(dataGrid.Columns[i].Name.ToString())),
+                    DisplayName = TorviZa.Helpers.EnumHelper.GetEnumDescription((IngredientFieldsEnum)Enum.Parse(typeof(IngredientFieldsEnum), dataGrid.Columns[i].Name.ToString())),
                     Name = columnNameAsEnum,
                     Category = _columnConfigurationService.GetCategoryIngredientFromEnum(columnNameAsEnum)
                 });
@@ -480,7 +480,7 @@ namespace ZENVETO.Services
             {
                 var column = dataGrid.Columns[i];
 
-                var model = columns.FirstOrDefault(c => c.Name == (int)Enum.Parse<IngredientFieldsEnum>(dataGrid.Columns[i].Name));
+                var model = columns.FirstOrDefault(c => c.Name == (int)(IngredientFieldsEnum)Enum.Parse(typeof(IngredientFieldsEnum), dataGrid.Columns[i].Name));
 
                 // Every grid column from index 1 on must appear in columns; a missing entry makes
                 // model null and throws here.
