@@ -43,9 +43,8 @@ public class FrmImport : Form
             var filePath = _fileDialog.FileName;
             try
             {
-                // Excel is created late-bound from its COM class id, so no project reference to a
-                // specific Excel install is needed.
-                var xlApp = (Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));  // Initialisation d'Excel
+                // No COM here: the Excel stand-in (stubs/ExcelInterop.cs) reads the workbook itself.
+                var xlApp = new Application();  // Initialisation d'Excel
                 var xlWorkbook = xlApp.Workbooks.Open(filePath);
                 // Only the first sheet is read; Sheets is 1-based.
                 _Worksheet xlWorksheet = xlWorkbook.Sheets[1];
@@ -58,21 +57,9 @@ public class FrmImport : Form
                 // the UI thread and no messages are pumped until it returns.
                 dataGrid.DataSource = LoadDataToGrid(xlRange);
                 frm.Close();
-                // Collecting and waiting for finalizers first lets the runtime callable wrappers
-                // created by every Cells access inside LoadDataToGrid be released, so Excel is not
-                // held open by them.
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                // Release order runs from child to parent: range, then worksheet, before the
-                // workbook is closed and the application quits.
-                Marshal.ReleaseComObject(xlRange);
-                Marshal.ReleaseComObject(xlWorksheet);
-
-                // Fermeture Excel
+                // Fermeture Excel (no COM objects to release: the stand-in holds no file open)
                 ((_Workbook)xlWorkbook).Close();
-                Marshal.ReleaseComObject(xlWorkbook);
                 xlApp.Quit();
-                Marshal.ReleaseComObject(xlApp);
             }
             catch (Exception exception)
             {

@@ -1,0 +1,34 @@
+#!/usr/bin/env bash
+# Starts ZENVETO on this machine: the PostgreSQL cluster, the client database and tfsmanagement
+# when absent (db/create.sh), local settings pointing at localhost when none exist, then the
+# program on the current display (under xvfb-run where there is none).
+set -euo pipefail
+cd "$(dirname "$0")"
+pg_lsclusters -h | grep -q online || pg_ctlcluster 15 main start
+bash db/create.sh
+
+# Local settings: Mono keeps HKCU\Software\Zenveto under ~/.mono/registry. Login and password
+# are "zenveto" in the stored-password encoding (filler, then each character's position).
+settings=~/.mono/registry/CurrentUser/software/zenveto
+if [ ! -f "$settings/database/values.xml" ]; then
+  mkdir -p "$settings/database"
+  value() { printf '<value name="%s"\ntype="string">%s</value>\n' "$1" "$2"; }
+  secret=ABCDEFGHIJKLMNOPQRST89ABCDEFGHIJKLMNOPQRST71ABCDEFGHIJKLMNOPQRST83ABCDEFGHIJKLMNOPQRST52ABCDEFGHIJKLMNOPQRST71ABCDEFGHIJKLMNOPQRST86ABCDEFGHIJKLMNOPQRST84
+  { echo '<values>'
+    value SqlServerName localhost; value SqlDataBaseName zenveto; value SqlPort 5432
+    value SqlServerTimeOutConnexion 30; value Login "$secret"; value Password "$secret"
+    value Place True; value CommonServerName localhost
+    echo '</values>'; } > "$settings/database/values.xml"
+  { echo '<values>'
+    value IdCustomer 1; value PrinterDefaultA4 ""; value CheminImageDefaut "$HOME"; value Langue 0
+    value ActivateLogs False; value SiteId 1; value SiteNom Magasin
+    echo '</values>'; } > "$settings/values.xml"
+fi
+
+dotnet build 003_ZENVETO/ZENVETO.csproj -v quiet -nologo
+export MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then
+  exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
+else
+  exec xvfb-run -a -s "-screen 0 1366x900x24" mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
+fi
