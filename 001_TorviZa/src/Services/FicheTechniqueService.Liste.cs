@@ -18,16 +18,8 @@ public partial class FicheTechniqueService
 
         foreach (var fiche in listeFichesTechniques)
         {
-            if (groupes.TryGetValue(fiche.GroupeId, out var groupe))
-            {
-                fiche.Groupe = groupe.GrpLibelle;
-                fiche.OrdreGroupe = groupe.GrpOrdreImpression;
-            }
-            if (lieuxStockage.TryGetValue(fiche.StockageId, out var lieu))
-            {
-                fiche.Stockage = lieu.ListNom;
-                fiche.TemperatureStockage = lieu.ListTemperature;
-            }
+            fiche.Groupe = groupes.TryGetValue(fiche.GroupeId, out var groupe) ? groupe.GrpLibelle : null;
+            fiche.Stockage = lieuxStockage.TryGetValue(fiche.StockageId, out var lieu) ? lieu.ListNom : null;
             fiche.LogoUn = pictogrammes.TryGetValue(fiche.LogoUnId, out var logo) ? logo : null;
             fiche.LogoDeux = pictogrammes.TryGetValue(fiche.LogoDeuxId, out logo) ? logo : null;
             fiche.LogoTrois = pictogrammes.TryGetValue(fiche.LogoTroisId, out logo) ? logo : null;

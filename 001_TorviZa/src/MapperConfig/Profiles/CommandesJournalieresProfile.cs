@@ -45,6 +45,32 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.IdArticle, opt => opt.MapFrom(a => a.ArchcomIdArticle))
                 .ForMember(dest => dest.Total, opt => opt.MapFrom(a => a.ArchcomIdArticleNavigation.FitPrixVenteFinal));
 
+            // Archiving of an order line: every member of the request is the archive column
+            // without its Archcom prefix. The key is left to the database.
+            CreateMap<InsertArchiveCommandeCommand, CommandesJournalieresArchive>()
+                .ForMember(dest => dest.ArchcomIdSite, opt => opt.MapFrom(a => a.IdSite))
+                .ForMember(dest => dest.ArchcomIdUserCommande, opt => opt.MapFrom(a => a.IdUserCommande))
+                .ForMember(dest => dest.ArchcomDateCommande, opt => opt.MapFrom(a => a.DateCommande))
+                .ForMember(dest => dest.ArchcomDateModificationCommande, opt => opt.MapFrom(a => a.DateModificationCommande))
+                .ForMember(dest => dest.ArchcomIdArticle, opt => opt.MapFrom(a => a.IdArticle))
+                .ForMember(dest => dest.ArchcomIdGroupe, opt => opt.MapFrom(a => a.IdGroupe))
+                .ForMember(dest => dest.ArchcomOrdreDansGroupe, opt => opt.MapFrom(a => a.OrdreDansGroupe))
+                .ForMember(dest => dest.ArchcomOrdreDuGroupe, opt => opt.MapFrom(a => a.OrdreDuGroupe))
+                .ForMember(dest => dest.ArchcomPlu, opt => opt.MapFrom(a => a.Plu))
+                .ForMember(dest => dest.ArchcomDlc, opt => opt.MapFrom(a => a.Dlc))
+                .ForMember(dest => dest.ArchcomNomArticle, opt => opt.MapFrom(a => a.NomArticle))
+                .ForMember(dest => dest.ArchcomStockDefaut, opt => opt.MapFrom(a => a.StockDefaut))
+                .ForMember(dest => dest.ArchcomStockReel, opt => opt.MapFrom(a => a.StockReel))
+                .ForMember(dest => dest.ArchcomCommande, opt => opt.MapFrom(a => a.Commande))
+                .ForMember(dest => dest.ArchcomFormatEtiquette, opt => opt.MapFrom(a => a.FormatEtiquette))
+                .ForMember(dest => dest.ArchcomCommandeJour, opt => opt.MapFrom(a => a.CommandeJour))
+                .ForMember(dest => dest.ArchcomNumeroSemaine, opt => opt.MapFrom(a => a.NumeroSemaine))
+                .ForMember(dest => dest.ArchcomDateArchivage, opt => opt.MapFrom(a => a.DateArchivage))
+                .ForMember(dest => dest.ArchcomHeureArchivage, opt => opt.MapFrom(a => a.HeureArchivage))
+                .ForMember(dest => dest.ArchcomDateModificationMachine, opt => opt.MapFrom(a => a.DateModificationMachine))
+                .ForMember(dest => dest.ArchcomUserModification, opt => opt.MapFrom(a => a.UserModification))
+                .ForMember(dest => dest.ArchcomComputerModification, opt => opt.MapFrom(a => a.ComputerModification));
+
 
             #region CommandesJournaliereNonFood
 

@@ -33,15 +33,24 @@ namespace TorviZa.MapperConfig.Profiles
             #endregion 
 
             #region FolowingCommandes
-            // Only the entity-to-model direction is registered here, so mapping a
-            // FollowingCommandeModel back to FolowingCommandes has no map in this profile and
-            // AutoMapper throws at runtime.
+            // Each Flw-prefixed column is matched to its model name explicitly, as for the
+            // non-food table above.
             CreateMap<FolowingCommandes, FollowingCommandeModel>()
                  .ForMember(dest => dest.IdSite, opt => opt.MapFrom(f => f.FlwIdSite))
                  .ForMember(dest => dest.JourCommande, opt => opt.MapFrom(f => f.FlwJourCommande))
                  .ForMember(dest => dest.CommandeUseBy, opt => opt.MapFrom(f => f.FlwCommandeUseBy))
                  .ForMember(dest => dest.CommandeUseOnMachine, opt => opt.MapFrom(f => f.FlwCommandeUseOnMachine))
                  .ForMember(dest => dest.DateRecording, opt => opt.MapFrom(f => f.FlwDateRecording));
+
+            // Reverse of the map above, used by CommandeService.InsertFollowingCommande; a field
+            // added to one direction must be added to the other too. The Id key is left to the
+            // database.
+            CreateMap<FollowingCommandeModel, FolowingCommandes>()
+                 .ForMember(dest => dest.FlwIdSite, opt => opt.MapFrom(f => f.IdSite))
+                 .ForMember(dest => dest.FlwJourCommande, opt => opt.MapFrom(f => f.JourCommande))
+                 .ForMember(dest => dest.FlwCommandeUseBy, opt => opt.MapFrom(f => f.CommandeUseBy))
+                 .ForMember(dest => dest.FlwCommandeUseOnMachine, opt => opt.MapFrom(f => f.CommandeUseOnMachine))
+                 .ForMember(dest => dest.FlwDateRecording, opt => opt.MapFrom(f => f.DateRecording));
             #endregion
 
         }
