@@ -4,6 +4,7 @@ using System.Net.Http;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Microsoft.Win32;
 
 namespace Infrastructure.Repositories
 {
@@ -11,7 +12,8 @@ namespace Infrastructure.Repositories
     {
         #region "attributs"
         private readonly HttpClient _httpClient;
-        private readonly string _server = "https://mail-relay.example/";
+        // The mail relay of the local settings (MailServer), else the maker's.
+        private readonly string _server = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\", "MailServer", null)) is { Length: > 0 } server ? server : "https://mail-relay.example/";
 
         const string EMAIL_ADMIN = "admin@mail-relay.example";
         #endregion

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using Microsoft.Win32;
 
 namespace Infrastructure.Repositories
 {
     public class WebRepository
     {
-        readonly string _remoteUri = "https://downloads.example/";
+        // The download host of the local settings (DownloadServer), else the maker's.
+        readonly string _remoteUri = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\", "DownloadServer", null)) is { Length: > 0 } server ? server : "https://downloads.example/";
         #region "constructeur"
         public WebRepository()
         {
