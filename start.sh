@@ -26,7 +26,9 @@ if [ ! -f "$settings/database/values.xml" ]; then
 fi
 
 dotnet build 003_ZENVETO/ZENVETO.csproj -v quiet -nologo
-export MONO_IOMAP=all
+# Paths written with backslashes stay as they are; the code names the station by Windows'
+# COMPUTERNAME.
+export MONO_IOMAP=all COMPUTERNAME=${COMPUTERNAME:-$(hostname)}
 if [ -n "${DISPLAY:-}" ]; then
   exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
 else

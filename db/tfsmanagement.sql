@@ -95,3 +95,7 @@ CREATE TABLE "SqlSoftVersion" (
 );
 
 
+
+-- Seed: the software version row that the update check reads (0: no newer version than the
+-- program's own).
+INSERT INTO "SqlSoftVersion" ("VVersionZenveto", "VConditionsLogiciel") VALUES (0, '');

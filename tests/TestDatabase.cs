@@ -1,5 +1,4 @@
 using Infrastructure;
-using Microsoft.Extensions.DependencyInjection;
 using Npgsql;
 
 namespace Tests;
@@ -27,20 +26,15 @@ public static class TestDatabase
             var schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "client.sql"));
             using (var command = new NpgsqlCommand(schema, connection)) command.ExecuteNonQuery();
         }
-        DependencyInjection.server = Server;
-        DependencyInjection.catalog = Name;
-        DependencyInjection.login = Login;
-        DependencyInjection.password = Password;
+        Infrastructure.DependencyInjection.server = Server;
+        Infrastructure.DependencyInjection.catalog = Name;
+        Infrastructure.DependencyInjection.login = Login;
+        Infrastructure.DependencyInjection.password = Password;
         ConnectionStringVariables.commonServer = Server;
     }
 
     public static string ConnectionString(string database) => $"Host={Server};Database={database};Username={Login};Password={Password}";
 
-    /// <summary>A provider as the program joins the layers, on the test database.</summary>
-    public static IServiceProvider Provider()
-    {
-        var services = new ServiceCollection();
-        services.AddInfrastructure();
-        return services.BuildServiceProvider();
-    }
+    /// <summary>The program's own provider (as Main builds it), on the test database.</summary>
+    public static IServiceProvider Provider() => ZENVETO.SingleInstanceManagerWinForm.BuildServiceProvider();
 }

@@ -124,6 +124,34 @@ public class NumberTextBox<T> : CustomTextBox
         return;
     }
 
+    protected override void OnTextChanged(EventArgs e)
+    {
+        // Typed text becomes the value. Text that is no number of type T (a pasted word, a second
+        // separator) is put back to the last valid text; an empty box is 0.
+        if (!_isSettingValueInternally)
+        {
+            try
+            {
+                _value = string.IsNullOrEmpty(base.Text) ? default : (T)Convert.ChangeType(base.Text, typeof(T), CultureInfo.CurrentCulture);
+                _previousText = base.Text;
+            }
+            catch (Exception ex) when (ex is FormatException or OverflowException)
+            {
+                _isSettingValueInternally = true;
+                base.Text = _previousText;
+                SelectionStart = base.Text.Length;
+                _isSettingValueInternally = false;
+                return;
+            }
+        }
+        else
+        {
+            _previousText = base.Text;
+        }
+
+        base.OnTextChanged(e);
+    }
+
     protected override void OnLeave(EventArgs e)
     {
         base.OnLeave(e);
