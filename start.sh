@@ -1,11 +1,14 @@
 #!/usr/bin/env bash
 # Starts ZENVETO on this machine: the PostgreSQL cluster, the client database and tfsmanagement
-# when absent (db/create.sh), local settings pointing at localhost when none exist, then the
+# when absent (db/create.sh), the local help, download and mail hosts (stubs/hosts.sh), local
+# settings pointing at localhost when none exist, then the
 # program on the current display (under xvfb-run where there is none).
 set -euo pipefail
 cd "$(dirname "$0")"
 pg_lsclusters -h | grep -q online || pg_ctlcluster 15 main start
 bash db/create.sh
+# Local stand-ins for the maker's help-file, download and mail hosts.
+bash stubs/hosts.sh
 
 # Local settings: Mono keeps HKCU\Software\Zenveto under ~/.mono/registry. Login and password
 # are "zenveto" in the stored-password encoding (filler, then each character's position).
@@ -22,6 +25,8 @@ if [ ! -f "$settings/database/values.xml" ]; then
   { echo '<values>'
     value IdCustomer 1; value PrinterDefaultA4 ""; value CheminImageDefaut "$HOME"; value Langue 0
     value ActivateLogs False; value SiteId 1; value SiteNom Magasin
+    value FtpServer ftp://localhost:2121/; value DownloadServer http://localhost:8000/
+    value MailServer http://localhost:8025/
     echo '</values>'; } > "$settings/values.xml"
 fi
 

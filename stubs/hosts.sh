@@ -10,7 +10,7 @@ files=~/zenveto-hosts
 mkdir -p "$files/Zenveto/Help" "$files/Zenveto/Updater" ~/zenveto-mails
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 start() { local port=$1; shift; listening "$port" || { nohup "$@" >/dev/null 2>&1 & }; }
-start 2121 python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d "$files"
+start 2121 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d "$files"
 start 8000 python3 -m http.server 8000 --bind 127.0.0.1 --directory "$files"
 start 8025 python3 "$here/mail-relay.py" 8025 ~/zenveto-mails
 for port in 2121 8000 8025; do

@@ -1,0 +1,58 @@
+using Microsoft.Extensions.DependencyInjection;
+using TorviZa;
+using TorviZa.Models;
+using Xunit;
+using ZENVETO;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests;
+
+/// <summary>
+/// Where form tests begin: behind the licence check, which tfsmanagement always refuses. The
+/// program's provider on the test database, the seeded administrator logged in as FrmLogin logs a
+/// user in, every module open as IZaltariaLicence.CheckAccess opens them for a full licence, and
+/// the general parameters loaded as FrmMain's Load loads them.
+/// </summary>
+public static class Session
+{
+    public static IServiceProvider Open()
+    {
+        var provider = TestDatabase.Provider();
+        SingleInstanceManagerWinForm.ServiceProvider = provider;
+        MyUser.Id = 1;
+        MyUser.UserLogin = "admin";
+        MyUser.Nom = "Administrateur";
+        MyUser.Level = 100;
+        MyUser.Email = "";
+        MyUser.SiteOlnly = false;
+        MyUser.Production = true;
+        MyUser.AutoriseChangementBonLivraisonHorsDate = true;
+        foreach (var access in typeof(GlobalVar).GetFields().Where(f => f.Name.StartsWith("ACCES_")))
+            access.SetValue(null, true);
+        provider.GetRequiredService<FrmMain>().LoadParametreGeneral();
+        return provider;
+    }
+
+    /// <summary>Shows a form as its menu link does and lets it load.</summary>
+    public static T Show<T>(T form) where T : Form
+    {
+        form.Show();
+        Pump();
+        return form;
+    }
+
+    /// <summary>Lets the message loop run what is queued (loads, clicks, timers).</summary>
+    public static void Pump()
+    {
+        for (var i = 0; i < 5; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+    }
+
+    /// <summary>A control of the form by its designer name, wherever it sits.</summary>
+    public static T Find<T>(Control parent, string name) where T : Control
+        => (T)parent.Controls.Find(name, true).Single();
+}
