@@ -9,7 +9,8 @@ namespace Tests;
 /// </summary>
 public static class TestDatabase
 {
-    public const string Name = "zenveto_tests";
+    /// <summary>ZENVETO_TEST_DB names another, for runs side by side.</summary>
+    public static readonly string Name = Environment.GetEnvironmentVariable("ZENVETO_TEST_DB") ?? "zenveto_tests";
     private const string Server = "localhost", Login = "zenveto", Password = "zenveto";
 
     static TestDatabase()
