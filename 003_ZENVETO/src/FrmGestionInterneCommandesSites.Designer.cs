@@ -288,6 +288,8 @@ namespace ZENVETO
             // 
             // DgStockCourantDetail
             // 
+            DgStockCourantDetail.AllowUserToAddRows = false;
+            DgStockCourantDetail.AllowUserToDeleteRows = false;
             DgStockCourantDetail.BackgroundColor = Color.White;
             DgStockCourantDetail.BorderStyle = BorderStyle.None;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.TopCenter;

@@ -250,6 +250,9 @@ namespace ZENVETO
             // TotalLigne, do not survive a reload.
             DgStockCourant.RowCount = 0;
             DgStockCourant.RowCount = Articles.Count;
+            // Mono makes a cell of the new rows current before they are filled, then replaces
+            // those rows when they are first read, and the next reload fails on the lost cell.
+            DgStockCourant.CurrentCell = null;
             DgStockCourant.ScrollBars = ScrollBars.Horizontal;
             DgStockCourant.RowHeadersVisible = false;
             DgStockCourant.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -318,8 +321,8 @@ namespace ZENVETO
             // even index 2n and the hidden ordering user at 2n+1. Loading, totals, printing and
             // saving all step by 2 and rely on this layout.
             DgStockCourantDetail.ColumnCount = Sites.Count * 2;
-            // This throws when there are no recipes or no sites, because the grid has no columns
-            // to hold rows.
+            // This throws when there are recipes but no sites, because the grid has no columns
+            // to hold rows. The grid adds no new-user row, so each recipe has its own row.
             try { DgStockCourantDetail.RowCount = Articles.Count; }
             catch (Exception err)
             {

@@ -172,6 +172,7 @@ namespace ZENVETO
             // 
             // DgData
             // 
+            DgData.AllowUserToAddRows = false;
             DgData.BackgroundColor = Color.White;
             DgData.BorderStyle = BorderStyle.None;
             DgData.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;

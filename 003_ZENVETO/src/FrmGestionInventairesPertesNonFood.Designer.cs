@@ -164,6 +164,7 @@ namespace ZENVETO
             // 
             // DgData
             // 
+            this.DgData.AllowUserToAddRows = false;
             this.DgData.BackgroundColor = System.Drawing.Color.White;
             this.DgData.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.DgData.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

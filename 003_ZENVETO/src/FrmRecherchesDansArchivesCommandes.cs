@@ -59,10 +59,10 @@ namespace ZENVETO
             // These column lookups by name throw if the archive model lacks a property of that
             // name, so renaming a model property breaks this method.
             DgArchive.Columns["IdArticle"].Visible = false;
-            DgArchive.Columns["OrdreImpression"].Visible = false;
+            DgArchive.Columns["OrdreImpressionGroupe"].Visible = false;
             //------------------------------
-            DgArchive.Columns["Libelle"].Width = 150;
-            DgArchive.Columns["Libelle"].HeaderText = "Groupe";
+            DgArchive.Columns["LibelleGroupe"].Width = 150;
+            DgArchive.Columns["LibelleGroupe"].HeaderText = "Groupe";
             //------------------------------
             DgArchive.Columns["Plu"].Width = 50;
             DgArchive.Columns["Plu"].HeaderText = "Plu";
@@ -84,7 +84,7 @@ namespace ZENVETO
             DgArchive.Columns["PrixVenteExterne"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             //------------------------------
             DgArchive.Columns["NomArticle"].Width = DgArchive.Width
-                - (DgArchive.Columns["Libelle"].Width
+                - (DgArchive.Columns["LibelleGroupe"].Width
                 + DgArchive.Columns["Plu"].Width
                 + DgArchive.Columns["Dlc"].Width
                 + DgArchive.Columns["StockDefaut"].Width

@@ -168,7 +168,7 @@ namespace ZENVETO
             DgSite.Columns["Adresse"].Visible = false;
             DgSite.Columns["Id"].Visible = false;
             DgSite.Columns["Tel"].Visible = false;
-            DgSite.Columns["EMail"].Visible = false;
+            DgSite.Columns["Email"].Visible = false;
             DgSite.Columns["NomResponsable"].Visible = false;
             DgSite.Columns["GsmResponsable"].Visible = false;
             DgSite.Columns["Actif"].Visible = false;
@@ -327,7 +327,7 @@ namespace ZENVETO
                 TxtNomCourt.Text = DgSite.CurrentRow.Cells["Nom"].Value.ToString().Trim();
                 TxtNomComplet.Text = DgSite.CurrentRow.Cells["NomComplet"].Value.ToString().Trim();
                 TxtNomResponsable.Text = DgSite.CurrentRow.Cells["NomResponsable"].Value.ToString().Trim();
-                TxtEMail.Text = DgSite.CurrentRow.Cells["EMail"].Value.ToString().Trim();
+                TxtEMail.Text = DgSite.CurrentRow.Cells["Email"].Value.ToString().Trim();
                 ChkActif.Checked = Convert.ToBoolean(DgSite.CurrentRow.Cells["Actif"].Value);
                 ChkVisibleDansGestionCommandeInterne.Checked = Convert.ToBoolean(DgSite.CurrentRow.Cells["VisibleDansGestionCommandeInterne"].Value);
                 ChkCommandesNonFoodAutorisees.Checked = Convert.ToBoolean(DgSite.CurrentRow.Cells["CommandesNonFoodAutorisees"].Value);

@@ -1,0 +1,518 @@
+using Microsoft.Extensions.DependencyInjection;
+using Npgsql;
+using TorviZa.Commands;
+using TorviZa.Interfaces;
+using TorviZa.Models;
+using Xunit;
+using ZENVETO;
+
+namespace Tests;
+
+public class SitesTests
+{
+    // ---- job 39: recipe groups ------------------------------------------------------------------
+
+    [Fact]
+    public void Groupes_ALineAddedAndNamedInTheGrid_IsSavedAsAGroup()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var form = provider.GetRequiredService<FrmGroupe>();
+        d.Run(() => Session.Show(form));
+        d.Run(() => Session.Find<ToolStrip>(form, "toolStrip1").Items["BtnAjoutLigneVide"].PerformClick());
+
+        var grid = Session.Find<DataGridView>(form, "DgGroupes");
+        var ligne = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Groupe"].Value == "");
+        ligne.Cells["Groupe"].Value = "viennoiseries";
+        ligne.Cells["OrdreImpression"].Value = "4";
+        d.Run(() => Session.Find<ToolStrip>(form, "toolStrip1").Items["BtnSave"].PerformClick());
+
+        var groupe = d.Get<IGroupeService>().GetAll().Single(g => g.Libelle == "VIENNOISERIES");
+        Assert.Equal((4, "OUI", "OUI"), (groupe.OrdreImpression, groupe.Actif, groupe.Statistique));
+        Assert.True(form.IsDisposed);
+    }
+
+    // ---- job 51: default stock per shop and weekday -------------------------------------------
+
+    [Fact]
+    public void StockParDefaut_FromTheMainMenu_ASiteIsChosenAndItsTuesdayStockSaved()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var site = d.NewSite("STKMAIN");
+        var recette = d.NewRecipe("Cramique");
+
+        var form = provider.GetRequiredService<FrmStockSiteDefaut>();
+        FrmStockSiteDefaut._OrigineMenu = "MAIN";
+        d.Run(() => Session.Show(form));
+        var sites = (ToolStripComboBox)Session.Find<ToolStrip>(form, "toolStrip1").Items["CbSite"];
+        d.Run(() => sites.SelectedIndex = sites.Items.IndexOf(site.ToString("000") + " STKMAIN"));
+        var grid = Session.Find<DataGridView>(form, "DgStock");
+        grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdArticle"].Value == recette).Cells["StkMardi"].Value = 9;
+        d.Run(() => Session.Find<ToolStrip>(form, "toolStrip1").Items["BtnSave"].PerformClick());
+
+        var stock = Assert.Single(d.Get<IStockSiteDefautService>().GetAllBySiteId(site), s => s.IdArticle == recette);
+        Assert.Equal((0, 9), (stock.StkLundi, stock.StkMardi));
+        form.Close();
+    }
+
+    [Fact]
+    public void StockParDefaut_FromTheShopMenu_ShowsTheShopOfTheLocalSettingsAndSavesItsStock()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var site = d.NewSite("STKSITE");
+        var recette = d.NewRecipe("Baba");
+
+        using (SitesData.LocalSettings(("SiteId", site.ToString()), ("SiteNom", "STKSITE")))
+        {
+            var form = provider.GetRequiredService<FrmStockSiteDefaut>();
+            FrmStockSiteDefaut._OrigineMenu = "SITE";
+            d.Run(() => Session.Show(form));
+            var sites = (ToolStripComboBox)Session.Find<ToolStrip>(form, "toolStrip1").Items["CbSite"];
+            Assert.Equal((site.ToString("000") + " STKSITE", false), (sites.Text, sites.Enabled));
+            var grid = Session.Find<DataGridView>(form, "DgStock");
+            grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdArticle"].Value == recette).Cells["StkDimanche"].Value = 5;
+            d.Run(() => Session.Find<ToolStrip>(form, "toolStrip1").Items["BtnSave"].PerformClick());
+            form.Close();
+        }
+
+        Assert.Equal(5, Assert.Single(d.Get<IStockSiteDefautService>().GetAllBySiteId(site), s => s.IdArticle == recette).StkDimanche);
+    }
+
+    // ---- job 22: component price list ---------------------------------------------------------
+
+    [Fact]
+    public void ListeComposants_ShowsEachComponentWithItsPrice()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        d.NewIngredient("Cassonade", 2.5m);
+
+        var form = provider.GetRequiredService<FrmListeComposants>();
+        d.Run(() => Session.Show(form));
+
+        var grid = Session.Find<DataGridView>(form, "DgListeComposants");
+        var ligne = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Cassonade");
+        Assert.Equal(2.5m, ligne.Cells["ColPrixUnitaire"].Value);
+        form.Close();
+    }
+
+    // ---- job 49: a customer licence in the maker's administration -----------------------------
+
+    [Fact]
+    public void Licence_OfAnotherCustomer_TakesTheEditedUsersAndPack()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var client = "AUTRE-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Assert.NotEqual(client, TorviZa.GlobalVar.IdCustomer);
+        try
+        {
+            SitesData.SeedLicence(client);
+            var licence = d.Get<IZaltariaLicence>().Get(client);
+            var form = ActivatorUtilities.CreateInstance<FrmLicence>(SingleInstanceManagerWinForm.ServiceProvider, licence);
+            d.Run(() => Session.Show(form));
+
+            Session.Find<ComboBox>(form, "CbPack").SelectedIndex = (int)TorviZa.Enums.PackType.Pro - 1;
+            Session.Find<NumericUpDown>(form, "NumUtilisateurs").Value = 4;
+            var boxes = d.Run(() => Session.Find<Button>(form, "BtnEnregistrer").PerformClick(), "Return");
+            form.Close();
+
+            Assert.Equal(2, boxes.Count); // confirm the new price, then "Licence enregistrée."
+            var saved = d.Get<IZaltariaLicence>().Get(client);
+            Assert.Equal((TorviZa.Enums.PackType.Pro, 4, true), (saved.PackType, saved.NumberUser, saved.FicheDeCout));
+        }
+        finally { SitesData.DeleteLicence(client); }
+    }
+
+    // ---- jobs 53, 54: inventories and losses of all shops over a period ------------------------
+
+    [Theory]
+    [InlineData("Inventaires")]
+    [InlineData("Pertes")]
+    public void InventairesPertes_OverAPeriod_ShowEachShopsTotalPerArticle_AndPrintThem(string tache)
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var site = d.NewSite(tache == "Inventaires" ? "INVS" : "PERS");
+        var recette = d.NewRecipe("Brownie " + tache);
+        foreach (var (jour, valeur) in new[] { (-3, 4), (-1, 2), (-20, 50) })
+            d.NewInventairePerte(tache, site, recette, DateTime.Today.AddDays(jour), valeur);
+
+        SitesData.Company();
+        var form = provider.GetRequiredService<FrmGestionInventairesPertes>();
+        FrmGestionInventairesPertes.NomTache = tache;
+        d.Run(() => Session.Show(form));
+        Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-7);
+        d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
+
+        var ligne = Session.Find<DataGridView>(form, "DgStockCourant").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdComposant"].Value == recette);
+        Assert.Equal(6, Session.Find<DataGridView>(form, "DgData").Rows[ligne.Index].Cells[tache == "Inventaires" ? "INVS" : "PERS"].Value);
+        Assert.Equal(6, ligne.Cells["TotalLigne"].Value);
+
+        var pdf = Path.GetFullPath(tache + ".Pdf");
+        File.Delete(pdf);
+        d.RunOpeningPdf(() => Session.Find<Button>(form, "BtnCreatePdf").PerformClick());
+        Assert.Contains("Brownie " + tache, SitesData.PdfText(pdf));
+        form.Close();
+    }
+
+    // ---- job 55: shops ----------------------------------------------------------------------
+
+    [Fact]
+    public void Sites_ANewShopTypedInTheFields_IsSaved()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        d.NewSite("EXIST");
+        var form = provider.GetRequiredService<FrmSite>();
+        d.Run(() => Session.Show(form));
+        var barre = Session.Find<ToolStrip>(form, "toolStrip1");
+        d.Run(() => barre.Items["BtnNew"].PerformClick());
+        Session.Find<TextBox>(form, "TxtNomCourt").Text = "GARE";
+        Session.Find<TextBox>(form, "TxtNomComplet").Text = "Boutique de la gare";
+        Session.Find<TextBox>(form, "TxtNombreJourEcheance").Text = "15";
+        d.Run(() => barre.Items["BtnSave"].PerformClick());
+        form.Close();
+
+        var site = Assert.Single(d.Get<ISiteService>().GetAll(), s => s.Nom == "gare");
+        Assert.Equal(("Boutique de la gare", 90, 15, true), (site.NomComplet, site.OrdreAffichage, site.NombreJoursEcheanceFacture, site.Actif));
+    }
+
+    // ---- job 60: which shops have finished their order ----------------------------------------
+
+    [Fact]
+    public void EtatCommandes_ShowsForEachActiveShopWhetherItsOrderIsFinished()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var finie = d.NewSite("FINIE");
+        d.NewSite("ENCOURS");
+        d.Get<ISiteService>().UpdateIsDefinitive(finie, true);
+
+        var form = provider.GetRequiredService<FrmEtatCommandes>();
+        d.Run(() => Session.Show(form));
+        var lignes = Session.Find<DataGridView>(form, "DgData").Rows.Cast<DataGridViewRow>().ToDictionary(r => (string)r.Cells["NomCourt"].Value, r => (string)r.Cells["Etat"].Value);
+        form.Close();
+
+        Assert.Equal(("OUI", "NON"), (lignes["FINIE"], lignes["ENCOURS"]));
+    }
+
+    // ---- FrmRecherchesDansArchivesCommandes: registered, opened by nothing ---------------------
+
+    [Fact]
+    public void RecherchesDansArchives_FindsTheArchivedLinesOfAShopDayAndOrderDate()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var site = d.NewSite("ARCH");
+        var recette = d.NewRecipe("Polonaise");
+        var date = DateTime.Today.AddDays(-9);
+        d.NewArchive(site, recette, "Samedi", date, 12);
+
+        var form = provider.GetRequiredService<FrmRecherchesDansArchivesCommandes>();
+        d.Run(() => Session.Show(form));
+        Session.Find<DateTimePicker>(form, "DtDateCommande").Value = date;
+        var sites = Session.Find<ComboBox>(form, "CbSite");
+        sites.SelectedIndex = sites.Items.IndexOf(site.ToString("000") + " ARCH");
+        Session.Find<ComboBox>(form, "CbJour").SelectedItem = "Samedi";
+        d.Run(() => Session.Find<Button>(form, "BtnGenerationRequete").PerformClick());
+
+        var ligne = Assert.Single(Session.Find<DataGridView>(form, "DgArchive").Rows.Cast<DataGridViewRow>());
+        Assert.Equal(("Polonaise", 12), ((string)ligne.Cells["NomArticle"].Value, (int)ligne.Cells["Commande"].Value));
+        form.Close();
+    }
+
+    // ---- job 52: internal processing of the shops' food orders --------------------------------
+
+    [Fact]
+    public void GestionInterneCommandes_AQuantityEditedForAShop_IsSavedInItsOrder()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var site = d.NewSite("GICS");
+        var recette = d.NewRecipe("Merveilleux");
+        d.NewOrder(site, recette, "Mardi", 3);
+
+        var form = provider.GetRequiredService<FrmGestionInterneCommandesSites>();
+        d.Run(() => Session.Show(form));
+        var jours = (ToolStripComboBox)Session.Find<ToolStrip>(form, "toolStrip1").Items["CbJour"];
+        d.Run(() => jours.SelectedItem = "Mardi");
+        var ligne = Session.Find<DataGridView>(form, "DgStockCourant").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdArticles"].Value == recette).Index;
+        var detail = Session.Find<DataGridView>(form, "DgStockCourantDetail");
+        Assert.Equal(3, detail.Rows[ligne].Cells[site.ToString("000") + " - GICS"].Value);
+        detail.Rows[ligne].Cells[site.ToString("000") + " - GICS"].Value = "8";
+        d.Run(() => Session.Find<ToolStrip>(form, "toolStrip1").Items["BtnSave"].PerformClick());
+        form.Close();
+
+        Assert.Equal(8, Assert.Single(d.Get<ICommandeService>().GetCommandeBySiteIdAndJour(site, "Mardi")).Commande);
+    }
+
+    // ---- job 50: a shop's order, back office -------------------------------------------------
+
+    [Fact]
+    public void CommandesSite_AQuantityTypedForAShopAndDay_IsSavedAsItsOrder()
+    {
+        var provider = Session.Open();
+        var d = new SitesData(provider);
+        var site = d.NewSite("CMDS");
+        var recette = d.NewRecipe("Financier");
+
+        var form = provider.GetRequiredService<FrmCommandesSite>();
+        d.Run(() => Session.Show(form));
+        var barre = Session.Find<ToolStrip>(form, "toolStrip1");
+        d.Run(() => ((ToolStripComboBox)barre.Items["CbJour"]).SelectedItem = "Jeudi");
+        var sites = (ToolStripComboBox)barre.Items["CbSite"];
+        d.Run(() => sites.SelectedIndex = sites.Items.IndexOf(site.ToString("000") + " CMDS"));
+        var grid = Session.Find<DataGridView>(form, "DgStockCourant");
+        grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdArticle"].Value == recette).Cells["Commande"].Value = "6";
+        var boxes = d.Run(() => barre.Items["BtnSave"].PerformClick(), "Return"); // "La commande est-elle définitive?" Yes
+        form.Close();
+
+        Assert.Single(boxes);
+        var commande = Assert.Single(d.Get<ICommandeService>().GetCommandeBySiteIdAndJour(site, "Jeudi"), c => c.IdArticle == recette);
+        Assert.Equal(6, commande.Commande);
+        Assert.True(d.Get<ISiteService>().GetById(site).CommandeDefinitive);
+    }
+
+}
+
+/// <summary>The rows the site jobs work on, made by each test; and the user's answers to message boxes.</summary>
+public class SitesData
+{
+    private readonly IServiceProvider _provider;
+    public SitesData(IServiceProvider provider)
+    {
+        _provider = provider;
+        // Other test classes seed sites and groups with only their names; the site forms read the
+        // colour and the flags that FrmSite and FrmGroupe always write, so those rows get them.
+        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
+        connection.Open();
+        using var complete = new NpgsqlCommand("UPDATE \"Sites\" SET \"SITE_Color\" = '128128128', \"SITE_Externe\" = COALESCE(\"SITE_Externe\", false), \"SITE_VisibleDansGestionCommandeInterne\" = COALESCE(\"SITE_VisibleDansGestionCommandeInterne\", false), " +
+            "\"SITE_CommandesNonFoodAutorisees\" = COALESCE(\"SITE_CommandesNonFoodAutorisees\", false), \"SITE_OrdreAffichage\" = COALESCE(\"SITE_OrdreAffichage\", 90), \"SITE_CommandeInterneUniquement\" = COALESCE(\"SITE_CommandeInterneUniquement\", false), " +
+            "\"SITE_TvaApplication\" = COALESCE(\"SITE_TvaApplication\", 'NORMAL'), \"SITE_NombreJoursEcheanceFacture\" = COALESCE(\"SITE_NombreJoursEcheanceFacture\", 0), \"SITE_CoeficientCalculPrixVenteShop\" = COALESCE(\"SITE_CoeficientCalculPrixVenteShop\", 1) WHERE \"SITE_Color\" = ''; " +
+            "UPDATE \"Groupes\" SET \"GRP_Couleur\" = '255255255' WHERE \"GRP_Couleur\" = ''", connection);
+        complete.ExecuteNonQuery();
+    }
+
+    public T Get<T>() => _provider.CreateScope().ServiceProvider.GetRequiredService<T>();
+
+    private static readonly Lazy<(int Etiquette, int Conteneur, int Lieu, int User)> Refs = new(() =>
+        (Seed("Etiquettes", ("ETI_Nom", "Standard")), Seed("Conteneurs", ("CONT_Nom", "Plateau")), Seed("LieuxStockage", ("LIST_Nom", "Frigo")), Seed("Users", ("USR_Login", "vendeur"))));
+
+    public int NewSite(string nom, bool externe = false) => Seed("Sites", ("SITE_Nom", nom), ("SITE_NomComplet", nom + " complet"), ("SITE_Color", "200220240"), ("SITE_Actif", true),
+        ("SITE_Externe", externe), ("SITE_VisibleDansGestionCommandeInterne", true), ("SITE_CommandesNonFoodAutorisees", true), ("SITE_OrdreAffichage", 1), ("SITE_CommandeInterneUniquement", false), ("SITE_CoeficientCalculPrixVenteShop", 1.5m), ("SITE_NombreJoursEcheanceFacture", 30), ("SITE_TvaApplication", "NORMAL"));
+
+    public int NewGroupe(string libelle) => Seed("Groupes", ("GRP_Libelle", libelle), ("GRP_OrdreImpression", 1), ("GRP_Couleur", "255200100"), ("GRP_SautPageImpression", "NON"), ("GRP_TitrePage", libelle), ("GRP_Actif", "OUI"), ("GRP_Statistique", "OUI"));
+
+    /// <summary>A recipe the shops may order, in its own group; as the recipe form creates it (a default-stock row on every site).</summary>
+    public int NewRecipe(string nom, string plu = "12", int? groupe = null) =>
+        Get<IFicheTechniqueService>().Create(new InsertFicheTechniqueCommand
+        {
+            FitNom = nom, FitNomCommercial = nom, FitDescription = "", FitCodeEan = "", FitTemperatureStockage = "", FitNumeroPlu = plu, FitRemarque = "",
+            FitComposant = "NON", FitEtiquette = "", FitRecordLockBy = "", FitUnite = "g", FitChaineAllergenes = "", FitFicheActive = "OUI", FitDlc = 3,
+            FitCommandeSiteAutorisee = "OUI", FitRupture = "NON", FitImpressionEtiquette = "NON", FitTypeAliment = "", FitTypeDateLimite = "DLC", FitPrixVenteFinal = 4m,
+            FitIdCreateur = Refs.Value.User, FitIdApprobateur = Refs.Value.User, FitIdLieuStockage = Refs.Value.Lieu, FitIdConteneur = Refs.Value.Conteneur,
+            FitIdGroupe = groupe ?? NewGroupe(nom.Length > 20 ? nom.Substring(0, 20) : nom), FitFormatEtiquette = (byte)Refs.Value.Etiquette, FitUserModification = "test", FitComputerModification = "test"
+        }, new List<ComposantFicheTechnique>(), null, null);
+
+    public void NewIngredient(string nom, decimal prix) => Get<IComposantService>().Create(new InsertComposantCommand
+    {
+        CompFood = "OUI", CompNom = nom, CompIdMarque = Seed("Marques", ("MAR_Nom", "Maison")), CompIdFamille = Seed("Familles", ("FAM_Nom", "Épicerie")),
+        CompIdFournisseur = Seed("Fournisseurs", ("FOUR_Nom", "Moulin")), CompReferenceFournisseur = "", CompBarreCode = "", CompUniteMesureEntree = "Kg",
+        CompUniteMesureSortie = "g", CompQuantiteCalcul = 1m, CompPrixUnitaire = prix, CompComposition = "", CompRemarque = "", CompUnique = "NON", CompRecordLockBy = "",
+        CompUserModification = "test", CompComputerModification = "test", CompDateModificationMachine = DateTime.Now
+    }, 0);
+
+    /// <summary>A shop's order line for a day, as the shop's order form saves it.</summary>
+    public void NewOrder(int site, int recette, string jour, int quantite)
+    {
+        var fiche = Get<IFicheTechniqueService>().GetById(recette);
+        Get<ICommandeService>().InsertCommand(new CommandeModel
+        {
+            IdSite = site, IdUserCommande = 1, DateCommande = DateTime.Now, DateModificationCommande = DateTime.Now, IdArticle = recette, IdGroupe = fiche.FitIdGroupe,
+            OrdreDansGroupe = 0, Plu = fiche.FitNumeroPlu, Dlc = fiche.FitDlc, NomArticle = fiche.FitNom, StockDefaut = 0, StockReel = 0, Commande = quantite,
+            FormatEtiquette = fiche.FitFormatEtiquette, CommandeJour = jour, DateModificationMachine = DateTime.Now, UserModification = "test", ComputerModification = "test"
+        });
+    }
+
+    public void NewInventairePerte(string tache, int site, int recette, DateTime date, int valeur)
+    {
+        var fiche = Get<IFicheTechniqueService>().GetById(recette);
+        var ligne = new InsertInventairePerteCommand
+        {
+            IdSite = site, IdUser = 1, Date = date, Heure = "10:00", IdArticle = recette, Plu = int.Parse(fiche.FitNumeroPlu), NomArticle = fiche.FitNom, Valeur = valeur,
+            DateModificationMachine = DateTime.Now, UserModification = "test", ComputerModification = "test", IdGroupe = fiche.FitIdGroupe
+        };
+        if (tache == "Inventaires") Get<IGestionInventairesPertesService>().InsertInventaires(ligne); else Get<IGestionInventairesPertesService>().InsertPerte(ligne);
+    }
+
+    /// <summary>The company data every print reads (name, address, logo), as FrmFactory saves them; once per run.</summary>
+    public static void Company() => CompanyRow.Value.ToString();
+
+    private static readonly Lazy<int> CompanyRow = new(() =>
+    {
+        using var logo = new System.Drawing.Bitmap(80, 60);
+        using (var g = System.Drawing.Graphics.FromImage(logo)) g.Clear(System.Drawing.Color.SteelBlue);
+        using var png = new MemoryStream();
+        logo.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+        return Seed("Factory", ("FAC_Nom", "Pâtisserie Test"), ("FAC_Adresse", "Rue du Four 1"), ("FAC_Pays", "BELGIQUE"), ("FAC_Tel", "010101"), ("FAC_Logo", png.ToArray()),
+            ("FAC_AgreationNumero1", ""), ("FAC_AgreationNumero2", ""), ("FAC_AgreationNumero3", ""), ("FAC_AgreationOrganisme1", ""), ("FAC_AgreationOrganisme2", ""), ("FAC_AgreationOrganisme3", ""));
+    });
+
+    /// <summary>Raises a control's event the way the control itself does (its protected On… method).</summary>
+    public static void Raise(Control control, string onEvent) =>
+        control.GetType().GetMethod(onEvent, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null).Invoke(control, new object[] { EventArgs.Empty });
+
+    /// <summary>The text of a PDF as a reader renders it (pdftotext).</summary>
+    public static string PdfText(string pdf)
+    {
+        var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+        var output = text.StandardOutput.ReadToEnd();
+        text.WaitForExit();
+        Assert.Equal(0, text.ExitCode);
+        return output;
+    }
+
+    /// <summary>An archived order line, as the final processing of a day (job 52) writes it.</summary>
+    public void NewArchive(int site, int recette, string jour, DateTime date, int quantite)
+    {
+        var fiche = Get<IFicheTechniqueService>().GetById(recette);
+        Get<ICommandeService>().InsertArchive(new InsertArchiveCommandeCommand
+        {
+            IdSite = site, IdUserCommande = 1, DateCommande = date, DateModificationCommande = date, IdArticle = recette, IdGroupe = fiche.FitIdGroupe, OrdreDansGroupe = 0,
+            OrdreDuGroupe = 1, Plu = int.Parse(fiche.FitNumeroPlu), Dlc = fiche.FitDlc, NomArticle = fiche.FitNom, StockDefaut = 0, StockReel = 0, Commande = quantite,
+            FormatEtiquette = fiche.FitFormatEtiquette, CommandeJour = jour, NumeroSemaine = 1, DateArchivage = date, HeureArchivage = "18:00",
+            DateModificationMachine = DateTime.Now, UserModification = "test", ComputerModification = "test"
+        });
+    }
+
+    /// <summary>
+    /// Runs a job step and fails on any exception its handlers raise (WinForms hands those to
+    /// ThreadException instead of the caller).
+    /// </summary>
+    public List<string> Run(Action step, params string[] keys)
+    {
+        var errors = new List<Exception>();
+        ThreadExceptionEventHandler handler = (s, e) => errors.Add(e.Exception);
+        Application.ThreadException += handler;
+        List<string> captions;
+        try { captions = Answering(step, keys.Length == 0 ? new[] { "Return" } : keys); }
+        finally { Application.ThreadException -= handler; }
+        if (errors.Count > 0) throw new AggregateException(errors);
+        return captions;
+    }
+
+    /// <summary>
+    /// A step that ends by handing its PDF to the desktop's viewer. Mono's shell open of a document
+    /// fails here (Win32Exception "Access denied": there is no viewer on this machine); that one
+    /// error is let through, the PDF has been written before it.
+    /// </summary>
+    public void RunOpeningPdf(Action step)
+    {
+        try { Run(step); }
+        catch (AggregateException e) when (e.InnerExceptions.All(IsShellOpen)) { }
+        catch (System.ComponentModel.Win32Exception e) when (IsShellOpen(e)) { }
+    }
+
+    private static bool IsShellOpen(Exception e) => e is System.ComponentModel.Win32Exception && e.StackTrace.Contains("StartWithShellExecuteEx");
+
+    /// <summary>Local settings (HKCU\Software\Zenveto) for the length of a test, put back afterwards.</summary>
+    public static IDisposable LocalSettings(params (string Name, string Value)[] values)
+    {
+        const string key = "HKEY_CURRENT_USER\\Software\\Zenveto\\";
+        var before = values.Select(v => (v.Name, Microsoft.Win32.Registry.GetValue(key, v.Name, null))).ToList();
+        foreach (var (name, value) in values) Microsoft.Win32.Registry.SetValue(key, name, value);
+        return new Restore(() =>
+        {
+            using var zenveto = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Zenveto", true);
+            foreach (var (name, value) in before)
+                if (value == null) zenveto.DeleteValue(name, false); else zenveto.SetValue(name, value);
+        });
+    }
+
+    private sealed class Restore : IDisposable
+    {
+        private readonly Action _undo;
+        public Restore(Action undo) { _undo = undo; }
+        public void Dispose() => _undo();
+    }
+
+    /// <summary>A licence row of another customer in tfsmanagement; the caller deletes it.</summary>
+    public static void SeedLicence(string client)
+    {
+        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString("tfsmanagement"));
+        connection.Open();
+        var colonnes = new List<string>();
+        using (var query = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = 'Licences' AND is_nullable = 'NO' AND is_identity = 'NO'", connection))
+        using (var reader = query.ExecuteReader())
+            while (reader.Read()) colonnes.Add($"\"{reader.GetString(0)}\" = " + (reader.GetString(1) == "boolean" ? "false" : "0"));
+        using var insert = new NpgsqlCommand("INSERT INTO \"Licences\" (\"LicCustomerId\", \"LicCustomerName\", \"LicNameSpace\", \"LicEmail\", \"LicPrixModuleDeBase\", \"LicKey0\", \"LicKey8\", \"LicNumberUser\", \"LicPackType\", \"LicIsActive\", " +
+            string.Join(", ", colonnes.Select(c => c.Split('=')[0]).Where(c => !new[] { "LicPrixModuleDeBase", "LicKey0", "LicKey8", "LicNumberUser", "LicPackType", "LicIsActive" }.Contains(c.Trim().Trim('"')))) +
+            ") VALUES (@c, 'Pâtisserie Autre', 'ZENVETO', 'autre@example.test', 100, 0, 1, 1, 1, true, " +
+            string.Join(", ", colonnes.Where(c => !new[] { "LicPrixModuleDeBase", "LicKey0", "LicKey8", "LicNumberUser", "LicPackType", "LicIsActive" }.Contains(c.Split('=')[0].Trim().Trim('"'))).Select(c => c.Split('=')[1].Trim())) + ")", connection);
+        insert.Parameters.AddWithValue("c", client);
+        insert.ExecuteNonQuery();
+    }
+
+    public static void DeleteLicence(string client)
+    {
+        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString("tfsmanagement"));
+        connection.Open();
+        using var delete = new NpgsqlCommand("DELETE FROM \"Licences\" WHERE \"LicCustomerId\" = @c", connection);
+        delete.Parameters.AddWithValue("c", client);
+        delete.ExecuteNonQuery();
+    }
+
+    /// <summary>
+    /// Runs a job step; each message box it shows is answered with the next of the keys (the last one
+    /// repeats), typed with xdotool as the user would. Returns the boxes' captions.
+    /// </summary>
+    public static List<string> Answering(Action step, params string[] keys)
+    {
+        var captions = new List<string>();
+        var answered = new HashSet<Form>();
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.ContainsFocus && !answered.Contains(f)).ToList())
+            {
+                answered.Add(box);
+                captions.Add(box.Text);
+                var key = keys[Math.Min(captions.Count - 1, keys.Length - 1)];
+                new Thread(() => System.Diagnostics.Process.Start("xdotool", "key " + key).WaitForExit()).Start();
+            }
+        };
+        timer.Start();
+        try { step(); }
+        finally { timer.Stop(); timer.Dispose(); }
+        return captions;
+    }
+
+    public static int Seed(string table, params (string Column, object Value)[] given)
+    {
+        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
+        connection.Open();
+        var values = given.ToDictionary(g => g.Column, g => g.Value);
+        using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND column_default IS NULL AND is_identity = 'NO'", connection))
+        {
+            columns.Parameters.AddWithValue("t", table);
+            using var reader = columns.ExecuteReader();
+            while (reader.Read())
+                if (!values.ContainsKey(reader.GetString(0)))
+                    values[reader.GetString(0)] = reader.GetString(1) switch
+                    {
+                        "boolean" => false, "bytea" => Array.Empty<byte>(), "date" or "timestamp without time zone" => DateTime.Now,
+                        "smallint" => (short)0, "integer" => 0, "numeric" => 0m, "double precision" => 0d, _ => (object)""
+                    };
+        }
+        var names = values.Keys.ToList();
+        using var insert = new NpgsqlCommand($"INSERT INTO \"{table}\" ({string.Join(", ", names.Select(n => $"\"{n}\""))}) VALUES ({string.Join(", ", names.Select((_, i) => "@p" + i))}) RETURNING *", connection);
+        for (var i = 0; i < names.Count; i++) insert.Parameters.AddWithValue("p" + i, values[names[i]]);
+        using var inserted = insert.ExecuteReader();
+        inserted.Read();
+        return inserted.GetInt32(0);
+    }
+}
+
