@@ -31,11 +31,14 @@ if [ ! -f "$settings/database/values.xml" ]; then
 fi
 
 dotnet build 003_ZENVETO/ZENVETO.csproj -v quiet -nologo
+# The files the forms hand to "their application" go to xdg-open (stubs/mono-shellopen.c).
+shellopen=stubs/bin/mono-shellopen.so
+[ -f "$shellopen" ] || { mkdir -p stubs/bin && gcc -shared -fPIC -O2 -o "$shellopen" stubs/mono-shellopen.c -ldl; }
 # Paths written with backslashes stay as they are; the code names the station by Windows'
 # COMPUTERNAME.
 export MONO_IOMAP=all COMPUTERNAME=${COMPUTERNAME:-$(hostname)}
 if [ -n "${DISPLAY:-}" ]; then
-  exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
+  LD_PRELOAD=$PWD/$shellopen exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
 else
-  exec xvfb-run -a -s "-screen 0 1366x900x24" mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
+  exec xvfb-run -a -s "-screen 0 1366x900x24" sh -c 'LD_PRELOAD=$0 exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"' "$PWD/$shellopen" "$@"
 fi
