@@ -13,7 +13,7 @@ public class InfrastructureTests
 
     private static GroupesNf NewGroupeNf(string libelle) => new GroupesNf
     {
-        GrpnfLibelle = libelle, GrpnfCouleur = "", GrpnfSautPageImpression = "NON", GrpnfTitrePage = "NON",
+        GrpnfLibelle = libelle, GrpnfCouleur = "255255255", GrpnfSautPageImpression = "NON", GrpnfTitrePage = "NON",
         GrpnfActif = "OUI", GrpnfStatistique = "OUI", GrpnfUserModification = "test", GrpnfComputerModification = "test",
         GrpnfDateModificationMachine = DateTime.Now
     };

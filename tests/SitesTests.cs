@@ -140,7 +140,6 @@ public class SitesTests
         foreach (var (jour, valeur) in new[] { (-3, 4), (-1, 2), (-20, 50) })
             d.NewInventairePerte(tache, site, recette, DateTime.Today.AddDays(jour), valeur);
 
-        SitesData.Company();
         var form = provider.GetRequiredService<FrmGestionInventairesPertes>();
         FrmGestionInventairesPertes.NomTache = tache;
         d.Run(() => Session.Show(form));
@@ -347,19 +346,6 @@ public class SitesData
         };
         if (tache == "Inventaires") Get<IGestionInventairesPertesService>().InsertInventaires(ligne); else Get<IGestionInventairesPertesService>().InsertPerte(ligne);
     }
-
-    /// <summary>The company data every print reads (name, address, logo), as FrmFactory saves them; once per run.</summary>
-    public static void Company() => CompanyRow.Value.ToString();
-
-    private static readonly Lazy<int> CompanyRow = new(() =>
-    {
-        using var logo = new System.Drawing.Bitmap(80, 60);
-        using (var g = System.Drawing.Graphics.FromImage(logo)) g.Clear(System.Drawing.Color.SteelBlue);
-        using var png = new MemoryStream();
-        logo.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-        return Seed("Factory", ("FAC_Nom", "Pâtisserie Test"), ("FAC_Adresse", "Rue du Four 1"), ("FAC_Pays", "BELGIQUE"), ("FAC_Tel", "010101"), ("FAC_Logo", png.ToArray()),
-            ("FAC_AgreationNumero1", ""), ("FAC_AgreationNumero2", ""), ("FAC_AgreationNumero3", ""), ("FAC_AgreationOrganisme1", ""), ("FAC_AgreationOrganisme2", ""), ("FAC_AgreationOrganisme3", ""));
-    });
 
     /// <summary>Raises a control's event the way the control itself does (its protected On… method).</summary>
     public static void Raise(Control control, string onEvent) =>

@@ -59,7 +59,9 @@ namespace ZENVETO {
          // Rebinding regenerates the grid columns. The column setup below must therefore follow
          // every reload.
          List<DataModel> listDonnees = _tableService.GetAll().ToList();
-         DgDatas.DataSource = listDonnees;
+         // Bound through a BindingList: Mono's grid makes the columns of a plain List read-only,
+         // and the names are edited in the grid.
+         DgDatas.DataSource = new System.ComponentModel.BindingList<DataModel>(listDonnees);
          for (int i = 0; i < DgDatas.Columns.Count; i++) {
             DgDatas.Columns[i].Visible = false;
          }

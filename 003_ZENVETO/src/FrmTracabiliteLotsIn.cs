@@ -80,7 +80,7 @@ namespace ZENVETO
         /// </summary>
         private void QueryFournisseur(int IdFournisseur)
         {
-            Fournisseurs sta = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<Fournisseurs>();
+            Fournisseurs sta = ActivatorUtilities.CreateInstance<Fournisseurs>(SingleInstanceManagerWinForm.ServiceProvider);
 
             if (IdFournisseur == 0)
             {

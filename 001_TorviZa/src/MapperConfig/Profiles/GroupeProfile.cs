@@ -15,9 +15,7 @@ namespace TorviZa.MapperConfig.Profiles
         /// <summary>
         /// Entity-to-model maps set Id from the key column, but command-to-entity maps never set
         /// the key, so AutoMapper leaves it to its default or to the value already on a tracked
-        /// entity being updated. The GroupesNf-to-GroupeModel map has no Statistique line, so that
-        /// flag is filled only if AutoMapper finds a same-named member by convention, while the
-        /// GroupesNf upsert does write GrpnfStatistique. Only Groupes has a StatGroupeModel map, so
+        /// entity being updated. Only Groupes has a StatGroupeModel map, so
         /// statistics rows come from the invoiced groups alone. The audit fields (user, computer,
         /// machine date) are copied straight from the command, so whatever the caller puts there is
         /// what gets stored; the profile adds no timestamp of its own.
@@ -72,6 +70,7 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.SautPageImpression, opt => opt.MapFrom(e => e.GrpnfSautPageImpression))
                 .ForMember(dest => dest.TitrePage, opt => opt.MapFrom(e => e.GrpnfTitrePage))
                 .ForMember(dest => dest.Actif, opt => opt.MapFrom(e => e.GrpnfActif))
+                .ForMember(dest => dest.Statistique, opt => opt.MapFrom(e => e.GrpnfStatistique))
                 .ForMember(dest => dest.OrdreImpression, opt => opt.MapFrom(e => e.GrpnfOrdreImpression));
 
             //Mapping => client vers bdd

@@ -81,8 +81,10 @@ namespace TorviZa.MapperConfig.Profiles
                             .ForMember(dest => dest.CoeficentMultiplieDivisePoidArrondiInferieur, opt => opt.MapFrom(x => x.PargCoeficentMultiplieDivisePoidArrondiInferieur))
                             .ForMember(dest => dest.ImpressionDocumentsGestionInterneCommandeLandscape, opt => opt.MapFrom(x => x.PargImpressionDocumentsGestionInterneCommandeLandscape))
                             .ForMember(dest => dest.ImportValeurNutritionelComposants, opt => opt.MapFrom(x => x.PargImportValeurNutritionelComposants))
+                            .ForMember(dest => dest.IngredientsPourcentageEtiquettes, opt => opt.MapFrom(x => x.PargIngredientsPourcentageEtiquettes))
                             .ForMember(dest => dest.IngredientsPourcentageQuantite, opt => opt.MapFrom(x => x.PargIngredientsPourcentageQuantite))
                             .ForMember(dest => dest.IngredientsPourcentagePrix, opt => opt.MapFrom(x => x.PargIngredientsPourcentagePrix))
+                            .ForMember(dest => dest.IngredientsEtiquette, opt => opt.MapFrom(x => x.PargIngredientsEtiquette))
                             .ForMember(dest => dest.IngredientsFicheTechniqueComposee, opt => opt.MapFrom(x => x.PargIngredientsFicheTechniqueComposee))
                             .ForMember(dest => dest.IngredientsFood, opt => opt.MapFrom(x => x.PargIngredientsFood))
                             .ForMember(dest => dest.IngredientsDeco, opt => opt.MapFrom(x => x.PargIngredientsDeco))
@@ -202,8 +204,10 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.PargImpressionDocumentsGestionInterneCommandeLandscape, opt => opt.MapFrom(x => x.ImpressionDocumentsGestionInterneCommandeLandscape))
 
                 .ForMember(dest => dest.PargImportValeurNutritionelComposants, opt => opt.MapFrom(x => x.ImportValeurNutritionelComposants))
+                .ForMember(dest => dest.PargIngredientsPourcentageEtiquettes, opt => opt.MapFrom(x => x.IngredientsPourcentageEtiquettes))
                 .ForMember(dest => dest.PargIngredientsPourcentageQuantite, opt => opt.MapFrom(x => x.IngredientsPourcentageQuantite))
                 .ForMember(dest => dest.PargIngredientsPourcentagePrix, opt => opt.MapFrom(x => x.IngredientsPourcentagePrix))
+                .ForMember(dest => dest.PargIngredientsEtiquette, opt => opt.MapFrom(x => x.IngredientsEtiquette))
                 .ForMember(dest => dest.PargIngredientsFicheTechniqueComposee, opt => opt.MapFrom(x => x.IngredientsFicheTechniqueComposee))
                 .ForMember(dest => dest.PargIngredientsFood, opt => opt.MapFrom(x => x.IngredientsFood))
 
