@@ -87,13 +87,13 @@ public class SitesTests
     {
         var provider = Session.Open();
         var d = new SitesData(provider);
-        d.NewIngredient("Cassonade", 2.5m);
+        d.NewIngredient("Sucre candi", 2.5m);
 
         var form = provider.GetRequiredService<FrmListeComposants>();
         d.Run(() => Session.Show(form));
 
         var grid = Session.Find<DataGridView>(form, "DgListeComposants");
-        var ligne = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Cassonade");
+        var ligne = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Sucre candi");
         Assert.Equal(2.5m, ligne.Cells["ColPrixUnitaire"].Value);
         form.Close();
     }

@@ -139,9 +139,7 @@ namespace ZENVETO
             string textData = "GroupeLibelle;CodeInterne;Designation;Conditionnement;PrixUnitaire;TotalInventaire;TotalLigne";
             for (int n = 0; n < data.Columns.Count; n++)
             {
-                // Header texts are appended with no separator, so every extra column header lands
-                // glued to the end of "TotalLigne" in one CSV field.
-                textData += data.Columns[n].HeaderText;
+                textData += ";" + data.Columns[n].HeaderText;
             }
             export.Rows.Add(textData);
 
@@ -156,12 +154,9 @@ namespace ZENVETO
                             + ";" + inventaireNF.Rows[i].Cells["TotalLigne"].Value;
                 for (int n = 0; n < data.Columns.Count; n++)
                 {
-                    if (data.Rows[i].Cells[n].Value != null)
-                    {
-                        // Values are appended with no separator, so the extra cells merge with
-                        // TotalLigne and with each other into a single field.
-                        line += "" + data.Rows[i].Cells[n].Value;
-                    }
+                    // A shop with no count keeps its empty field, so each value stays under its
+                    // shop's header.
+                    line += ";" + data.Rows[i].Cells[n].Value;
                 }
 
                 export.Rows.Add(line);
@@ -181,7 +176,12 @@ namespace ZENVETO
             string textData = "Libelle;Commandes;Pertes;Rendement";
             for (int n = 0; n < detail.Columns.Count; n++)
             {
-                textData += ";" + detail.Columns[n].HeaderText;
+                // Hidden shops are left out here as in the lines below, so each value stays under
+                // its header.
+                if (detail.Columns[n].Visible)
+                {
+                    textData += ";" + detail.Columns[n].HeaderText;
+                }
             }
             export.Rows.Add(textData);
 
@@ -223,8 +223,7 @@ namespace ZENVETO
 
                 for (int n = 0; n < detail.Columns.Count; n++)
                 {
-                    // Only visible cells are written while the header lists every detail column,
-                    // so hidden cells shift the later values away from their headers.
+                    // Only visible cells are written, as only visible columns are in the header.
                     if (detail.Rows[i].Cells[n].Visible)
                     {
                         line += ";" + detail.Rows[i].Cells[n].Value;

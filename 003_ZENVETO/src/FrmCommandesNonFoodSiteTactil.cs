@@ -318,7 +318,10 @@ namespace ZENVETO
 
             DgArticles.ColumnCount = 10;
             // Resetting RowCount to 0 first discards the rows of a previously selected day before
-            // the new count is applied.
+            // the new count is applied. The edit in progress and the current cell are let go
+            // first: Mono keeps them on the removed rows, and the next touch on the grid then fails.
+            DgArticles.CancelEdit();
+            DgArticles.CurrentCell = null;
             DgArticles.RowCount = 0;
             DgArticles.RowCount = _articles.Count;
             DgArticles.ScrollBars = ScrollBars.Vertical;

@@ -295,6 +295,9 @@ namespace ZENVETO
                     this.DgStockCourant.Rows[TmpRow].Cells["Commande"].Value = qte;
                 }
             }
+            // This screen now holds the day's order (the entry that Quitter and a change of day
+            // release), so another user or machine cannot load it meanwhile.
+            _commandeService.InsertFollowingCommande(new FollowingCommandeModel { IdSite = Convert.ToInt16(IdSite), JourCommande = CbJour.Text, CommandeUseBy = MyUser.Nom, CommandeUseOnMachine = System.Environment.GetEnvironmentVariable("COMPUTERNAME"), DateRecording = DateTime.Now });
             // This check runs after the values are loaded, so a locked order is still visible but
             // cannot be edited or saved.
             if (BlockageCommandesMagasins == "OUI" & BlockageCommandesMagasinsJour == CbJour.Text)
@@ -369,7 +372,10 @@ namespace ZENVETO
 
             this.DgStockCourant.ColumnCount = 13;
             // Setting RowCount to 0 first removes the old rows, so the refill starts from empty
-            // rows.
+            // rows. The edit in progress and the current cell are let go first: Mono keeps them
+            // on the removed rows, and the next touch on the grid then fails.
+            this.DgStockCourant.CancelEdit();
+            this.DgStockCourant.CurrentCell = null;
             this.DgStockCourant.RowCount = 0;
             this.DgStockCourant.RowCount = _ListCommande.Count;
             this.DgStockCourant.ScrollBars = ScrollBars.Vertical;
@@ -574,6 +580,12 @@ namespace ZENVETO
 
             if (DgStockCourant.Columns[oCell.ColumnIndex].Name == "StockReel")
             {
+                // Mono ends an edit left untouched by writing "" into the cell, where .NET keeps its
+                // value: no real stock has been typed yet.
+                if (Convert.ToString(this.DgStockCourant.Rows[Row].Cells["StockReel"].Value) == "")
+                {
+                    this.DgStockCourant.Rows[Row].Cells["StockReel"].Value = null;
+                }
                 // When Commande is still null the subtraction is skipped, and the checks below
                 // convert that null as 0.
                 if (this.DgStockCourant.Rows[Row].Cells["Commande"].Value != null)

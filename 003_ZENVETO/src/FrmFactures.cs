@@ -619,9 +619,9 @@ public partial class FrmFactures : Form
             return;
         }
 
-        // If the typed number already exists, answering Yes turns this into an update of
-        // NumeroIdFacture, which is the id last loaded by CheckAndLoadFacture. No cancels the
-        // whole save.
+        // If the typed number already exists, answering Yes turns this into an update of the
+        // invoice with that number; its lines keep NumeroIdFacture, the id last loaded by
+        // CheckAndLoadFacture or returned by the insert. No cancels the whole save.
         if (_readWriteData.CheckIfNumeroExist(Convert.ToInt32(TxtNumeroFacture.Text)) > 0)
 
         {
@@ -688,7 +688,7 @@ public partial class FrmFactures : Form
                         UserModification = TorviZa.Models.MyUser.Nom,
                         MachineModification = Environment.GetEnvironmentVariable("COMPUTERNAME")
                         },
-                    NumeroIdFacture);
+                    Convert.ToInt32(TxtNumeroFacture.Text));
 
             NewRecord = false;
             _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom + " (" + TorviZa.Models.MyUser.Level + ")",
@@ -1252,10 +1252,10 @@ public partial class FrmFactures : Form
         LblCoeficientCalculPrixVenteShop.Text = recordsource.CoeficientCalculPrixVenteShop.ToString();
         DtpDateFacture.Value = recordsource.DateFacture;
         DtpDateEcheance.Value = recordsource.DateEcheance;
-        // The shop is selected by index, which assumes each shop id equals its position in the
-        // combo list, with the empty entry at index 0. Changing the selection also runs
-        // CbSite_SelectedValueChanged, which clears the grid before the lines are reloaded below.
-        CbSite.SelectedIndex = recordsource.IdShop; //On ne se préoccupe pas du 1er index nul
+        // The shop is selected by the three-digit id its entry starts with, as the site reads
+        // here take it back. Changing the selection also runs CbSite_SelectedValueChanged, which
+        // clears the grid before the lines are reloaded below.
+        CbSite.SelectedIndex = CbSite.FindString(recordsource.IdShop.ToString("000"));
         DtpDebutRechercheCommandes.Value = recordsource.DateDebutRecherche;
         DtpFinRechercheCommandes.Value = recordsource.DateFinRecherche;
         LblSiteInterneExterne.Text = recordsource.TypeSite;
@@ -1297,19 +1297,19 @@ public partial class FrmFactures : Form
             exist = false;
             for (int i = 0; i < dataSource.Tables["FacDetail"].Rows.Count; i++)
             {
-                if (rec1.Id == Convert.ToInt32(dataSource.Tables["FacDetail"].Rows[i]["DETFAC_IdGroupe"]))
+                if (rec1.Id == Convert.ToInt32(dataSource.Tables["FacDetail"].Rows[i]["IdGroupe"]))
                 {
                     exist = true;
                     DgFactureDetail.Rows.Add(
-                        dataSource.Tables["FacDetail"].Rows[i]["DETFAC_IdArticle"],
-                        dataSource.Tables["FacDetail"].Rows[i]["DETFAC_Plu"],
-                        dataSource.Tables["FacDetail"].Rows[i]["DETFAC_NomArticle"],
-                        dataSource.Tables["FacDetail"].Rows[i]["DETFAC_Quantite"],
-                        dataSource.Tables["FacDetail"].Rows[i]["DETFAC_PrixUnitaire"],
+                        dataSource.Tables["FacDetail"].Rows[i]["IdArticle"],
+                        dataSource.Tables["FacDetail"].Rows[i]["Plu"],
+                        dataSource.Tables["FacDetail"].Rows[i]["NomArticle"],
+                        dataSource.Tables["FacDetail"].Rows[i]["Quantite"],
+                        dataSource.Tables["FacDetail"].Rows[i]["PrixUnitaire"],
                         "",
-                        dataSource.Tables["FacDetail"].Rows[i]["DETFAC_IdGroupe"],
-                        dataSource.Tables["FacDetail"].Rows[i]["DETFAC_GroupeCouleur"],
-                        _readWriteData.RechercheLeTauxTvaArticle(Convert.ToInt32(dataSource.Tables["FacDetail"].Rows[i]["DETFAC_IdArticle"])));
+                        dataSource.Tables["FacDetail"].Rows[i]["IdGroupe"],
+                        dataSource.Tables["FacDetail"].Rows[i]["GroupeCouleur"],
+                        _readWriteData.RechercheLeTauxTvaArticle(Convert.ToInt32(dataSource.Tables["FacDetail"].Rows[i]["IdArticle"])));
                 }
 
                 n++;

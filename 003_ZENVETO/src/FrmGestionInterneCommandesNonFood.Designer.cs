@@ -299,6 +299,7 @@ namespace ZENVETO
             // 
             // DgStockCourantDetail
             // 
+            DgStockCourantDetail.AllowUserToAddRows = false;
             DgStockCourantDetail.BackgroundColor = Color.White;
             DgStockCourantDetail.BorderStyle = BorderStyle.None;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.TopCenter;

@@ -251,12 +251,18 @@ namespace ZENVETO
             DgStockCourant.Columns["TitrePage"].Visible = false;
 
             DgStockCourantDetail.Rows.Clear();
+            // Mono makes a cell of the new article rows current before they are filled, then
+            // replaces those rows when they are first read, and the next reload fails on the lost
+            // cell. It is dropped here, while the detail grid is empty so that no row sync runs,
+            // and a cell of the filled rows is made current below, which the row sync reads.
+            DgStockCourant.CurrentCell = null;
             // The detail grid has two columns per site, in OrdreAffichage order: the quantity at
             // even index 2n and the hidden ordering user at 2n+1. Loading, totals, printing and
             // saving all step by 2 and rely on this layout.
             DgStockCourantDetail.ColumnCount = Site.Count * 2;
-            // This throws when there are no articles or no sites, because the grid has no columns
-            // to hold rows.
+            // This throws when there are no sites, because the grid has no columns to hold rows.
+            // The grid adds no new-user row: each article has its own row, and no article gives
+            // an empty grid.
             try { DgStockCourantDetail.RowCount = Articles.Count; }
             catch (Exception err)
             {
@@ -326,6 +332,7 @@ namespace ZENVETO
                 DgStockCourant.Rows[ligne].Cells["GroupName"].Style.BackColor = Color.FromArgb(Convert.ToInt32(drRow.Couleur.Substring(0, 3)), Convert.ToInt32(drRow.Couleur.Substring(3, 3)), Convert.ToInt32(drRow.Couleur.Substring(6, 3)));
                 ligne += 1;
             }
+            if (ligne > 0) DgStockCourant.CurrentCell = DgStockCourant.Rows[0].Cells["GroupName"];
             // Ajustement de la colonne designation pour occuper toute la largeur restante
             DgStockCourant.Columns["Designation"].Width = DgStockCourant.Width - (DgStockCourant.Columns["GroupName"].Width + DgStockCourant.Columns["CodeInterne"].Width + DgStockCourant.Columns["Conditionnement"].Width + DgStockCourant.Columns["TotalLigne"].Width + DgStockCourant.Columns["PrixUnitaire"].Width);
             return 0;

@@ -125,10 +125,11 @@ namespace ZENVETO
 
             // Init DataGridView Columns
             DgData.ColumnCount = 7;
-            // Setting the count to zero first discards every existing row, so no value or style
-            // from the previous date carries over.
+            // The edit in progress and the current cell are let go first: Mono keeps them on the
+            // removed rows, and the next touch on the grid then fails.
+            DgData.CancelEdit();
+            DgData.CurrentCell = null;
             DgData.RowCount = 0;
-            DgData.RowCount = data.Count;
 
             DgData.ScrollBars = ScrollBars.Vertical;
 
@@ -179,6 +180,11 @@ namespace ZENVETO
             DgData.Columns[6].Name = "IdGroupe";
             DgData.Columns["IdGroupe"].Visible = false;
 
+            // Setting the count to zero first discards every existing row, so no value or style
+            // from the previous date carries over. The rows come after the columns are named: on
+            // Mono the first row added begins an edit at once, and EditingControlShowing looks up
+            // the Valeur column by name.
+            DgData.RowCount = data.Count;
 
             // Chargement de la liste des groupes de produits
             int NoLigne = 0;

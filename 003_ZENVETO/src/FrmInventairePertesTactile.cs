@@ -127,11 +127,9 @@ namespace ZENVETO
 
                 #endregion
 
-                // ProgramLoaded stays false when the access check closes the form.
-                if (InitDataGrid() == 0)
-                {
-                    ProgramLoaded = true;
-                }
+                // ProgramLoaded stays false when the access check closes the form. The grid is not
+                // built again here: that would clear the values VerificationPresenceDonnees loaded.
+                ProgramLoaded = true;
             }
         }
 
@@ -142,10 +140,11 @@ namespace ZENVETO
             #region dataGridViewAuto
             // Seven columns are used by fixed index 0 to 6, and are addressed by name after that.
             DgData.ColumnCount = 7;
+            // The edit in progress and the current cell are let go first: Mono keeps them on the
+            // removed rows, and the next touch on the grid then fails.
+            DgData.CancelEdit();
+            DgData.CurrentCell = null;
             DgData.RowCount = 0;
-            // Setting the row count to 0 first drops all existing rows. A rerun then rebuilds
-            // every row with an empty value instead of keeping old cells.
-            DgData.RowCount = fichesTechniques.Count;
             DgData.ScrollBars = ScrollBars.Vertical;
             DgData.RowHeadersVisible = false;
 
@@ -193,6 +192,12 @@ namespace ZENVETO
             DgData.Columns[6].Name = "IdGroupe";
             DgData.Columns["IdGroupe"].Visible = false;
             #endregion
+
+            // Setting the row count to 0 first drops all existing rows. A rerun then rebuilds
+            // every row with an empty value instead of keeping old cells. The rows come after the
+            // columns are named: on Mono the first row added begins an edit at once, and
+            // EditingControlShowing looks up the Valeur column by name.
+            DgData.RowCount = fichesTechniques.Count;
 
             #region Charge donneés Dgv
 

@@ -81,7 +81,7 @@ namespace ZENVETO
 
         private void DgListeFactures_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            _NumeroFacture = Convert.ToInt32(DgListeFactures.CurrentRow.Cells["FAC_Numero"].Value);
+            _NumeroFacture = Convert.ToInt32(DgListeFactures.CurrentRow.Cells["Numero"].Value);
             Close();
         }
     }

@@ -418,9 +418,9 @@ namespace ZENVETO
 
             //Adapte la largeur colonne libelle a la taille de la datagrid
             DgCommande.Columns["NomArticle"].Width = DgCommande.Width - (DgCommande.Columns["GrpLibelle"].Width + DgCommande.Columns["DateCommande"].Width + DgCommande.Columns["Plu"].Width + DgCommande.Columns["Commande"].Width + DgCommande.Columns["Livraison"].Width) - 19;
-            // The service receives the combo index and the order-day text, not the three-digit
-            // site code.
-            foreach (var commande in _livraisonService.GetCommandes(CbSite.SelectedIndex, CbJourCommande.Text))
+            // The service receives the site id from the combo text, as the other site reads here
+            // do, and the order-day text.
+            foreach (var commande in _livraisonService.GetCommandes(Convert.ToInt32(CbSite.Text.Substring(0, 3)), CbJourCommande.Text))
             {
                 DgCommande.Rows.Add(new object[]
                 {

@@ -100,6 +100,7 @@ namespace ZENVETO
                     Hide();
                     frmP.ShowDialog();
                     Application.Exit();
+                    return;
                 }
             }
             Size = new Size(1297, 800);

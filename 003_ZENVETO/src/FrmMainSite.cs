@@ -80,7 +80,10 @@ namespace ZENVETO
         private void FrmMainSite_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing this menu ends the whole application, including any child forms still open.
-            Application.Exit();
+            // Application.Exit closes this menu too, raising this event again (Mono does not stop
+            // that second call, which would recurse without end).
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         private void TDateTime_Tick(object sender, EventArgs e)

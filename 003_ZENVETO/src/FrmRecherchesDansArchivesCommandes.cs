@@ -45,10 +45,9 @@ namespace ZENVETO
 
         private void BtnGenerationRequete_Click(object sender, EventArgs e)
         {
-            // The site is passed by its position in CbSite's list, not by its text, so the service
-            // depends on the order returned by PublishComboBoxSite; the weekday is passed as the
-            // displayed French name.
-            IEnumerable<ArchiveRechercheModel> request = _rechercheService.GetArchive(DtDateCommande.Value, CbSite.SelectedIndex, CbJour.Text);
+            // The site id is read from the first three characters of CbSite's text, as
+            // PublishComboBoxSite writes it; the weekday is passed as the displayed French name.
+            IEnumerable<ArchiveRechercheModel> request = _rechercheService.GetArchive(DtDateCommande.Value, Convert.ToInt32(CbSite.Text.Substring(0, 3)), CbJour.Text);
 
             DgArchive.DataSource = request;
 

@@ -313,9 +313,8 @@ namespace ZENVETO
                 }
                 j = j + 2;
                 List<ArticleValueModel> listArticlePerteTotal = new();
-                if (_ArticleActifUniquement == "NON") listArticlePerteTotal = _statService.GroupPertesByArticle(dataSQL.Id,_IdGroupe, _DateDebut, _DateFin).ToList();
-                // This call takes its arguments in a different order from GroupPertesByArticle:
-                // group first, then shop.
+                // Both calls take the group first, then the shop.
+                if (_ArticleActifUniquement == "NON") listArticlePerteTotal = _statService.GroupPertesByArticle(_IdGroupe, dataSQL.Id, _DateDebut, _DateFin).ToList();
                 if (_ArticleActifUniquement == "OUI") listArticlePerteTotal = _statService.GroupPertesByArticleActif(_IdGroupe, dataSQL.Id, _DateDebut, _DateFin).ToList();
                 if (listArticlePerteTotal.Count > 0)
                 {
@@ -566,7 +565,8 @@ namespace ZENVETO
         {
             int j = 0;
             int i = 0;
-            DataGridView DgPrint = new DataGridView();
+            // Without a new-user row: Mono keeps no value set in that row, which would be the last one.
+            DataGridView DgPrint = new DataGridView { AllowUserToAddRows = false };
             DgPrint.ColumnCount = 6;
             DgPrint.RowCount = DgStatAdmin.Rows.Count;
             DgPrint.Columns[0].Name = "Libelle";
@@ -673,7 +673,8 @@ namespace ZENVETO
         private void BtnPrintReportDetailGroupeTousLesSites_Click(object sender, EventArgs e)
         {
             #region Tous les sites
-            DataGridView DgPrint = new DataGridView();
+            // Without a new-user row: Mono keeps no value set in that row, which would be the last one.
+            DataGridView DgPrint = new DataGridView { AllowUserToAddRows = false };
             DgPrint.ColumnCount = 7;
             DgPrint.RowCount = DgStatAdmin.Rows.Count;
             DgPrint.Columns[0].Name = "Libelle";

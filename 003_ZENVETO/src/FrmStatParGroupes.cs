@@ -101,6 +101,9 @@ namespace ZENVETO
             // the grid is rebuilt for a new range or filter.
             DgStatAdmin.RowCount = 0;
             DgStatAdmin.RowCount = v_RsGroupe.Count + 1;
+            // Mono makes a cell of the new rows current before they are filled, then replaces
+            // those rows when they are first read, and the next click fails on the lost cell.
+            DgStatAdmin.CurrentCell = null;
             DgStatAdmin.ScrollBars = ScrollBars.Horizontal;
             DgStatAdmin.RowHeadersVisible = false;
 
@@ -671,7 +674,8 @@ namespace ZENVETO
             int k = 0;
             // A detached four-column grid with the column names PrintReporPDF expects, refilled
             // from one site's three columns on each pass.
-            DataGridView DtPDF = new DataGridView();
+            // Without a new-user row: Mono keeps no value set in that row, which would be the last one.
+            DataGridView DtPDF = new DataGridView { AllowUserToAddRows = false };
             DtPDF.ColumnCount = 4;
             DtPDF.RowCount = DgStatAdmin.Rows.Count;
             DtPDF.Columns[0].Name = "Libelle";

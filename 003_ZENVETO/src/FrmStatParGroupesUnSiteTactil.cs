@@ -411,8 +411,8 @@ namespace ZENVETO
 
         /// <summary>
         /// The detail view reads its site, dates and group from static fields, so these must be set
-        /// before ShowDialog. It uses CurrentRow, which is the clicked row because the grid selects
-        /// full rows.
+        /// before ShowDialog. It uses the clicked row: on Mono the current row stays on the first
+        /// one, whose hidden cell keeps the edit begun when the rows were added.
         /// </summary>
         private void DgStatAdmin_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -422,8 +422,8 @@ namespace ZENVETO
             FrmStatParDetailGroupesUnSiteTactil._DateDebut = DtDateDebut.Value;
             FrmStatParDetailGroupesUnSiteTactil._DateFin = DtDateFin.Value;
 
-            FrmStatParDetailGroupesUnSiteTactil._IdGroupe = Convert.ToInt32(DgStatAdmin.CurrentRow.Cells["IdGroup"].Value);
-            FrmStatParDetailGroupesUnSiteTactil._NomGroupe = DgStatAdmin.CurrentRow.Cells["Libelle"].Value.ToString();
+            FrmStatParDetailGroupesUnSiteTactil._IdGroupe = Convert.ToInt32(DgStatAdmin.Rows[e.RowIndex].Cells["IdGroup"].Value);
+            FrmStatParDetailGroupesUnSiteTactil._NomGroupe = DgStatAdmin.Rows[e.RowIndex].Cells["Libelle"].Value.ToString();
 
             // Affichage
             frmStatParDetailGroupesUnSite.ShowDialog();

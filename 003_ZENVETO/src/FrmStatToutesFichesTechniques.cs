@@ -887,7 +887,8 @@ namespace ZENVETO
         /// </summary>
         private void BtnPrintReportDetailGroupeTousLesSites_Click(object sender, EventArgs e)
         {
-            DataGridView DgPdf = new DataGridView();
+            // Without a new-user row: Mono keeps no value set in that row, which would be the last one.
+            DataGridView DgPdf = new DataGridView { AllowUserToAddRows = false };
             DgPdf.ColumnCount = 7;
             DgPdf.RowCount = DgStatAdmin.Rows.Count;
 
@@ -973,7 +974,8 @@ namespace ZENVETO
         private void BtnCreationPdfDetailParSite_Click(object sender, EventArgs e)
         {
             int IndexColPrinc = 0;
-            DataGridView DgPdf = new DataGridView();
+            // Without a new-user row: Mono keeps no value set in that row, which would be the last one.
+            DataGridView DgPdf = new DataGridView { AllowUserToAddRows = false };
             DgPdf.ColumnCount = 6;
             DgPdf.RowCount = DgStatAdmin.Rows.Count;
 

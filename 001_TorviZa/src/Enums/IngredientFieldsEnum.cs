@@ -102,18 +102,5 @@ public enum IngredientFieldsEnum
     UpdatePrix = 30,
 
     [Description("Bio")]
-    IsBio = 31,
-
-    // Other spellings of the members above, as the grids' code names them.
-    [Description("kJ")]
-    EnergieKJ = EnergieKj,
-
-    [Description("Dont sucres")]
-    Sucres = GlucideSucre,
-
-    [Description("Dont acides gras saturés")]
-    ToutLesAcidesGrasSatures = AcidesGrasSatures,
-
-    // TEMP
-    CategorieComposant = 101, DateHistorique = 102, Ingredients = 103, IsIndustrie = 104, IsRestaurant = 105, PrixHT = 106, Quantite = 107, ReadOnly = 108, UniqueEnum = 109
+    IsBio = 31
 }

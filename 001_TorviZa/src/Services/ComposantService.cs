@@ -120,7 +120,12 @@ public class ComposantService : IComposantService
             _archiveRepository.Insert(archive);
         }
 
-        listeComposants.Add(newIngredient);
+        // As in Update, the cache is only kept once it has been loaded: an empty cache is read
+        // from the database on the next GetAllComposants.
+        if (listeComposants.Count > 0)
+        {
+            listeComposants.Add(newIngredient);
+        }
 
         return composant.CompId;
     }

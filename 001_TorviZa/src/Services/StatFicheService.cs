@@ -83,8 +83,9 @@ namespace TorviZa.Services
         public IEnumerable<StatSiteModel> GetSites()
         {
             // Projection is deferred: each enumeration of the result queries the repository again
-            // and maps per site.
-            return _siteRepository.GetAllActive().Select(s => _mapper.Map<StatSiteModel>(s));
+            // and maps per site. Same order as GetSitesWithCouleur, whose columns the statistics
+            // fill site by site.
+            return _siteRepository.GetAllActive().OrderBy(s => s.SiteOrdreAffichage).Select(s => _mapper.Map<StatSiteModel>(s));
         }
 
         public IEnumerable<StatParSiteModel> GetSitesWithCouleur()

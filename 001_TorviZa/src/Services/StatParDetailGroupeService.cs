@@ -38,7 +38,8 @@ public class StatParDetailGroupeService : IStatParDetailGroupeService
     public IEnumerable<StatSiteModel> GetSites()
     {
         // The result is deferred: the active-site query runs each time the caller enumerates it.
-        return _siteRepository.GetAllActive().Select(s => _mapper.Map<StatSiteModel>(s));
+        // Same order as GetSitesWithCouleur, whose columns the statistics fill site by site.
+        return _siteRepository.GetAllActive().OrderBy(s=> s.SiteOrdreAffichage).Select(s => _mapper.Map<StatSiteModel>(s));
     }
 
 

@@ -51,7 +51,8 @@ public class StatParGroupesService : IStatParGroupesService
 
     public IEnumerable<StatSiteModel> GetSites()
     {
-        return _mapper.Map<IEnumerable<StatSiteModel>>(_siteRepository.GetAllActive());
+        // Same order as GetSitesWithCouleur: the statistics fill the columns built from it site by site.
+        return _mapper.Map<IEnumerable<StatSiteModel>>(_siteRepository.GetAllActive().OrderBy(s=>s.SiteOrdreAffichage));
     }
 
 

@@ -43,7 +43,7 @@ public class LivraisonRepository : BaseRepository, ILivraisonRepository
     /// </summary>
     public IEnumerable<Livraisons> GetByDate(DateTime dateDebut, DateTime dateFin, int numeroPlu)
     {
-        var result =  gj.Livraisons.Include(g => g.LivIdGroupNavigation).Where(l => l.LivDateLivraison <= dateDebut && l.LivDateLivraison >= dateFin && l.LivQuantiteLivre > 0 &&  l.LivPlu == numeroPlu).ToList();
+        var result =  gj.Livraisons.Include(g => g.LivIdGroupNavigation).Where(l => l.LivDateLivraison >= dateDebut && l.LivDateLivraison <= dateFin && l.LivQuantiteLivre > 0 &&  l.LivPlu == numeroPlu).ToList();
         return result;
     }
     

@@ -168,7 +168,6 @@ namespace ZENVETO.Frames
             // CheckLevelAcces closes the whole program on a module it does not know.
 
             _chargementEnCours = true;
-            InitialiseNumberTextBox();
             InitialiseComboBox();
             InitialiseAllergenes();
             _chargementEnCours = false;
@@ -208,18 +207,6 @@ namespace ZENVETO.Frames
         #endregion
 
         #region init
-
-        /// <summary>
-        /// An empty Format keeps the typed text as it is when leaving the box; the values are read
-        /// back from the text (see LectureDecimal).
-        /// </summary>
-        private void InitialiseNumberTextBox()
-        {
-            foreach (var txt in ChampsNumeriques())
-            {
-                txt.Format = string.Empty;
-            }
-        }
 
         private void InitialiseComboBox()
         {
@@ -467,6 +454,9 @@ namespace ZENVETO.Frames
                 // and the mass edit do, then the price is computed from the final values.
                 ControleAllergenes();
                 CalculPrixComposant();
+                // As the recipe form does, a missing type of coefficient takes the first one: the
+                // recipe lines that copy it accept no empty type.
+                if (CbTypeCoefficient.SelectedIndex <= 0) SelectionneIndex(CbTypeCoefficient, 1);
 
                 if (newRecord)
                 {
@@ -574,10 +564,10 @@ namespace ZENVETO.Frames
         /// </summary>
         private void CalculPrixComposant()
         {
-            var prixUnitaire = LectureDecimal(TxtPrixUnitaire);
-            var quantite = LectureDecimal(TxtQuantiteCalcul);
-            var coefficient = LectureDecimal(TxtCoefficientTraitement);
-            var remise = LectureDecimal(TxtVariation);
+            var prixUnitaire = TxtPrixUnitaire.Value;
+            var quantite = TxtQuantiteCalcul.Value;
+            var coefficient = TxtCoefficientTraitement.Value;
+            var remise = TxtVariation.Value;
             var unite = UniteEntreeSelectionnee();
 
             _prixBrutCalcule = _composantService.CalculPrixComposant(prixUnitaire, quantite, coefficient, unite, 0);
@@ -738,10 +728,10 @@ namespace ZENVETO.Frames
                 CompBarreCode = TxtBarreCode.Text.Trim(),
                 CompUniteMesureEntree = UniteEntreeSelectionnee(),
                 CompUniteMesureSortie = UniteSortieSelectionnee(),
-                CompQuantiteCalcul = LectureDecimal(TxtQuantiteCalcul),
-                CompPrixUnitaire = LectureDecimal(TxtPrixUnitaire),
+                CompQuantiteCalcul = TxtQuantiteCalcul.Value,
+                CompPrixUnitaire = TxtPrixUnitaire.Value,
                 CompPrixBrut = Math.Round(_prixBrutCalcule, 6),
-                CompVariation = LectureDecimal(TxtVariation),
+                CompVariation = TxtVariation.Value,
                 CompPrixFinal = Math.Round(_prixFinalCalcule, 6),
                 CompComposition = TxtComposition.Text.Trim(),
                 CompRemarque = TxtRemarque.Text.Trim(),
@@ -767,7 +757,7 @@ namespace ZENVETO.Frames
                 CompVnProteines = ValeurNutritionnelle(TxtVnProteines),
                 CompVnSel = ValeurNutritionnelle(TxtVnSel),
                 CompVnVitamineSelMineraux = ValeurNutritionnelle(TxtVnVitamineSelMineraux),
-                CompCoefficientTraitement = Math.Round(LectureDecimal(TxtCoefficientTraitement), 2),
+                CompCoefficientTraitement = Math.Round(TxtCoefficientTraitement.Value, 2),
                 CompTypeCoefficient = TypeCoefficientSelectionne(),
                 NomCoefficient = TypeCoefficientSelectionne() == null ? null : CbTypeCoefficient.Text,
                 CompChkCalculAutomatiqueVn = ChkCalculAutomatiqueVn.Checked,
@@ -799,10 +789,10 @@ namespace ZENVETO.Frames
                 CompBarreCode = TxtBarreCode.Text.Trim(),
                 CompUniteMesureEntree = UniteEntreeSelectionnee(),
                 CompUniteMesureSortie = UniteSortieSelectionnee(),
-                CompQuantiteCalcul = LectureDecimal(TxtQuantiteCalcul),
-                CompPrixUnitaire = LectureDecimal(TxtPrixUnitaire),
+                CompQuantiteCalcul = TxtQuantiteCalcul.Value,
+                CompPrixUnitaire = TxtPrixUnitaire.Value,
                 CompPrixBrut = Math.Round(_prixBrutCalcule, 6),
-                CompVariation = LectureDecimal(TxtVariation),
+                CompVariation = TxtVariation.Value,
                 CompPrixFinal = Math.Round(_prixFinalCalcule, 6),
                 CompComposition = TxtComposition.Text.Trim(),
                 CompRemarque = TxtRemarque.Text.Trim(),
@@ -826,7 +816,7 @@ namespace ZENVETO.Frames
                 CompVnProteines = ValeurNutritionnelle(TxtVnProteines),
                 CompVnSel = ValeurNutritionnelle(TxtVnSel),
                 CompVnVitamineSelMineraux = ValeurNutritionnelle(TxtVnVitamineSelMineraux),
-                CompCoefficientTraitement = Math.Round(LectureDecimal(TxtCoefficientTraitement), 2),
+                CompCoefficientTraitement = Math.Round(TxtCoefficientTraitement.Value, 2),
                 CompTypeCoefficient = TypeCoefficientSelectionne(),
                 NomCoefficient = TypeCoefficientSelectionne() == null ? null : CbTypeCoefficient.Text,
                 CompChkCalculAutomatiqueVn = ChkCalculAutomatiqueVn.Checked,
@@ -956,22 +946,6 @@ namespace ZENVETO.Frames
             };
         }
 
-        private DecimalTextBox[] ChampsNumeriques()
-        {
-            return new[] { TxtQuantiteCalcul, TxtPrixUnitaire, TxtVariation, TxtCoefficientTraitement }
-                .Concat(ChampsValeursNutritionnelles())
-                .ToArray();
-        }
-
-        /// <summary>
-        /// Reads the number from the text, with either decimal separator; an empty or unreadable
-        /// text gives 0.
-        /// </summary>
-        private static decimal LectureDecimal(DecimalTextBox txt)
-        {
-            return ((TextBox)txt).Text.Trim().StringToDecimal();
-        }
-
         /// <summary>
         /// Shows a stored value without the trailing zeros of its database scale, e.g. 12.500000
         /// shows as 12,5 in French.
@@ -986,7 +960,7 @@ namespace ZENVETO.Frames
         /// </summary>
         private static string ValeurNutritionnelle(DecimalTextBox txt)
         {
-            return Math.Round(LectureDecimal(txt), 3).ToString("0.###", CultureInfo.CurrentCulture);
+            return Math.Round(txt.Value, 3).ToString("0.###", CultureInfo.CurrentCulture);
         }
 
         private static int LectureEntier(TextBox txt)
@@ -1053,7 +1027,7 @@ namespace ZENVETO.Frames
         {
             if (_composantCharge == null) return true;
             return Math.Round(_prixFinalCalcule, 6) != Math.Round(_composantCharge.PrixFinal, 6)
-                || LectureDecimal(TxtPrixUnitaire) != _composantCharge.PrixUnitaire;
+                || TxtPrixUnitaire.Value != _composantCharge.PrixUnitaire;
         }
 
         #endregion
@@ -1234,11 +1208,11 @@ namespace ZENVETO.Frames
             if (_chargementEnCours) return;
             _recordChanged = true;
 
-            var coefficient = LectureDecimal(TxtCoefficientTraitement);
+            var coefficient = TxtCoefficientTraitement.Value;
             _chargementEnCours = true;
             foreach (var txt in ChampsValeursNutritionnelles())
             {
-                AfficheDecimal(txt, _valeurNutritionnelleService.GetAjustementParCoefficient(LectureDecimal(txt), coefficient, ChkCalculAutomatiqueVn.Checked));
+                AfficheDecimal(txt, _valeurNutritionnelleService.GetAjustementParCoefficient(txt.Value, coefficient, ChkCalculAutomatiqueVn.Checked));
             }
             _chargementEnCours = false;
 

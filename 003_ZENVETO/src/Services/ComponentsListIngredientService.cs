@@ -140,13 +140,6 @@ internal class ComponentsListIngredientService : IComponentsListService
     private void InitDataGridColumns(Zuby.ADGV.AdvancedDataGridView dataGrid)
     {
         dataGrid.Columns["Nom"].Frozen = true;
-        dataGrid.Columns[TorviZa.Enums.IngredientFieldsEnum.IsRestaurant.ToString()].Width = 100;
-        dataGrid.Columns[TorviZa.Enums.IngredientFieldsEnum.IsIndustrie.ToString()].Width = 100;
-        dataGrid.Columns[TorviZa.Enums.IngredientFieldsEnum.IsRestaurant.ToString()].HeaderText = TorviZa.Helpers.EnumHelper.GetEnumDescription((System.Enum)TorviZa.Enums.IngredientFieldsEnum.IsRestaurant);
-        // The category column takes the remaining width: grid width minus six named columns and a
-        // fixed 220. With a 1200 grid and those columns summing to 700, it gets 280; it can go
-        // negative if the others are wider.
-        dataGrid.Columns[TorviZa.Enums.IngredientFieldsEnum.CategorieComposant.ToString()].Width = dataGrid.Width - (dataGrid.Columns["Nom"].Width + dataGrid.Columns["Fournisseur"].Width + dataGrid.Columns["Marque"].Width + dataGrid.Columns["Famille"].Width + dataGrid.Columns["Aliment"].Width + dataGrid.Columns["Coefficient"].Width + 220);
         _columnsService.SetIngredientsColumnsHeader(dataGrid);
         SetDefaultDataGridVisibility(dataGrid);
     }

@@ -1670,7 +1670,7 @@ namespace ZENVETO.Services
             {
                 Name = "EnergieKj",
                 DataPropertyName = "EnergieKj",
-                HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.EnergieKJ)
+                HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.EnergieKj)
             };
             dataGrid.Columns.Add(energieKJ);
 
@@ -1694,7 +1694,7 @@ namespace ZENVETO.Services
             {
                 Name = "AcidesGrasSatures",
                 DataPropertyName = "AcidesGrasSatures",
-                HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.ToutLesAcidesGrasSatures)
+                HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.AcidesGrasSatures)
             };
             dataGrid.Columns.Add(acidesGrasSatures);
 
@@ -1706,13 +1706,12 @@ namespace ZENVETO.Services
             };
             dataGrid.Columns.Add(glucides);
 
-            // The column Name is "GlucideSucre", not "Sucres" as in the technical-sheet grid,
-            // while its header comes from IngredientFieldsEnum.Sucres.
+            // The column Name is "GlucideSucre", not "Sucres" as in the technical-sheet grid.
             var glucidesSucre = new DataGridViewTextBoxColumn
             {
                 Name = "GlucideSucre",
                 DataPropertyName = "GlucideSucre",
-                HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.Sucres)
+                HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.GlucideSucre)
             };
             dataGrid.Columns.Add(glucidesSucre);
 
@@ -1838,12 +1837,12 @@ namespace ZENVETO.Services
             dataGrid.Columns["PrixUnitaire"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.PrixUnitaire);
             dataGrid.Columns["PrixFinal"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.PrixFinal);
             dataGrid.Columns["Unique"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.Unique);
-            dataGrid.Columns["EnergieKj"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.EnergieKJ);
+            dataGrid.Columns["EnergieKj"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.EnergieKj);
             dataGrid.Columns["EnergieKCal"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.EnergieKCal);
             dataGrid.Columns["MatieresGrasses"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.MatieresGrasses);
-            dataGrid.Columns["AcidesGrasSatures"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.ToutLesAcidesGrasSatures);
+            dataGrid.Columns["AcidesGrasSatures"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.AcidesGrasSatures);
             dataGrid.Columns["Glucides"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.Glucides);
-            dataGrid.Columns["GlucideSucre"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.Sucres);
+            dataGrid.Columns["GlucideSucre"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.GlucideSucre);
             dataGrid.Columns["Proteines"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.Proteines);
             dataGrid.Columns["CalculAutomatique"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.CalculAutomatique);
             dataGrid.Columns["TypeCoefficient"].HeaderText = EnumHelper.GetEnumDescription(IngredientFieldsEnum.TypeCoefficient);

@@ -102,7 +102,7 @@ namespace ZENVETO.Services
             for (int x = 0; x < DataSource.Count; x++)
             {
                 var row = dataGrid.Rows[x];
-                var isReadOnly = Convert.ToBoolean(row.Cells[IngredientFieldsEnum.ReadOnly.ToString()].Value);
+                var isReadOnly = Convert.ToBoolean(row.Cells[IngredientFieldsEnum.CalculAutomatique.ToString()].Value);
 
                 ChangeRealOnlyStateRow(row, IngredientFieldsEnum.Coefficient.ToString(), isReadOnly);
                 ChangeRealOnlyStateRow(row, IngredientFieldsEnum.EnergieKj.ToString(), isReadOnly);
@@ -243,7 +243,7 @@ namespace ZENVETO.Services
             // columns must exist in the grid or the lookup throws.
             if (
                 currentColumIndex
-                != dataGrid.Columns[IngredientFieldsEnum.DateHistorique.ToString()].Index
+                != dataGrid.Columns[IngredientFieldsEnum.DateUpdateFiche.ToString()].Index
             )
             {
                 // A snapshot is pushed before any change except on the history date column, which
@@ -262,7 +262,7 @@ namespace ZENVETO.Services
                 var selectedFamille = (ComboBoxFamilleModel)comboBox.SelectedItem;
                 ingredient.FamilleId = selectedFamille.Id;
                 ingredient.Famille = selectedFamille.Nom;
-                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             } // Famille
 
@@ -274,7 +274,7 @@ namespace ZENVETO.Services
                 var selectedMarque = (ComboBoxMarqueModel)comboBox.SelectedItem;
                 ingredient.MarqueId = selectedMarque.Id;
                 ingredient.Marque = selectedMarque.Nom;
-                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             } // Marque
 
@@ -286,7 +286,7 @@ namespace ZENVETO.Services
                 var selectedFournisseur = (ComboBoxFournisseurModel)comboBox.SelectedItem;
                 ingredient.FournisseurId = selectedFournisseur.Id;
                 ingredient.Fournisseur = selectedFournisseur.Nom;
-                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             } // Fournisseur
 
@@ -297,7 +297,7 @@ namespace ZENVETO.Services
             {
                 var selectedAliment = (KeyValuePair<string, string>)comboBox.SelectedItem;
                 ingredient.Aliment = selectedAliment.Key;
-                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             } // Aliment
 
@@ -319,7 +319,7 @@ namespace ZENVETO.Services
             )
             {
                 ingredient.UniteMesureSortie = comboBox.SelectedItem.ToString();
-                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             } // UniteMesureSortie
 
@@ -331,17 +331,17 @@ namespace ZENVETO.Services
                 var selectedTypeTraitement = (ComboBoxTypeTraitementModel)comboBox.SelectedItem;
                 ingredient.TypeCoefficientId = selectedTypeTraitement.Id;
                 ingredient.TypeCoefficient = selectedTypeTraitement.TypeTraitement;
-                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             } // TypeCoefficient
 
             if (
                 currentColumIndex
-                == dataGrid.Columns[IngredientFieldsEnum.UniqueEnum.ToString()].Index
+                == dataGrid.Columns[IngredientFieldsEnum.Unique.ToString()].Index
             )
             {
                 ingredient.Unique = comboBox.SelectedItem.ToString();
-                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                dataGrid.Rows[currentRowIndex].Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             } // Unique
         }
@@ -355,7 +355,7 @@ namespace ZENVETO.Services
             var id = Convert.ToInt32(row.Cells["Id"].Value);
             var composantModel = _composants.FirstOrDefault(f => f.Id == id);
 
-            if (columnIndex != row.Cells[IngredientFieldsEnum.DateHistorique.ToString()].ColumnIndex)
+            if (columnIndex != row.Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].ColumnIndex)
             {
                 // Same rule as for combo edits: the history date column is set by code, not by the
                 // user, so it gets no undo entry.
@@ -409,14 +409,14 @@ namespace ZENVETO.Services
 
         /// <summary>
         /// Price-related columns trigger a full price recomputation, which also stamps the history
-        /// date. Composition and Ingredients text is rewritten by the allergen check, and any other
+        /// date. Composition text is rewritten by the allergen check, and any other
         /// column except the history date only gets the stamp.
         /// </summary>
         public void CheckIfPriceQuantityOrCompositionAndRecalculate (DataGridViewRow row, string columnName, string newValue)
         {
-            if (columnName == IngredientFieldsEnum.Quantite.ToString() ||
+            if (columnName == IngredientFieldsEnum.QuantiteCalcul.ToString() ||
                 columnName == IngredientFieldsEnum.Remise.ToString() ||
-                columnName == IngredientFieldsEnum.PrixHT.ToString() ||
+                columnName == IngredientFieldsEnum.PrixUnitaire.ToString() ||
                 columnName == IngredientFieldsEnum.Coefficient.ToString())
             {
                 var id = Convert.ToInt32(row.Cells["Id"].Value);
@@ -425,23 +425,16 @@ namespace ZENVETO.Services
                 return;
             }
 
-            if (columnName == IngredientFieldsEnum.Composition.ToString() || columnName == IngredientFieldsEnum.Ingredients.ToString())
+            if (columnName == IngredientFieldsEnum.Composition.ToString())
             {
-                if (columnName == IngredientFieldsEnum.Composition.ToString())
-                {
-                    row.Cells[IngredientFieldsEnum.Composition.ToString()].Value = _allergenService.CheckAllergenes(row.Cells[IngredientFieldsEnum.Composition.ToString()].Value?.ToString() ?? string.Empty);
-                }
-                else
-                {
-                    row.Cells[IngredientFieldsEnum.Ingredients.ToString()].Value = _allergenService.CheckAllergenes(row.Cells[IngredientFieldsEnum.Ingredients.ToString()].Value?.ToString() ?? string.Empty);
-                }
-                row.Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value =
+                row.Cells[IngredientFieldsEnum.Composition.ToString()].Value = _allergenService.CheckAllergenes(row.Cells[IngredientFieldsEnum.Composition.ToString()].Value?.ToString() ?? string.Empty);
+                row.Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value =
                     DateTime.Now;
             }
             // On met a jours la date modification pour que la grille mettent a jour l'état historique.
-            else if (columnName != IngredientFieldsEnum.DateHistorique.ToString())
+            else if (columnName != IngredientFieldsEnum.DateUpdateFiche.ToString())
             {
-                row.Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value = DateTime.Now;
+                row.Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value = DateTime.Now;
             }
         }
 
@@ -547,17 +540,17 @@ namespace ZENVETO.Services
         /// </summary>
         public void OnCellClick(AdvancedDataGridView dataGrid, int columnIndex, int rowIndex)
         {
-            if (columnIndex == dataGrid.Columns[IngredientFieldsEnum.ReadOnly.ToString()].Index && rowIndex != -1)
+            if (columnIndex == dataGrid.Columns[IngredientFieldsEnum.CalculAutomatique.ToString()].Index && rowIndex != -1)
             {
                 var row = dataGrid.Rows[rowIndex];
                 var isReadOnly = !Convert.ToBoolean(
-                    row.Cells[IngredientFieldsEnum.ReadOnly.ToString()]
+                    row.Cells[IngredientFieldsEnum.CalculAutomatique.ToString()]
                         .Value
                 );
                 // The coefficient is read before the flag changes so every nutritional column is
                 // rescaled with the same value.
                 var coefficient = Convert.ToDecimal(row.Cells[IngredientFieldsEnum.Coefficient.ToString()].Value);
-                row.Cells[IngredientFieldsEnum.ReadOnly.ToString()].Value = isReadOnly;
+                row.Cells[IngredientFieldsEnum.CalculAutomatique.ToString()].Value = isReadOnly;
 
                 ChangeRealOnlyStateRow(row, IngredientFieldsEnum.Coefficient.ToString(), isReadOnly);
                 ChangeStateRow(row, IngredientFieldsEnum.EnergieKj.ToString(), isReadOnly, coefficient);
@@ -656,7 +649,7 @@ namespace ZENVETO.Services
             row.Cells[IngredientFieldsEnum.PrixBrut.ToString()].Value = prixBrut;
             row.Cells[IngredientFieldsEnum.PrixFinal.ToString()].Value = prixFinal;
             row.Cells[IngredientFieldsEnum.UpdatePrix.ToString()].Value = DateTime.Now;
-            row.Cells[IngredientFieldsEnum.DateHistorique.ToString()].Value = DateTime.Now;
+            row.Cells[IngredientFieldsEnum.DateUpdateFiche.ToString()].Value = DateTime.Now;
         }
 
         /// <summary>

@@ -13,11 +13,24 @@ namespace TorviZa.MapperConfig.Profiles
     {
         public FactureProfile()
         {
-            // Only Id and Numero need explicit rules because their entity names carry the Fac
-            // prefix. Other FactureModel members map only where the names match exactly.
+            // Every entity name carries the Fac prefix, so each member needs its rule: the
+            // invoice form reloads the whole header from this model.
             CreateMap<FacAdmin, FactureModel>()
                 .ForMember(dest => dest.Id, opt => opt.MapFrom(f => f.FacId))
-                .ForMember(dest => dest.Numero, opt => opt.MapFrom(f => f.FacNumero));
+                .ForMember(dest => dest.Numero, opt => opt.MapFrom(f => f.FacNumero))
+                .ForMember(dest => dest.DateFacture, opt => opt.MapFrom(f => f.FacDateFacture))
+                .ForMember(dest => dest.DateEcheance, opt => opt.MapFrom(f => f.FacDateEcheance))
+                .ForMember(dest => dest.IdShop, opt => opt.MapFrom(f => f.FacIdShop))
+                .ForMember(dest => dest.IdClientBob, opt => opt.MapFrom(f => f.FacIdClientBob))
+                .ForMember(dest => dest.Reference, opt => opt.MapFrom(f => f.FacReference))
+                .ForMember(dest => dest.CoeficientCalculPrixVenteShop, opt => opt.MapFrom(f => f.FacCoeficientCalculPrixVenteShop))
+                .ForMember(dest => dest.MontantTotalHtva, opt => opt.MapFrom(f => f.FacMontantTotalHtva))
+                .ForMember(dest => dest.DateDebutRecherche, opt => opt.MapFrom(f => f.FacDateDebutRecherche))
+                .ForMember(dest => dest.DateFinRecherche, opt => opt.MapFrom(f => f.FacDateFinRecherche))
+                .ForMember(dest => dest.TypeSite, opt => opt.MapFrom(f => f.FacTypeSite))
+                .ForMember(dest => dest.User, opt => opt.MapFrom(f => f.FacUser))
+                .ForMember(dest => dest.Machine, opt => opt.MapFrom(f => f.FacMachine))
+                .ForMember(dest => dest.DateModification, opt => opt.MapFrom(f => f.FacDateModification));
 
             // NomSite is flattened from the shop navigation. AutoMapper null-guards MapFrom
             // expressions, so if FacIdShopNavigation was not loaded (no Include), NomSite comes
