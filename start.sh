@@ -9,6 +9,8 @@ pg_lsclusters -h | grep -q online || pg_ctlcluster 15 main start
 bash db/create.sh
 # Local stand-ins for the maker's help-file, download and mail hosts.
 bash stubs/hosts.sh
+# A printer (a CUPS queue writing PDFs under ~/PDF) for prints and previews.
+bash stubs/printer.sh
 
 # Local settings: Mono keeps HKCU\Software\Zenveto under ~/.mono/registry. Login and password
 # are "zenveto" in the stored-password encoding (filler, then each character's position).
@@ -23,7 +25,7 @@ if [ ! -f "$settings/database/values.xml" ]; then
     value Place True; value CommonServerName localhost
     echo '</values>'; } > "$settings/database/values.xml"
   { echo '<values>'
-    value IdCustomer 1; value PrinterDefaultA4 ""; value CheminImageDefaut "$HOME"; value Langue 0
+    value IdCustomer 1; value PrinterDefaultA4 PDF; value CheminImageDefaut "$HOME"; value Langue 0
     value ActivateLogs False; value SiteId 1; value SiteNom Magasin
     value FtpServer ftp://localhost:2121/; value DownloadServer http://localhost:8000/
     value MailServer http://localhost:8025/

@@ -64,6 +64,9 @@ public partial class FrmPictogramList : Form
     {
         var result = _pictogramService.GetAll().ToList();
         DgImages.DataSource = result;
+        // .NET generates an image column for the byte[] Image property; Mono generates none, so it
+        // is added here under the name the code below and the click handlers read.
+        if (DgImages.Columns["Image"] == null) DgImages.Columns.Add(new DataGridViewImageColumn { Name = "Image", DataPropertyName = "Image" });
 
         DgImages.BorderStyle = BorderStyle.None;
         DgImages.CellBorderStyle = DataGridViewCellBorderStyle.Single;

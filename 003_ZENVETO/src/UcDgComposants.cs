@@ -599,12 +599,14 @@ public partial class UcDgComposants : UserControl
 
         // Nom takes whatever width is left after the visible optional columns and the fixed narrow
         // ones, less 19. For example, a grid 800 wide with the other columns summing to 500 gives
-        // Nom a width of 281.
-        DgComposants.Columns["Nom"].Width =
+        // Nom a width of 281. On the control's own Load (before its form has docked it and set the
+        // column flags) less than the column's minimum can be left, which the grid refuses, so
+        // the minimum is kept then.
+        DgComposants.Columns["Nom"].Width = Math.Max(DgComposants.Columns["Nom"].MinimumWidth,
             DgComposants.Width - (DgWidth + DgComposants.Columns["IngredientPremier"].Width +
                                   DgComposants.Columns["OrdreImpression"].Width + DgComposants.Columns["Quantite"].Width +
                                   DgComposants.Columns["QuantiteMelange"].Width +
-                                  DgComposants.Columns["UniteMesure"].Width) - 19;
+                                  DgComposants.Columns["UniteMesure"].Width) - 19);
 
         #endregion auto-resize de la première colonne
     }
@@ -986,6 +988,9 @@ public partial class UcDgComposants : UserControl
             // The plain text cell at index 1 is swapped for a button cell so that "Voir" renders
             // as a button. CellContentClick relies on that column index.
             DgComposants.Rows[IndexRow].Cells[1] = idCellButton;
+            // Mono's cell collection inserts on this setter instead of replacing, which pushes every
+            // later cell one column right; the old cell, now at index 2, is taken out.
+            if (DgComposants.Rows[IndexRow].Cells.Count > DgComposants.ColumnCount) DgComposants.Rows[IndexRow].Cells.RemoveAt(2);
             CheckIfComplete(IndexRow);
         }
 
@@ -1044,6 +1049,8 @@ public partial class UcDgComposants : UserControl
                 };
                 idCellButton.Style.BackColor = Color.DeepSkyBlue;
                 DgComposants.Rows[IndexRow].Cells[1] = idCellButton;
+                // Same replacement as above, Mono's inserted cell included.
+                if (DgComposants.Rows[IndexRow].Cells.Count > DgComposants.ColumnCount) DgComposants.Rows[IndexRow].Cells.RemoveAt(2);
                 // This runs the sub-recipe completeness check, which reads the sub-recipe's own
                 // detail lines.
                 CheckIfFicheIsComplete(ficheTechnique.Id, IndexRow);
@@ -1239,6 +1246,8 @@ public partial class UcDgComposants : UserControl
                     Value = "Voir"
                 };
                 DgComposants.Rows[i].Cells[1] = idCellButton;
+                // Mono's cell collection inserts here instead of replacing; the old cell goes.
+                if (DgComposants.Rows[i].Cells.Count > DgComposants.ColumnCount) DgComposants.Rows[i].Cells.RemoveAt(2);
             }
             else
             {

@@ -204,18 +204,5 @@ public enum RecetteFieldsEnum
     Fusion = 63,
     
     [Description("Bio")]
-    IsBio = 64,
-
-    // Other spellings of the members above, as the grids' code names them.
-    [Description("kJ")]
-    EnergieKJ = EnergieKj,
-
-    [Description("Sucres")]
-    SucresTotaux = Sucres,
-
-    [Description("Acides gras saturés")]
-    ToutLesAcidesGrasSatures = AcidesGrasSature,
-
-    // TEMP
-    CodeAuto = 101, CoutTotalCalcule = 102, DateModification = 103, Designation = 104, DisabledAirContent = 105, GenerateCodeAuto = 106, NombreUC = 107, PoidsArrondi = 108, PoidsArrondiCalcule = 109, PrixFinalBrutCalcule = 110, PrixUniteCalcule = 111, ValeurUnite = 112
+    IsBio = 64
 }

@@ -81,6 +81,9 @@ namespace ZENVETO.Frames
                     button.Style.BackColor = Color.DeepSkyBlue;
                 }
                 MyUcComposants._DgComposants.Rows[rowIndex].Cells[1] = button;
+                // Mono's cell collection inserts on this setter instead of replacing, which pushes
+                // every later cell one column right; the old cell, now at index 2, is taken out.
+                if (MyUcComposants._DgComposants.Rows[rowIndex].Cells.Count > MyUcComposants._DgComposants.ColumnCount) MyUcComposants._DgComposants.Rows[rowIndex].Cells.RemoveAt(2);
                 rowIndex++;
             }
 

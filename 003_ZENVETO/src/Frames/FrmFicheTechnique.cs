@@ -381,6 +381,12 @@ namespace ZENVETO.Frames
         }
         #endregion
 
+        /// <summary>Orders grid rows by their Quantite cell, largest first, empty cells last.</summary>
+        private sealed class QuantiteDecroissante : System.Collections.IComparer
+        {
+            public int Compare(object x, object y) => System.Collections.Comparer.Default.Compare(((DataGridViewRow)y).Cells["Quantite"].Value, ((DataGridViewRow)x).Cells["Quantite"].Value);
+        }
+
         #region form load
         /// <summary>
         /// Load order matters: the access check can close the form before any tab is built, and the
@@ -555,7 +561,13 @@ namespace ZENVETO.Frames
                 if (MyUcComposants._DgComposants.Rows.Cast<DataGridViewRow>().All(row =>
                     row.Cells["Quantite"].Value == null || Convert.ToDecimal(row.Cells["Quantite"].Value) != 0))
                 {
-                    MyUcComposants._DgComposants.Sort(MyUcComposants._DgComposants.Columns["Quantite"], ListSortDirection.Descending);
+                    // Rows are compared as .NET's column sort compares them (empty quantities
+                    // last when descending); Mono's column sort puts empty cells first, which sent
+                    // the lines below the 35 empty rows that other code fills by index. Mono's
+                    // Sort(IComparer) also drops the current cell, which .NET keeps.
+                    var celluleCourante = MyUcComposants._DgComposants.CurrentCell;
+                    MyUcComposants._DgComposants.Sort(new QuantiteDecroissante());
+                    MyUcComposants._DgComposants.CurrentCell = celluleCourante;
                 }
             }));
 

@@ -137,9 +137,10 @@ namespace ZENVETO.Services
             dataGrid.Columns[RecetteFieldsEnum.Nom.ToString()].SortMode = DataGridViewColumnSortMode.Automatic;
             dataGrid.Columns[RecetteFieldsEnum.Nom.ToString()].Width = 280;
             dataGrid.Columns[RecetteFieldsEnum.Nom.ToString()].Frozen = true;
-            // Designation takes the width that is left, and it reads Nom's width, which is set
-            // above. A 1200-pixel grid whose six other columns total 800 leaves 280 for it.
-            dataGrid.Columns[RecetteFieldsEnum.Designation.ToString()].Width = dataGrid.Width -
+            // Remarque, the last column shown by default, takes the width that is left, and it
+            // reads Nom's width, which is set above. A 1200-pixel grid whose six other columns
+            // total 800 leaves 280 for it.
+            dataGrid.Columns[RecetteFieldsEnum.Remarque.ToString()].Width = dataGrid.Width -
                 (
                 dataGrid.Columns["Nom"].Width +
                 dataGrid.Columns["Groupe"].Width +

@@ -796,13 +796,11 @@ namespace ZENVETO.Services
                 dataGrid.Columns.Add(fusion);
             }
 
-            // The Name "EnergieKj" differs in case from the enum member EnergieKJ used for the
-            // header. Lookups by name must use the column Name as written here.
             var energieKJ = new DataGridViewTextBoxColumn
             {
                 Name = "EnergieKj",
                 DataPropertyName = "EnergieKj",
-                HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.EnergieKJ)
+                HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.EnergieKj)
             };
             dataGrid.Columns.Add(energieKJ);
             var energieKCal = new DataGridViewTextBoxColumn
@@ -827,7 +825,7 @@ namespace ZENVETO.Services
             {
                 Name = "AcidesGrasSature",
                 DataPropertyName = "AcidesGrasSature",
-                HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.ToutLesAcidesGrasSatures)
+                HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.AcidesGrasSature)
             };
             dataGrid.Columns.Add(acidesGrasSature);
 
@@ -839,12 +837,11 @@ namespace ZENVETO.Services
             };
             dataGrid.Columns.Add(glucides);
 
-            // The column is named "Sucres" while its header comes from SucresTotaux.
             DataGridViewTextBoxColumn sucre = new()
             {
                 Name = "Sucres",
                 DataPropertyName = "Sucres",
-                HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.SucresTotaux)
+                HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Sucres)
             };
             dataGrid.Columns.Add(sucre);
 
@@ -1238,12 +1235,12 @@ namespace ZENVETO.Services
             dataGrid.Columns["Conteneur"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Conteneur);
             dataGrid.Columns["NombrePortion"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.NombrePortion);
             dataGrid.Columns["TypeAliment"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.TypeAliment);
-            dataGrid.Columns["EnergieKj"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.EnergieKJ);
+            dataGrid.Columns["EnergieKj"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.EnergieKj);
             dataGrid.Columns["EnergieKCal"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.EnergieKCal);
             dataGrid.Columns["MatieresGrasses"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.MatieresGrasses);
-            dataGrid.Columns["AcidesGrasSature"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.ToutLesAcidesGrasSatures);
+            dataGrid.Columns["AcidesGrasSature"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.AcidesGrasSature);
             dataGrid.Columns["Glucides"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Glucides);
-            dataGrid.Columns["Sucres"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.SucresTotaux);
+            dataGrid.Columns["Sucres"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Sucres);
             dataGrid.Columns["FibresAlimentaires"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.FibresAlimentaires);
             dataGrid.Columns["Proteines"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Proteines);
             dataGrid.Columns["Sel"].HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Sel);

@@ -148,10 +148,10 @@ namespace ZENVETO.Services
             for (int i = 0; i < _dataSource.Count; i++)
             {
                 // Rows are indexed in the same order as _dataSource. This only holds while the
-                // grid is unsorted and unfiltered at this point. A checked DisabledAirContent
+                // grid is unsorted and unfiltered at this point. A checked ImportValeursNutritionnelles
                 // locks the nutrition cells because CalculVnFicheTechnique computes them from the
                 // ingredients.
-                if (Convert.ToBoolean(dataGrid.Rows[i].Cells[RecetteFieldsEnum.DisabledAirContent.ToString()].Value) == true)
+                if (Convert.ToBoolean(dataGrid.Rows[i].Cells[RecetteFieldsEnum.ImportValeursNutritionnelles.ToString()].Value) == true)
                 {
                     dataGrid.Rows[i].Cells[RecetteFieldsEnum.EnergieKj.ToString()].ReadOnly = true;
                     dataGrid.Rows[i].Cells[RecetteFieldsEnum.EnergieKj.ToString()].Style.BackColor = SystemColors.GradientInactiveCaption;
@@ -208,10 +208,10 @@ namespace ZENVETO.Services
             }
 
             // GenerateEan is only made visible, never hidden, here. Its visibility follows
-            // GenerateCodeAuto only when that column is shown.
-            if (dataGrid.Columns[RecetteFieldsEnum.GenerateCodeAuto.ToString()].Visible)
+            // Ean only when that column is shown.
+            if (dataGrid.Columns[RecetteFieldsEnum.Ean.ToString()].Visible)
             {
-                dataGrid.Columns["GenerateEan"].Visible = dataGrid.Columns[RecetteFieldsEnum.GenerateCodeAuto.ToString()].Visible;
+                dataGrid.Columns["GenerateEan"].Visible = dataGrid.Columns[RecetteFieldsEnum.Ean.ToString()].Visible;
             }
         }
 
@@ -233,33 +233,33 @@ namespace ZENVETO.Services
             ComponentsListFicheTechniqueModel fiche = _fichesTechnique.FirstOrDefault(f => f.Id == Convert.ToInt32(dataGrid.Rows[currentRow].Cells["Id"].Value));
 
             fiche.IsChanged = true;
-            // Edits to DateModification itself are not pushed, so the automatic date stamps below
+            // Edits to DateRevision itself are not pushed, so the automatic date stamps below
             // never add their own undo steps.
-            if (currentColumn != dataGrid.Columns[RecetteFieldsEnum.DateModification.ToString()].Index)
+            if (currentColumn != dataGrid.Columns[RecetteFieldsEnum.DateRevision.ToString()].Index)
             {
                 // The snapshot is taken before any field changes, so popping it restores the
                 // previous values.
                 _changeHistory.Push(new ComponentsListFicheTechniqueModel(fiche));
             }
 
-            // Each branch writes the model and stamps DateModification in the grid. Columns not
+            // Each branch writes the model and stamps DateRevision in the grid. Columns not
             // matched by any branch still mark the fiche changed and push an undo snapshot.
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.Unite.ToString()].Index)
             {
                 fiche.Unite = comboBox.SelectedItem.ToString();
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.Groupe.ToString()].Index)
             {
                 var selectedGroupe = (ComboBoxGroupeModel)comboBox.SelectedItem;
                 fiche.GroupeId = selectedGroupe.Id;
                 fiche.Groupe = selectedGroupe.Libelle;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.SousRecette.ToString()].Index)
             {
                 fiche.SousRecette = comboBox.SelectedItem.ToString();
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.Stockage.ToString()].Index)
             {
@@ -268,7 +268,7 @@ namespace ZENVETO.Services
                 fiche.StockageId = selectedStockage.Id;
                 fiche.Stockage = selectedStockage.Nom;
                 fiche.TemperatureStockage = selectedStockage.Temperature;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.TemperatureStockage.ToString()].Index)
             {
@@ -277,47 +277,47 @@ namespace ZENVETO.Services
                 fiche.StockageId = selectedTemperature.Id;
                 fiche.Stockage = selectedTemperature.Nom;
                 fiche.TemperatureStockage = selectedTemperature.Temperature;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.Fusion.ToString()].Index)
             {
                 fiche.Fusion = comboBox.SelectedValue.ToString();
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.Createur.ToString()].Index)
             {
                 var selectedUser = (ComboBoxUserModel)comboBox.SelectedItem;
                 fiche.CreateurId = selectedUser.Id;
                 fiche.Createur = selectedUser.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.Approbateur.ToString()].Index)
             {
                 var selectedUser = (ComboBoxUserModel)comboBox.SelectedItem;
                 fiche.ApprobateurId = selectedUser.Id;
                 fiche.Approbateur = selectedUser.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.Conteneur.ToString()].Index)
             {
                 var selectedConteneur = (ComboBoxConteneurModel)comboBox.SelectedItem;
                 fiche.ConteneurId = selectedConteneur.Id;
                 fiche.Conteneur = selectedConteneur.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.FormatEtiquette.ToString()].Index)
             {
                 var selectedFormatEtiquette = (ComboBoxEtiquetteModel)comboBox.SelectedItem;
                 fiche.FormatEtiquetteId = selectedFormatEtiquette.Id;
                 fiche.FormatEtiquette = selectedFormatEtiquette.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             // FormatEtiquette matches this condition as well as the one above, so both branches
             // run and FormatEtiquette ends up holding SelectedValue.ToString().
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.FormatEtiquette.ToString()].Index)
             {
                 fiche.FormatEtiquette = comboBox.SelectedValue.ToString();
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoUn.ToString()].Index)
             {
@@ -326,45 +326,45 @@ namespace ZENVETO.Services
                 // selectable item or the cast throws.
                 fiche.LogoUnId = (int)selectedLogo.Id;
                 fiche.LogoUn = selectedLogo.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoDeux.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
                 fiche.LogoDeuxId = (int)selectedLogo.Id;
                 fiche.LogoDeux = selectedLogo.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoTrois.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
                 fiche.LogoTroisId = (int)selectedLogo.Id;
                 fiche.LogoTrois = selectedLogo.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoQuatre.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
                 fiche.LogoQuatreId = (int)selectedLogo.Id;
                 fiche.LogoQuatre = selectedLogo.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoCinq.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
                 fiche.LogoCinqId = (int)selectedLogo.Id;
                 fiche.LogoCinq = selectedLogo.Nom;
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.TypeDateLimite.ToString()].Index)
             {
                 fiche.TypeDateLimite = comboBox.SelectedItem.ToString();
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.TypeAliment.ToString()].Index)
             {
                 fiche.TypeAliment = comboBox.SelectedItem.ToString();
-                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
         }
 
@@ -382,7 +382,7 @@ namespace ZENVETO.Services
             int id = Convert.ToInt32(row.Cells["Id"].Value);
             ComponentsListFicheTechniqueModel compo = _fichesTechnique.FirstOrDefault(f => f.Id == id);
 
-            if (columnIndex != row.Cells[RecetteFieldsEnum.DateModification.ToString()].ColumnIndex)
+            if (columnIndex != row.Cells[RecetteFieldsEnum.DateRevision.ToString()].ColumnIndex)
             {
                 _changeHistory.Push(new ComponentsListFicheTechniqueModel(compo));
             }
@@ -414,7 +414,7 @@ namespace ZENVETO.Services
 
                 compo.IsChanged = true;
                 // DateRevision is set on the model, while CheckColumnAndRecalculate stamps the
-                // grid's DateModification cell.
+                // grid's DateRevision cell.
                 compo.DateRevision = DateTime.Now;
             }
         }
@@ -422,7 +422,7 @@ namespace ZENVETO.Services
         /// <summary>
         /// Performs a recalculation or update operation based on the specified column in the data grid row.
         /// </summary>
-        /// <remarks>This method triggers calculations or updates for specific columns: if the column is 'ValeurUnite', it recalculates related values; if the column is 'NombreUC', it recalculates the nutritional values and the final brut price; if the column is 'PoidsArrondi', it recalculates weight values using the provided coefficient. Unless the column is the modification date column, it updates the modification date in the row. This method is typically used to ensure that dependent fields are consistent after a user edit.</remarks>
+        /// <remarks>This method triggers calculations or updates for specific columns: if the column is 'CoefficientPrixVente', it recalculates related values; if the column is 'CoefficientTraitement', it recalculates the nutritional values and the final brut price; if the column is 'CoefficientReductionPoids', it recalculates weight values using the provided coefficient. Unless the column is the modification date column, it updates the modification date in the row. This method is typically used to ensure that dependent fields are consistent after a user edit.</remarks>
         /// <param name="row">The data grid row to be checked and potentially recalculated. Must not be null.</param>
         /// <param name="columnIndex">The zero-based index of the column being checked or recalculated.</param>
         /// <param name="columnName">The name of the column being checked. Determines which recalculation logic is applied.</param>
@@ -431,7 +431,7 @@ namespace ZENVETO.Services
         {
             // The first check matches on column name, while the next two compare column indexes.
             // The first check uses the name, so it still works if the column is moved.
-            if (columnName == RecetteFieldsEnum.ValeurUnite.ToString())
+            if (columnName == RecetteFieldsEnum.CoefficientPrixVente.ToString())
             {
                 int id = Convert.ToInt32(row.Cells["Id"].Value);
                 ComponentsListFicheTechniqueModel compo = _fichesTechnique.FirstOrDefault(f => f.Id == id);
@@ -439,10 +439,10 @@ namespace ZENVETO.Services
                 CalculDesPrixEtQuantites(compo, row);
             }
 
-            // Nutrition values are totals divided by NombreUC, so a change to it must refresh
+            // Nutrition values are totals divided by CoefficientTraitement, so a change to it must refresh
             // them. CalculVnFicheTechnique writes only to the grid, and the price is then
             // recomputed on the model.
-            if (columnIndex == row.Cells[RecetteFieldsEnum.NombreUC.ToString()].ColumnIndex)
+            if (columnIndex == row.Cells[RecetteFieldsEnum.CoefficientTraitement.ToString()].ColumnIndex)
             {
                 CalculVnFicheTechnique(row);
                 int id = Convert.ToInt32(row.Cells["Id"].Value);
@@ -450,14 +450,14 @@ namespace ZENVETO.Services
                 CalculPrixFinalBrut(compo, row);
             }
 
-            if (columnIndex == row.Cells[RecetteFieldsEnum.PoidsArrondi.ToString()].ColumnIndex)
+            if (columnIndex == row.Cells[RecetteFieldsEnum.CoefficientReductionPoids.ToString()].ColumnIndex)
             {
-                // An empty or non-numeric PoidsArrondi cell makes Convert.ToDecimal throw here.
-                CalculPoidsArrondi(row, Convert.ToDecimal(row.Cells[RecetteFieldsEnum.PoidsArrondi.ToString()].Value));
+                // An empty or non-numeric CoefficientReductionPoids cell makes Convert.ToDecimal throw here.
+                CalculPoidsArrondi(row, Convert.ToDecimal(row.Cells[RecetteFieldsEnum.CoefficientReductionPoids.ToString()].Value));
             }
-            if (columnName != RecetteFieldsEnum.DateModification.ToString())
+            if (columnName != RecetteFieldsEnum.DateRevision.ToString())
             {
-                row.Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                row.Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
         }
 
@@ -528,13 +528,13 @@ namespace ZENVETO.Services
             }
 
             // GenerateEan is only turned on here, never off.
-            if (dataGrid.Columns[RecetteFieldsEnum.GenerateCodeAuto.ToString()] != null)
+            if (dataGrid.Columns[RecetteFieldsEnum.Ean.ToString()] != null)
             {
-                if (dataGrid.Columns[RecetteFieldsEnum.GenerateCodeAuto.ToString()].Visible)
+                if (dataGrid.Columns[RecetteFieldsEnum.Ean.ToString()].Visible)
                 {
                     if (dataGrid.Columns.Contains("GenerateEan"))
                     {
-                        dataGrid.Columns["GenerateEan"].Visible = dataGrid.Columns[RecetteFieldsEnum.GenerateCodeAuto.ToString()].Visible;
+                        dataGrid.Columns["GenerateEan"].Visible = dataGrid.Columns[RecetteFieldsEnum.Ean.ToString()].Visible;
                     }
                 }
             }
@@ -657,7 +657,7 @@ namespace ZENVETO.Services
         /// Handles click events for actions within a DataGridView, toggling the air content flag for a row or generating its EAN-13 code.
         /// Occurs when a click is performed on Air Content Action Column or on the EAN generation column.
         /// </summary>
-        /// <remarks>If the clicked cell is in the 'DisabledAirContent' column, this method toggles its value and
+        /// <remarks>If the clicked cell is in the 'ImportValeursNutritionnelles' column, this method toggles its value and
         /// enables or disables related nutritional value cells for that row. This method should be called from the
         /// DataGridView's CellContentClick or CellClick event handler.</remarks>
         /// <param name="dataGrid">The DataGridView control where the action occurred. Must not be null.</param>
@@ -667,10 +667,10 @@ namespace ZENVETO.Services
         {
             // Toggles the flag and locks or unlocks the nutrition cells in one step, with the same
             // styling as on load.
-            if (columnIndex == dataGrid.Columns[RecetteFieldsEnum.DisabledAirContent.ToString()].Index)
+            if (columnIndex == dataGrid.Columns[RecetteFieldsEnum.ImportValeursNutritionnelles.ToString()].Index)
             {
-                var boolValue = !Convert.ToBoolean(dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.DisabledAirContent.ToString()].Value);
-                dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.DisabledAirContent.ToString()].Value = boolValue;
+                var boolValue = !Convert.ToBoolean(dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.ImportValeursNutritionnelles.ToString()].Value);
+                dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.ImportValeursNutritionnelles.ToString()].Value = boolValue;
                 dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.EnergieKj.ToString()].ReadOnly = boolValue;
                 dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.EnergieKj.ToString()].Style.BackColor = boolValue == true ? SystemColors.GradientInactiveCaption : Color.White;
                 dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.EnergieKCal.ToString()].ReadOnly = boolValue;
@@ -703,15 +703,15 @@ namespace ZENVETO.Services
 
             if (columnIndex == dataGrid.Columns["GenerateEan"].Index)
             {
-                // A null CodeAuto cell throws here.
-                string chaine = dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.CodeAuto.ToString()].Value.ToString();
+                // A null NumeroArticle cell throws here.
+                string chaine = dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.NumeroArticle.ToString()].Value.ToString();
 
                 // The industry code and the PLU together must give 12 digits, with CreateEan13
                 // expected to add the 13th as a check digit. The length is tested before the Trim
                 // below, so surrounding spaces count toward 12.
                 if (GlobalVar.CodeIndustry.Length + chaine.Length == 12)
                 {
-                    dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.GenerateCodeAuto.ToString()].Value = _readWriteData.CreateEan13(GlobalVar.CodeIndustry, chaine.Trim());
+                    dataGrid.Rows[rowIndex].Cells[RecetteFieldsEnum.Ean.ToString()].Value = _readWriteData.CreateEan13(GlobalVar.CodeIndustry, chaine.Trim());
                 }
                 else
                 {
@@ -725,7 +725,7 @@ namespace ZENVETO.Services
         /// </summary>
         /// <remarks>If the fiche is null, its processing coefficient is zero, or the total ingredient quantity is zero, the method exits without performing any calculation. The final brut price is rounded to six decimal places.</remarks>
         /// <param name="fiche">The fiche containing ingredient price data and processing coefficients used to calculate the final brut price. Must have a non-null, non-zero CoefficientTraitement value.</param>
-        /// <param name="row">The DataGridViewRow to update with the calculated final brut price. The 'PrixFinalBrutCalcule' cell in this row will be set to the new value.</param>
+        /// <param name="row">The DataGridViewRow to update with the calculated final brut price. The 'PrixFinalBrut' cell in this row will be set to the new value.</param>
         private void CalculPrixFinalBrut(ComponentsListFicheTechniqueModel fiche, DataGridViewRow row)
         {
             // A zero coefficient would divide by zero, so the price is left unchanged.
@@ -746,13 +746,13 @@ namespace ZENVETO.Services
             // example, 30 / (10 × 1.5) = 2.000000.
             fiche.PrixFinalBrut = (fiche.PrixIngredients / (totalQuantite * fiche.CoefficientTraitement)).Round(6);
 
-            row.Cells[RecetteFieldsEnum.PrixFinalBrutCalcule.ToString()].Value = fiche.PrixFinalBrut;
+            row.Cells[RecetteFieldsEnum.PrixFinalBrut.ToString()].Value = fiche.PrixFinalBrut;
         }
 
         /// <summary>
         /// Calculates the nutritional values for a fiche technique based on its ingredients and updates the corresponding cells in the specified data grid row.
         /// </summary>
-        /// <remarks>Water ingredients are ignored. If the 'NombreUC' cell in the data grid row is not empty and not zero, the totals are divided by it. All nutritional values are formatted to three decimal places before being updated in the grid.</remarks>
+        /// <remarks>Water ingredients are ignored. If the 'CoefficientTraitement' cell in the data grid row is not empty and not zero, the totals are divided by it. All nutritional values are formatted to three decimal places before being updated in the grid.</remarks>
         /// <param name="dataGridRow">The DataGridViewRow representing the fiche technique whose nutritional values are to be calculated and updated. The row must contain the necessary cells and a valid 'Id' value.</param>
         private void CalculVnFicheTechnique(DataGridViewRow dataGridRow)
         {
@@ -793,13 +793,13 @@ namespace ZENVETO.Services
                 }
             }
 
-            // An empty NombreUC cell throws in Convert.ToDecimal before the check below can skip
+            // An empty CoefficientTraitement cell throws in Convert.ToDecimal before the check below can skip
             // it.
-            var ValeurUnite = Convert.ToDecimal(dataGridRow.Cells[RecetteFieldsEnum.NombreUC.ToString()].Value);
+            var ValeurUnite = Convert.ToDecimal(dataGridRow.Cells[RecetteFieldsEnum.CoefficientTraitement.ToString()].Value);
 
-            // With NombreUC at zero, the totals are shown undivided. For example, 100 kJ with
-            // NombreUC 4 gives 25.000.
-            if (dataGridRow.Cells[RecetteFieldsEnum.NombreUC.ToString()].Value.ToString() != "" && ValeurUnite != 0)
+            // With CoefficientTraitement at zero, the totals are shown undivided. For example, 100 kJ with
+            // CoefficientTraitement 4 gives 25.000.
+            if (dataGridRow.Cells[RecetteFieldsEnum.CoefficientTraitement.ToString()].Value.ToString() != "" && ValeurUnite != 0)
             {
                 energieKj /= ValeurUnite;
                 energieKcal /= ValeurUnite;
@@ -850,8 +850,8 @@ namespace ZENVETO.Services
                 fiche.PrixCalcule = fiche.PrixIngredients * fiche.CoefficientPrixVente;
                 fiche.CoutTotal = fiche.PrixCalcule + fiche.PrixLogistique;
 
-                row.Cells[RecetteFieldsEnum.PrixUniteCalcule.ToString()].Value = fiche.PrixCalcule;
-                row.Cells[RecetteFieldsEnum.CoutTotalCalcule.ToString()].Value = fiche.CoutTotal;
+                row.Cells[RecetteFieldsEnum.PrixCalcule.ToString()].Value = fiche.PrixCalcule;
+                row.Cells[RecetteFieldsEnum.CoutTotal.ToString()].Value = fiche.CoutTotal;
             }
             else
             {
@@ -859,17 +859,17 @@ namespace ZENVETO.Services
                 // stamps the date, though CheckColumnAndRecalculate stamps it afterwards anyway.
                 fiche.PrixCalcule = fiche.PrixIngredients;
                 fiche.CoutTotal = fiche.PrixCalcule + fiche.PrixLogistique;
-                row.Cells[RecetteFieldsEnum.PrixUniteCalcule.ToString()].Value = fiche.PrixCalcule;
-                row.Cells[RecetteFieldsEnum.CoutTotalCalcule.ToString()].Value = fiche.CoutTotal;
-                row.Cells[RecetteFieldsEnum.DateModification.ToString()].Value = DateTime.Now;
+                row.Cells[RecetteFieldsEnum.PrixCalcule.ToString()].Value = fiche.PrixCalcule;
+                row.Cells[RecetteFieldsEnum.CoutTotal.ToString()].Value = fiche.CoutTotal;
+                row.Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
         }
 
         /// <summary>
-        /// Calculates the rounded weight for a fiche technique row by dividing the total ingredient quantity by the specified coefficient and updates the row's 'PoidsArrondiCalcule' cell.
+        /// Calculates the rounded weight for a fiche technique row by dividing the total ingredient quantity by the specified coefficient and updates the row's 'PoidsArrondiInferieur' cell.
         /// </summary>
         /// <remarks>If the coefficient is zero, the ingredient quantity is used as the rounded weight without division. The method assumes the row contains the necessary cell for storing the result.</remarks>
-        /// <param name="row">The DataGridViewRow representing the fiche technique whose rounded weight is to be calculated. Must contain an 'Id' cell and a 'PoidsArrondiCalcule' cell.</param>
+        /// <param name="row">The DataGridViewRow representing the fiche technique whose rounded weight is to be calculated. Must contain an 'Id' cell and a 'PoidsArrondiInferieur' cell.</param>
         /// <param name="coefficientReduction">The coefficient used to divide the ingredient quantity when calculating the rounded weight. If zero, no division is performed.</param>
         private void CalculPoidsArrondi(DataGridViewRow row, decimal coefficientReduction)
         {
@@ -880,12 +880,14 @@ namespace ZENVETO.Services
             if (coefficientReduction != 0)
             {
                 // For example, 1200 of ingredients with a coefficient of 4 gives 300. A zero
-                // coefficient keeps the raw total and avoids dividing by zero.
-                row.Cells[RecetteFieldsEnum.PoidsArrondiCalcule.ToString()].Value = sumQuantiteIngredients / coefficientReduction;
+                // coefficient keeps the raw total and avoids dividing by zero. The column is bound
+                // to an int, and Mono's grid does not convert what it writes back as .NET's does,
+                // so the value is converted here as .NET would (Convert.ToInt32).
+                row.Cells[RecetteFieldsEnum.PoidsArrondiInferieur.ToString()].Value = Convert.ToInt32(sumQuantiteIngredients / coefficientReduction);
             }
             else
             {
-                row.Cells[RecetteFieldsEnum.PoidsArrondiCalcule.ToString()].Value = sumQuantiteIngredients;
+                row.Cells[RecetteFieldsEnum.PoidsArrondiInferieur.ToString()].Value = Convert.ToInt32(sumQuantiteIngredients);
             }
         }
 
