@@ -37,8 +37,8 @@ dotnet build 003_ZENVETO/ZENVETO.csproj -v quiet -nologo
 shellopen=stubs/bin/mono-shellopen.so
 [ -f "$shellopen" ] || { mkdir -p stubs/bin && gcc -shared -fPIC -O2 -o "$shellopen" stubs/mono-shellopen.c -ldl; }
 # Paths written with backslashes stay as they are; the code names the station by Windows'
-# COMPUTERNAME.
-export MONO_IOMAP=all COMPUTERNAME=${COMPUTERNAME:-$(hostname)}
+# COMPUTERNAME; the culture is French, as on the PCs the program is made for.
+export MONO_IOMAP=all COMPUTERNAME=${COMPUTERNAME:-$(hostname)} LANG=fr_FR.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
   LD_PRELOAD=$PWD/$shellopen exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
 else

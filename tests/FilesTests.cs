@@ -101,20 +101,28 @@ public class FilesTests : IDisposable
     {
         var gluten = Ui.Row("AllergenList", ("ALE_CleRecherche", "BLE"), ("ALE_Allergene", "Gluten"));
         var lait = Ui.Row("AllergenList", ("ALE_CleRecherche", "LAIT"), ("ALE_Allergene", "Lait"));
-        using var form = Ui.OpenFromMenu<FrmAllergenes>(_provider, "HLLIsteAllergenes");
-        var grid = Session.Find<DataGridView>(form, "DgAllergenes");
-        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == lait).Cells["Allergene"];
-        Session.Pump();
-        Assert.Equal("LAIT", Session.Find<TextBox>(form, "TxtMotsCles").Text);
+        try
+        {
+            using var form = Ui.OpenFromMenu<FrmAllergenes>(_provider, "HLLIsteAllergenes");
+            var grid = Session.Find<DataGridView>(form, "DgAllergenes");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == lait).Cells["Allergene"];
+            Session.Pump();
+            Assert.Equal("LAIT", Session.Find<TextBox>(form, "TxtMotsCles").Text);
 
-        Session.Find<TextBox>(form, "TxtMotsCles").Text = "lait, beurre, crème,";
-        Session.Find<TextBox>(form, "TxtTexte").Text = " Lait et produits à base de lait ";
-        Ui.Field<ToolStripButton>(form, "BtnSave").PerformClick();
+            Session.Find<TextBox>(form, "TxtMotsCles").Text = "lait, beurre, crème,";
+            Session.Find<TextBox>(form, "TxtTexte").Text = " Lait et produits à base de lait ";
+            Ui.Field<ToolStripButton>(form, "BtnSave").PerformClick();
 
-        var allergens = Fresh<IAllergenService>().GetAllergens().ToList();
-        var saved = allergens.Single(a => a.Id == lait);
-        Assert.Equal(("LAIT, BEURRE, CRÈME", "Lait et produits à base de lait"), (saved.CleRecherche, saved.Allergene));
-        Assert.Equal("BLE", allergens.Single(a => a.Id == gluten).CleRecherche);
+            var allergens = Fresh<IAllergenService>().GetAllergens().ToList();
+            var saved = allergens.Single(a => a.Id == lait);
+            Assert.Equal(("LAIT, BEURRE, CRÈME", "Lait et produits à base de lait"), (saved.CleRecherche, saved.Allergene));
+            Assert.Equal("BLE", allergens.Single(a => a.Id == gluten).CleRecherche);
+        }
+        finally
+        {
+            // The keywords would capitalise other tests' compositions.
+            Ui.Sql("DELETE FROM \"AllergenList\" WHERE \"ALE_Id\" IN (@gluten, @lait)", ("gluten", gluten), ("lait", lait));
+        }
     }
 
     /// <summary>The company row (seeded with the schema) is shown and saved.</summary>
