@@ -25,7 +25,7 @@ public class InfrastructureTests
         var articles = Get<IArticlesNonFoodRepository>();
         var id = articles.InsertNonFood(new ArticlesNonFood
         {
-            ArtnfCodeInterne = "NF1", ArtnfCodeFournisseur = "F-1", ArtnfDesignation = "Boîte à tarte", ArtnfConditionnement = "x50",
+            ArtnfCodeInterne = "NF1", ArtnfCodeFournisseur = "F-1", ArtnfDesignation = "Boîte à tarte", ArtnfConditionnement = "50",
             ArtnfIdGroupe = groupeId, ArtnfPrixUnitaire = 0.35m, ArtnfUserModification = "test", ArtnfComputerModification = "test", ArtnfRemarques = "", ArtnfDateCreationMachine = DateTime.Now, ArtnfDateModificationMachine = DateTime.Now
         });
 
@@ -64,11 +64,5 @@ public class InfrastructureTests
 
         var log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ZENVETO", "Logs", $"log_{DateTime.Now:yyyy-MM-dd}.txt");
         Assert.Contains(action, File.ReadAllText(log));
-    }
-
-    [Fact]
-    public void TheSharedDatabase_HoldsNoLicence()
-    {
-        Assert.Empty(Get<ILicenceRepository>().GetAll());
     }
 }

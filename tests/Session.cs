@@ -18,6 +18,11 @@ public static class Session
 {
     public static IServiceProvider Open()
     {
+        // A form an earlier test left open would take part in this test's Application.Exit.
+        foreach (var left in Application.OpenForms.Cast<Form>().ToList()) left.Dispose();
+        // So does the previous provider's FrmMain: its timer rechecks the licence every 30 s and
+        // ends the process when it is refused, as it ends the program.
+        (SingleInstanceManagerWinForm.ServiceProvider as IDisposable)?.Dispose();
         var provider = TestDatabase.Provider();
         SingleInstanceManagerWinForm.ServiceProvider = provider;
         MyUser.Id = 1;

@@ -24,17 +24,17 @@ public class SitesSuiteTests
         d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
 
         var ligne = Session.Find<DataGridView>(form, "DgStatAdmin").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["IdGroup"].Value) == groupe);
-        Assert.Equal((30m, 5m, "16.67"), ((decimal)ligne.Cells["Commandes"].Value, (decimal)ligne.Cells["Pertes"].Value, (string)ligne.Cells["Rendement"].Value));
+        Assert.Equal((30m, 5m, "16,67"), ((decimal)ligne.Cells["Commandes"].Value, (decimal)ligne.Cells["Pertes"].Value, (string)ligne.Cells["Rendement"].Value));
         var parSite = Session.Find<DataGridView>(form, "DgStatParSite").Rows[ligne.Index];
-        Assert.Equal(("10", "1", "10.00"), (parSite.Cells[premier.ToString("000") + " - Commandes"].Value.ToString(), parSite.Cells[premier.ToString("000") + " - Pertes"].Value.ToString(), parSite.Cells[premier.ToString("000") + " - STGA"].Value.ToString()));
-        Assert.Equal(("20", "4", "20.00"), (parSite.Cells[second.ToString("000") + " - Commandes"].Value.ToString(), parSite.Cells[second.ToString("000") + " - Pertes"].Value.ToString(), parSite.Cells[second.ToString("000") + " - STGB"].Value.ToString()));
+        Assert.Equal(("10", "1", "10,00"), (parSite.Cells[premier.ToString("000") + " - Commandes"].Value.ToString(), parSite.Cells[premier.ToString("000") + " - Pertes"].Value.ToString(), parSite.Cells[premier.ToString("000") + " - STGA"].Value.ToString()));
+        Assert.Equal(("20", "4", "20,00"), (parSite.Cells[second.ToString("000") + " - Commandes"].Value.ToString(), parSite.Cells[second.ToString("000") + " - Pertes"].Value.ToString(), parSite.Cells[second.ToString("000") + " - STGB"].Value.ToString()));
 
         var pdf = SitesSuiteData.NewTempPdf(() => d.RunOpeningPdf(() => Session.Find<ToolStrip>(form, "toolStrip1").Items["BtnCreationPdfDetailDuGroupe"].PerformClick()));
-        Assert.Matches(@"(?i)Éclair stat\s+30\s+5\s+16\.67", SitesData.PdfText(pdf));
+        Assert.Matches(@"(?i)Éclair stat\s+30\s+5\s+16,67", SitesData.PdfText(pdf));
 
         File.Delete("StatistiqueGroupesArticles.csv");
         d.RunOpeningPdf(() => Session.Find<ToolStrip>(form, "toolStrip1").Items["BtnExportExcel"].PerformClick());
-        Assert.Equal(("30", "16.67", "5", "20.00"), SitesSuiteData.CsvLine("StatistiqueGroupesArticles.csv", "Éclair stat", "Commandes", "Rendement", "Pertes", "% - STGB"));
+        Assert.Equal(("30", "16,67", "5", "20,00"), SitesSuiteData.CsvLine("StatistiqueGroupesArticles.csv", "Éclair stat", "Commandes", "Rendement", "Pertes", "% - STGB"));
         form.Close();
     }
 
@@ -67,8 +67,8 @@ public class SitesSuiteTests
         }));
         form.Close();
 
-        Assert.Equal(("30", "5", "120.00", "1"), article); // 30 ordered and 5 lost at 4.00
-        Assert.Matches(@"(?i)Religieuse stat\s+30\s+120\.00\s+5\s+20\.00\s+16\.67", SitesData.PdfText(pdf));
+        Assert.Equal(("30", "5", "120,00", "1"), article); // 30 ordered and 5 lost at 4.00
+        Assert.Matches(@"(?i)Religieuse stat\s+30\s+120,00\s+5\s+20,00\s+16,67", SitesData.PdfText(pdf));
     }
 
     // ---- job 58: statistics of all recipes ----------------------------------------------------
@@ -96,8 +96,8 @@ public class SitesSuiteTests
         }));
         form.Close();
 
-        Assert.Equal(("30", "5", "16.67", "80.00"), article);
-        Assert.Matches(@"(?i)Chou stat\s+30\s+120\.00\s+5\s+20\.00\s+16\.67", SitesData.PdfText(pdf));
+        Assert.Equal(("30", "5", "16,67", "80,00"), article);
+        Assert.Matches(@"(?i)Chou stat\s+30\s+120,00\s+5\s+20,00\s+16,67", SitesData.PdfText(pdf));
     }
 
     // ---- job 59: internal processing of the shops' non-food orders -----------------------------
@@ -170,16 +170,16 @@ public class SitesSuiteTests
 
         var ligne = Session.Find<DataGridView>(form, "DgStockCourant").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdArticleNF"].Value == article);
         var parSite = Session.Find<DataGridView>(form, "DgData").Rows[ligne.Index];
-        Assert.Equal(("4", "2", "6", "9.00"), SitesSuiteData.Texts(parSite.Cells["INFA"], parSite.Cells["INFB"], ligne.Cells["TotalLigne"], ligne.Cells["TotalInventaire"])); // 6 packs of 6 at 0.25
+        Assert.Equal(("4", "2", "6", "9,00"), SitesSuiteData.Texts(parSite.Cells["INFA"], parSite.Cells["INFB"], ligne.Cells["TotalLigne"], ligne.Cells["TotalInventaire"])); // 6 packs of 6 at 0.25
 
         File.Delete("InventaireNonFoodPertes.csv");
         d.RunOpeningPdf(() => Session.Find<Button>(form, "BtnExportationExcel").PerformClick());
-        Assert.Equal(("6", "9.00", "4", "2"), SitesSuiteData.CsvLine("InventaireNonFoodPertes.csv", ligne.Cells["GroupeLibelle"].Value.ToString(), "TotalLigne", "TotalInventaire", "INFA", "INFB"));
+        Assert.Equal(("6", "9,00", "4", "2"), SitesSuiteData.CsvLine("InventaireNonFoodPertes.csv", ligne.Cells["GroupeLibelle"].Value.ToString(), "TotalLigne", "TotalInventaire", "INFA", "INFB"));
 
         var pdf = Path.GetFullPath("InventairesNF.Pdf");
         File.Delete(pdf);
         d.RunOpeningPdf(() => Session.Find<Button>(form, "BtnCreatePdf").PerformClick());
-        Assert.Matches(@"705\s+Sac kraft\s+Sac kraft\s+6\s+0\.25\s+9\.00\s+6", SitesData.PdfText(pdf));
+        Assert.Matches(@"705\s+Sac kraft\s+Sac kraft\s+6\s+0,25\s+9,00\s+6", SitesData.PdfText(pdf));
         form.Close();
     }
 
@@ -198,21 +198,18 @@ public class SitesSuiteTests
         var numero = d.Get<ICompteurService>().Get().CptBl + 1;
 
         string pdf;
-        using (SitesSuiteData.FrenchCulture())
-        {
-            var form = provider.GetRequiredService<FrmLivraisons>();
-            d.Run(() => Session.Show(form));
-            var sites = Session.Find<ComboBox>(form, "CbSite");
-            d.Run(() => sites.SelectedIndex = sites.Items.IndexOf(site.ToString("000") + " LIVS"));
-            d.Run(() => SitesData.Raise(sites, "OnDropDownClosed"));
-            Session.Find<ComboBox>(form, "CbJourCommande").SelectedItem = jour;
-            d.Run(() => Session.Find<Button>(form, "BtnRecherche").PerformClick());
-            d.Run(() => Session.Find<Button>(form, "BtnTransfertQuantiteCommandeToLivraison").PerformClick());
-            var barre = Session.Find<ToolStrip>(form, "ToolStrip1");
-            d.Run(() => barre.Items["BtnValider"].PerformClick());
-            pdf = SitesSuiteData.NewTempPdf(() => d.RunOpeningPdf(() => barre.Items["BtnPrint"].PerformClick()));
-            form.Close();
-        }
+        var form = provider.GetRequiredService<FrmLivraisons>();
+        d.Run(() => Session.Show(form));
+        var sites = Session.Find<ComboBox>(form, "CbSite");
+        d.Run(() => sites.SelectedIndex = sites.Items.IndexOf(site.ToString("000") + " LIVS"));
+        d.Run(() => SitesData.Raise(sites, "OnDropDownClosed"));
+        Session.Find<ComboBox>(form, "CbJourCommande").SelectedItem = jour;
+        d.Run(() => Session.Find<Button>(form, "BtnRecherche").PerformClick());
+        d.Run(() => Session.Find<Button>(form, "BtnTransfertQuantiteCommandeToLivraison").PerformClick());
+        var barre = Session.Find<ToolStrip>(form, "ToolStrip1");
+        d.Run(() => barre.Items["BtnValider"].PerformClick());
+        pdf = SitesSuiteData.NewTempPdf(() => d.RunOpeningPdf(() => barre.Items["BtnPrint"].PerformClick()));
+        form.Close();
 
         var bl = Assert.Single(d.Get<ILivraisonService>().GetBySiteIdAndDateLivraison(site, DateTime.Today.AddDays(1)));
         Assert.Equal((numero, 5, recette, numero), (bl.Numero, bl.QuantiteLivre, bl.IdArticle, d.Get<ICompteurService>().Get().CptBl));
@@ -242,8 +239,8 @@ public class SitesSuiteTests
         d.Run(() => Session.Find<Button>(form, "BtnRechercheCommandes").PerformClick());
 
         var ligne = Session.Find<DataGridView>(form, "DgFactureDetail").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Plu"].Value.ToString() == "41");
-        Assert.Equal(("10", "4.06", "40.6000", "6.00"), SitesSuiteData.Texts(ligne.Cells["Quantite"], ligne.Cells["PrixUnitaire"], ligne.Cells["TotalLigne"], ligne.Cells["TauxTva"])); // 4.00 + 1.5 %, 6 % VAT
-        Assert.Equal(("40.60", "2.44", "43.04", numero.ToString()), (Session.Find<Label>(form, "LblTotalVenteHTVA").Text, Session.Find<TextBox>(form, "TxtMontantTva").Text, Session.Find<Label>(form, "LblTotalAPayer").Text, Session.Find<TextBox>(form, "TxtNumeroFacture").Text));
+        Assert.Equal(("10", "4,06", "40,6000", "6,00"), SitesSuiteData.Texts(ligne.Cells["Quantite"], ligne.Cells["PrixUnitaire"], ligne.Cells["TotalLigne"], ligne.Cells["TauxTva"])); // 4.00 + 1.5 %, 6 % VAT
+        Assert.Equal(("40,60", "2,44", "43,04", numero.ToString()), (Session.Find<Label>(form, "LblTotalVenteHTVA").Text, Session.Find<TextBox>(form, "TxtMontantTva").Text, Session.Find<Label>(form, "LblTotalAPayer").Text, Session.Find<TextBox>(form, "TxtNumeroFacture").Text));
         var barre = Session.Find<ToolStrip>(form, "toolStrip1");
         d.Run(() => barre.Items["BtnSave"].PerformClick());
         var annexe = SitesSuiteData.NewTempPdf(() => d.RunOpeningPdf(() => barre.Items["BtnPrint"].PerformClick()));
@@ -253,7 +250,7 @@ public class SitesSuiteTests
         var detail = Assert.Single(d.Get<IFactureService>().GetDetailFacture(numero));
         Assert.Equal((site, 40.60m, 10m, 4.06m, numero), (facture.IdShop, facture.MontantTotalHtva, detail.Quantite, detail.PrixUnitaire, d.Get<ICompteurService>().Get().CptFacturesVentes));
         Assert.True(Assert.Single(d.Get<ILivraisonService>().GetBySiteIdAndDateLivraison(site, DateTime.Today.AddDays(-1))).Facturation);
-        Assert.Matches(@"41\s+Bûche facturée\s+10\s+4\.06\s+40\.6000", SitesData.PdfText(annexe));
+        Assert.Matches(@"41\s+Bûche facturée\s+10\s+4,06\s+40,6000", SitesData.PdfText(annexe));
     }
 
     [Fact]
@@ -314,7 +311,7 @@ public class SitesSuiteTests
 
         var ligne = Session.Find<DataGridView>(form, "DgFactureDetail").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Plu"].Value.ToString() == "42");
         Assert.Equal((numero.ToString(), site.ToString("000") + " LSTF", "Modification Facture"), (Session.Find<TextBox>(form, "TxtNumeroFacture").Text, Session.Find<ComboBox>(form, "CbSite").Text, Session.Find<ToolStrip>(form, "toolStrip1").Items["LblEtatFactuation"].Text));
-        Assert.Equal(("3.00", "4.06", "12.1800"), (ligne.Cells["Quantite"].Value.ToString(), ligne.Cells["PrixUnitaire"].Value.ToString(), ligne.Cells["TotalLigne"].Value.ToString()));
+        Assert.Equal(("3,00", "4,06", "12,1800"), (ligne.Cells["Quantite"].Value.ToString(), ligne.Cells["PrixUnitaire"].Value.ToString(), ligne.Cells["TotalLigne"].Value.ToString()));
         form.Close();
     }
 }
@@ -450,17 +447,6 @@ public class SitesSuiteData
     {
         var fr = new System.Globalization.CultureInfo("fr-FR");
         return fr.TextInfo.ToTitleCase(date.ToString("dddd", fr));
-    }
-
-    /// <summary>
-    /// The culture of the French Windows stations the program runs on, for the length of a test
-    /// (Mono takes it from LANG, which is C.UTF-8 here).
-    /// </summary>
-    public static IDisposable FrenchCulture()
-    {
-        var (culture, ui) = (Thread.CurrentThread.CurrentCulture, Thread.CurrentThread.CurrentUICulture);
-        Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fr-FR");
-        return new Restore(() => { Thread.CurrentThread.CurrentCulture = culture; Thread.CurrentThread.CurrentUICulture = ui; });
     }
 
     public static void Execute(string sql, params (string Name, object Value)[] parameters)

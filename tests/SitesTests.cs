@@ -354,7 +354,7 @@ public class SitesData
     /// <summary>The text of a PDF as a reader renders it (pdftotext).</summary>
     public static string PdfText(string pdf)
     {
-        var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+        var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", $"-layout -enc UTF-8 \"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
         var output = text.StandardOutput.ReadToEnd();
         text.WaitForExit();
         Assert.Equal(0, text.ExitCode);

@@ -504,7 +504,8 @@ public class StartTests
     {
         var n = Interlocked.Increment(ref _shops);
         var nom = "Shop" + n;
-        var site = Seed("Sites", ("SITE_Nom", nom), ("SITE_NomComplet", "Magasin " + n), ("SITE_Color", "255128000"), ("SITE_Actif", true));
+        var site = Seed("Sites", ("SITE_Nom", nom), ("SITE_NomComplet", "Magasin " + n), ("SITE_Color", "255128000"), ("SITE_Actif", true),
+            ("SITE_OrdreAffichage", n), ("SITE_NombreJoursEcheanceFacture", 30), ("SITE_TvaApplication", "NORMAL"));
         var groupeNom = "Tartes" + n;
         var groupe = Seed("Groupes", ("GRP_Libelle", groupeNom), ("GRP_OrdreImpression", n), ("GRP_Couleur", "200100050"), ("GRP_SautPageImpression", "NON"), ("GRP_Actif", "OUI"), ("GRP_Statistique", "OUI"));
         // The shop's screens list every group's articles in the group's colour, which the group
@@ -548,7 +549,7 @@ public class StartTests
         // forms always give ("RRRGGGBBB"); groups that other tests made without one get one.
         Sql("UPDATE \"GroupesNf\" SET \"GRPNF_Couleur\" = '200200200' WHERE length(\"GRPNF_Couleur\") <> 9");
         // The internal code is a number: the non-food inventory stores it as one.
-        return Seed("ArticlesNonFood", ("ARTNF_CodeInterne", (9000 + Interlocked.Increment(ref _shops)).ToString()), ("ARTNF_Designation", designation), ("ARTNF_Conditionnement", "x50"),
+        return Seed("ArticlesNonFood", ("ARTNF_CodeInterne", (9000 + Interlocked.Increment(ref _shops)).ToString()), ("ARTNF_Designation", designation), ("ARTNF_Conditionnement", "50"),
             ("ARTNF_IdGroupe", groupe), ("ARTNF_PrixUnitaire", 0.35m), ("ARTNF_Actif", true));
     }
 

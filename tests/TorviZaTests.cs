@@ -208,10 +208,12 @@ public class TorviZaTests
         if (!HasRows("ParamGen")) Seed("ParamGen", ("PARG_FormatEtiquetteComposistionPourCent", "0.##"));
         return (Seed("Familles", ("FAM_Nom", "Épicerie")), Seed("Marques", ("MAR_Nom", "Maison")), Seed("Fournisseurs", ("FOUR_Nom", "Moulin")),
             Seed("Etiquettes", ("ETI_Nom", "Standard")), Seed("Conteneurs", ("CONT_Nom", "Plateau")), Seed("LieuxStockage", ("LIST_Nom", "Frigo")),
-            Seed("Groupes", ("GRP_Libelle", "Pâtisserie")), Seed("Users", ("USR_Login", "chef")));
+            Seed("Groupes", ("GRP_Libelle", "Pâtisserie"), ("GRP_Couleur", "200200200")), Seed("Users", ("USR_Login", "chef")));
     });
 
-    private static int NewSite(string nom) => Seed("Sites", ("SITE_Nom", nom), ("SITE_Actif", true));
+    // As the shops form saves a shop, so that the forms of other tests can show it.
+    private static int NewSite(string nom) => Seed("Sites", ("SITE_Nom", nom), ("SITE_Actif", true), ("SITE_Color", "200200200"),
+        ("SITE_OrdreAffichage", 1), ("SITE_NombreJoursEcheanceFacture", 30), ("SITE_TvaApplication", "NORMAL"));
 
     private int NewIngredient(string nom, decimal prix, decimal quantite, string composition = "") =>
         Get<IComposantService>().Create(new InsertComposantCommand

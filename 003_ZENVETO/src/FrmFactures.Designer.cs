@@ -1,3 +1,4 @@
+using ZENVETO.Extensions;
 namespace ZENVETO;
 
 partial class FrmFactures
@@ -563,6 +564,7 @@ partial class FrmFactures
         DtpDateFacture.Size = new Size(93, 24);
         DtpDateFacture.TabIndex = 10;
         DtpDateFacture.CloseUp += DtpDateFacture_CloseUp;
+        DtpDateFacture.RaiseCloseUpOnMono();
         // 
         // DgFactureDetail
         // 

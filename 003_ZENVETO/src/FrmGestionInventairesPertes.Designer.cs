@@ -1,3 +1,4 @@
+using ZENVETO.Extensions;
 namespace ZENVETO
 {
     partial class FrmGestionInventairesPertes
@@ -113,6 +114,7 @@ namespace ZENVETO
             DtDateDebut.Size = new Size(204, 40);
             DtDateDebut.TabIndex = 9;
             DtDateDebut.CloseUp += DateTimeInput_CloseUp;
+            DtDateDebut.RaiseCloseUpOnMono();
             // 
             // DtDateFin
             // 
@@ -124,6 +126,7 @@ namespace ZENVETO
             DtDateFin.Size = new Size(204, 40);
             DtDateFin.TabIndex = 10;
             DtDateFin.CloseUp += DateTimeInput_CloseUp;
+            DtDateFin.RaiseCloseUpOnMono();
             // 
             // TDateTime
             // 

@@ -1,3 +1,4 @@
+using ZENVETO.Extensions;
 namespace ZENVETO
 {
     partial class FrmGestionInventairesPertesNonFood
@@ -104,6 +105,7 @@ namespace ZENVETO
             this.DtDateDebut.Size = new System.Drawing.Size(204, 40);
             this.DtDateDebut.TabIndex = 9;
             this.DtDateDebut.CloseUp += new System.EventHandler(this.DateTimeInput_CloseUp);
+            this.DtDateDebut.RaiseCloseUpOnMono();
             // 
             // DtDateFin
             // 
@@ -115,6 +117,7 @@ namespace ZENVETO
             this.DtDateFin.Size = new System.Drawing.Size(204, 40);
             this.DtDateFin.TabIndex = 10;
             this.DtDateFin.CloseUp += new System.EventHandler(this.DateTimeInput_CloseUp);
+            this.DtDateFin.RaiseCloseUpOnMono();
             // 
             // TDateTime
             // 

@@ -1,3 +1,4 @@
+using ZENVETO.Extensions;
 namespace ZENVETO
 {
     partial class FrmLivraisons
@@ -186,6 +187,7 @@ namespace ZENVETO
             this.DtpLivraison.Size = new System.Drawing.Size(93, 24);
             this.DtpLivraison.TabIndex = 52;
             this.DtpLivraison.CloseUp += new System.EventHandler(this.DtpLivraison_CloseUp);
+            this.DtpLivraison.RaiseCloseUpOnMono();
             // 
             // label3
             // 

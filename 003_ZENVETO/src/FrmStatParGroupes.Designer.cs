@@ -1,3 +1,4 @@
+using ZENVETO.Extensions;
 namespace ZENVETO
 {
     partial class FrmStatParGroupes
@@ -293,6 +294,7 @@ namespace ZENVETO
             DtDateFin.Size = new System.Drawing.Size(204, 40);
             DtDateFin.TabIndex = 13;
             DtDateFin.CloseUp += new System.EventHandler(DtDateFin_CloseUp);
+            DtDateFin.RaiseCloseUpOnMono();
             // 
             // DtDateDebut
             // 
@@ -304,6 +306,7 @@ namespace ZENVETO
             DtDateDebut.Size = new System.Drawing.Size(204, 40);
             DtDateDebut.TabIndex = 16;
             DtDateDebut.CloseUp += new System.EventHandler(DtDateDebut_CloseUp);
+            DtDateDebut.RaiseCloseUpOnMono();
             // 
             // ChkDskShopExterne
             // 

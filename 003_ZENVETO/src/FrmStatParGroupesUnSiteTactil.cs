@@ -14,6 +14,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ZENVETO.Interfaces;
+using ZENVETO.Extensions;
 
 namespace ZENVETO
 {
@@ -474,6 +475,7 @@ namespace ZENVETO
             this.DtDateDebut.Size = new System.Drawing.Size(204, 40);
             this.DtDateDebut.TabIndex = 23;
             this.DtDateDebut.CloseUp += new System.EventHandler(this.DtDateDebut_CloseUp);
+            this.DtDateDebut.RaiseCloseUpOnMono();
             // 
             // label2
             // 
@@ -602,6 +604,7 @@ namespace ZENVETO
             this.DtDateFin.Size = new System.Drawing.Size(237, 40);
             this.DtDateFin.TabIndex = 20;
             this.DtDateFin.CloseUp += new System.EventHandler(this.DtDateFin_CloseUp);
+            this.DtDateFin.RaiseCloseUpOnMono();
             // 
             // statusStrip1
             // 
