@@ -11,6 +11,7 @@ using Zuby.ADGV;
 using ZENVETO;
 using ZENVETO.Composants;
 using ZENVETO.Frames;
+using static Tests.TestDatabase;
 
 namespace Tests;
 
@@ -108,18 +109,18 @@ public class IngredientTests
     public void TheMassEditOfATickedIngredient_SavesItsNewPriceAndFinalPricePerGram_AndRebuildsItsRecipe()
     {
         var provider = Open();
-        var beurre = NewIngredient(provider, "Beurre doux", 9m);
+        var beurre = NewIngredient(provider, "Beurre de masse", 9m);
         var sable = NewRecipe(provider, "Sablé", Get<IComposantService>(provider).GetById(beurre), 250m);
         var panel = Menu<FrmPanel>(provider, "HLIngredients_LinkClicked");
         var grid = Session.Find<AdvancedDataGridView>(panel, "dataGrid");
-        ((ToolStripTextBox)ToolItem(panel, "searchBox")).Text = "Beurre doux";
+        ((ToolStripTextBox)ToolItem(panel, "searchBox")).Text = "Beurre de masse";
         Session.Pump();
         Click(grid, "Selected", 0);
         ToolItem(panel, "MassEditBtn").PerformClick();
         Session.Pump();
         var massEdit = Application.OpenForms.OfType<FrmMassEdit>().Single();
         var editGrid = Session.Find<AdvancedDataGridView>(massEdit, "dataGrid");
-        Assert.Equal(new[] { "Beurre doux" }, Names(editGrid));
+        Assert.Equal(new[] { "Beurre de masse" }, Names(editGrid));
 
         editGrid.Rows[0].Cells["PrixUnitaire"].Value = 12.5m;   // € per Kg
         Session.Pump();
@@ -469,40 +470,5 @@ public class IngredientTests
         using var command = new NpgsqlCommand(sql, connection);
         foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
         return command.ExecuteScalar();
-    }
-
-    /// <summary>
-    /// Inserts a row, filling each NOT NULL column without a default that is not given with a
-    /// neutral value ('' / 0 / false / now / no bytes), and returns its key (the table's first column).
-    /// </summary>
-    private static int Seed(string table, params (string Column, object Value)[] given)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        var values = given.ToDictionary(g => g.Column, g => g.Value);
-        using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND column_default IS NULL AND is_identity = 'NO'", connection))
-        {
-            columns.Parameters.AddWithValue("t", table);
-            using var reader = columns.ExecuteReader();
-            while (reader.Read())
-                if (!values.ContainsKey(reader.GetString(0)))
-                    values[reader.GetString(0)] = reader.GetString(1) switch
-                    {
-                        "boolean" => false,
-                        "bytea" => Array.Empty<byte>(),
-                        "date" or "timestamp without time zone" => DateTime.Now,
-                        "smallint" => (short)0,
-                        "integer" => 0,
-                        "numeric" => 0m,
-                        "double precision" => 0d,
-                        _ => (object)""
-                    };
-        }
-        var names = values.Keys.ToList();
-        using var insert = new NpgsqlCommand($"INSERT INTO \"{table}\" ({string.Join(", ", names.Select(n => $"\"{n}\""))}) VALUES ({string.Join(", ", names.Select((_, i) => "@p" + i))}) RETURNING *", connection);
-        for (var i = 0; i < names.Count; i++) insert.Parameters.AddWithValue("p" + i, values[names[i]]);
-        using var inserted = insert.ExecuteReader();
-        inserted.Read();
-        return inserted.GetInt32(0);
     }
 }

@@ -12,6 +12,7 @@ using Xunit;
 using Zuby.ADGV;
 using ZENVETO;
 using ZENVETO.Frames;
+using static Tests.TestDatabase;
 
 namespace Tests;
 
@@ -757,12 +758,15 @@ public class RecipeTests : IDisposable
     private static List<string> Answering(Action action, string keys = "Return")
     {
         var messages = new List<string>();
+        var ticks = 0;
         var timer = new System.Windows.Forms.Timer { Interval = 200 };
         timer.Tick += (_, _) =>
         {
             var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-            if (box == null || ReferenceEquals(box.Tag, messages)) return;
-            messages.Add(MessageText(box));
+            if (box == null) return;
+            // A key typed before the box has the display's focus is lost: typed again a second later.
+            if (ReferenceEquals(box.Tag, messages)) { if (++ticks % 5 != 0) return; }
+            else { messages.Add(MessageText(box)); ticks = 0; }
             box.Tag = messages;
             box.Activate();
             Xdotool("key --clearmodifiers " + keys);
@@ -866,40 +870,5 @@ public class RecipeTests : IDisposable
         using var command = new NpgsqlCommand(sql, connection);
         foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
         return command.ExecuteScalar();
-    }
-
-    /// <summary>
-    /// Inserts a row, filling each NOT NULL column without a default that is not given with a
-    /// neutral value ('' / 0 / false / now / no bytes), and returns its key (the table's first column).
-    /// </summary>
-    private static int Seed(string table, params (string Column, object Value)[] given)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        var values = given.ToDictionary(g => g.Column, g => g.Value);
-        using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND column_default IS NULL AND is_identity = 'NO'", connection))
-        {
-            columns.Parameters.AddWithValue("t", table);
-            using var reader = columns.ExecuteReader();
-            while (reader.Read())
-                if (!values.ContainsKey(reader.GetString(0)))
-                    values[reader.GetString(0)] = reader.GetString(1) switch
-                    {
-                        "boolean" => false,
-                        "bytea" => Array.Empty<byte>(),
-                        "date" or "timestamp without time zone" => DateTime.Now,
-                        "smallint" => (short)0,
-                        "integer" => 0,
-                        "numeric" => 0m,
-                        "double precision" => 0d,
-                        _ => (object)""
-                    };
-        }
-        var names = values.Keys.ToList();
-        using var insert = new NpgsqlCommand($"INSERT INTO \"{table}\" ({string.Join(", ", names.Select(n => $"\"{n}\""))}) VALUES ({string.Join(", ", names.Select((_, i) => "@p" + i))}) RETURNING *", connection);
-        for (var i = 0; i < names.Count; i++) insert.Parameters.AddWithValue("p" + i, values[names[i]]);
-        using var inserted = insert.ExecuteReader();
-        inserted.Read();
-        return inserted.GetInt32(0);
     }
 }

@@ -277,7 +277,7 @@ public class SitesSuiteTests
         var ligne = grille.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Plu"].Value.ToString() == "43");
         ligne.Cells["Quantite"].Value = "8";
         d.Run(() => SitesSuiteData.RaiseCell(grille, "OnCellEndEdit", grille.Columns["Quantite"].Index, ligne.Index));
-        var boxes = d.Run(() => barre.Items["BtnSave"].PerformClick(), "Left Return"); // "Numero de facture existant! continuer et remplacer ?" Yes
+        var boxes = d.Run(() => barre.Items["BtnSave"].PerformClick(), "y"); // "Numero de facture existant! continuer et remplacer ?" Yes
         form.Close();
 
         Assert.Single(boxes);
@@ -348,9 +348,9 @@ public class SitesSuiteData
     /// </summary>
     public int NewNonFood(string designation, string code)
     {
-        var groupe = SitesData.Seed("GroupesNf", ("GRPNF_Libelle", designation.Length > 20 ? designation.Substring(0, 20) : designation), ("GRPNF_OrdreImpression", 999), ("GRPNF_Couleur", "200200150"),
+        var groupe = TestDatabase.Seed("GroupesNf", ("GRPNF_Libelle", designation.Length > 20 ? designation.Substring(0, 20) : designation), ("GRPNF_OrdreImpression", 999), ("GRPNF_Couleur", "200200150"),
             ("GRPNF_SautPageImpression", "NON"), ("GRPNF_TitrePage", designation), ("GRPNF_Actif", "OUI"), ("GRPNF_Statistique", "OUI"));
-        return SitesData.Seed("ArticlesNonFood", ("ARTNF_CodeInterne", code), ("ARTNF_CodeFournisseur", "F" + code), ("ARTNF_Designation", designation), ("ARTNF_Conditionnement", "6"),
+        return TestDatabase.Seed("ArticlesNonFood", ("ARTNF_CodeInterne", code), ("ARTNF_CodeFournisseur", "F" + code), ("ARTNF_Designation", designation), ("ARTNF_Conditionnement", "6"),
             ("ARTNF_IdGroupe", groupe), ("ARTNF_OrdreDansGroupe", 1), ("ARTNF_PrixUnitaire", 0.25m), ("ARTNF_Actif", true));
     }
 
@@ -405,7 +405,7 @@ public class SitesSuiteData
 
     /// <summary>The recipe's VAT rate, as the recipe's VAT key gives it.</summary>
     public void WithTva(int recette, decimal taux) =>
-        Execute("UPDATE \"TorteVanAdmin\" SET \"FIT_IdTVA\" = @t WHERE \"FIT_Id\" = @r", ("t", SitesData.Seed("TVA", ("TVA_Taux", taux))), ("r", recette));
+        Execute("UPDATE \"TorteVanAdmin\" SET \"FIT_IdTVA\" = @t WHERE \"FIT_Id\" = @r", ("t", TestDatabase.Seed("TVA", ("TVA_Taux", taux))), ("r", recette));
 
     /// <summary>A delivery note line of a shop, as the delivery form saves it.</summary>
     public void NewLivraison(int site, int recette, DateTime date, int quantite)

@@ -5,6 +5,7 @@ using TorviZa.Interfaces;
 using TorviZa.Models;
 using Xunit;
 using ZENVETO;
+using static Tests.TestDatabase;
 
 namespace Tests;
 
@@ -458,16 +459,18 @@ public class SitesData
     public static List<string> Answering(Action step, params string[] keys)
     {
         var captions = new List<string>();
-        var answered = new HashSet<Form>();
+        var answered = new Dictionary<Form, (int Index, int Ticks)>();
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
-            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.ContainsFocus && !answered.Contains(f)).ToList())
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
             {
-                answered.Add(box);
-                captions.Add(box.Text);
-                var key = keys[Math.Min(captions.Count - 1, keys.Length - 1)];
-                new Thread(() => System.Diagnostics.Process.Start("xdotool", "key " + key).WaitForExit()).Start();
+                // A key typed before the box has the display's focus is lost: typed again while the box stays.
+                if (answered.TryGetValue(box, out var seen)) { answered[box] = (seen.Index, ++seen.Ticks); if (seen.Ticks % 10 != 0) continue; }
+                else { answered[box] = (captions.Count, 0); captions.Add(box.Text); }
+                var key = keys[Math.Min(answered[box].Index, keys.Length - 1)];
+                if (!box.ContainsFocus) box.Activate();
+                new Thread(() => System.Diagnostics.Process.Start("xdotool", "key --clearmodifiers " + key).WaitForExit()).Start();
             }
         };
         timer.Start();
@@ -476,29 +479,5 @@ public class SitesData
         return captions;
     }
 
-    public static int Seed(string table, params (string Column, object Value)[] given)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        var values = given.ToDictionary(g => g.Column, g => g.Value);
-        using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND column_default IS NULL AND is_identity = 'NO'", connection))
-        {
-            columns.Parameters.AddWithValue("t", table);
-            using var reader = columns.ExecuteReader();
-            while (reader.Read())
-                if (!values.ContainsKey(reader.GetString(0)))
-                    values[reader.GetString(0)] = reader.GetString(1) switch
-                    {
-                        "boolean" => false, "bytea" => Array.Empty<byte>(), "date" or "timestamp without time zone" => DateTime.Now,
-                        "smallint" => (short)0, "integer" => 0, "numeric" => 0m, "double precision" => 0d, _ => (object)""
-                    };
-        }
-        var names = values.Keys.ToList();
-        using var insert = new NpgsqlCommand($"INSERT INTO \"{table}\" ({string.Join(", ", names.Select(n => $"\"{n}\""))}) VALUES ({string.Join(", ", names.Select((_, i) => "@p" + i))}) RETURNING *", connection);
-        for (var i = 0; i < names.Count; i++) insert.Parameters.AddWithValue("p" + i, values[names[i]]);
-        using var inserted = insert.ExecuteReader();
-        inserted.Read();
-        return inserted.GetInt32(0);
-    }
 }
 

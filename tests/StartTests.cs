@@ -10,6 +10,7 @@ using TorviZa.Interfaces;
 using TorviZa.Models;
 using Xunit;
 using ZENVETO;
+using static Tests.TestDatabase;
 
 namespace Tests;
 
@@ -680,41 +681,6 @@ public class StartTests
         using var png = new MemoryStream();
         image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
         return png.ToArray();
-    }
-
-    /// <summary>
-    /// Inserts a row, each NOT NULL column without a default that is not given taking a neutral
-    /// value ('' / 0 / false / now / no bytes), and returns its key (the table's first column).
-    /// </summary>
-    private static int Seed(string table, params (string Column, object Value)[] given)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        var values = given.ToDictionary(g => g.Column, g => g.Value);
-        using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND column_default IS NULL AND is_identity = 'NO'", connection))
-        {
-            columns.Parameters.AddWithValue("t", table);
-            using var reader = columns.ExecuteReader();
-            while (reader.Read())
-                if (!values.ContainsKey(reader.GetString(0)))
-                    values[reader.GetString(0)] = reader.GetString(1) switch
-                    {
-                        "boolean" => false,
-                        "bytea" => Array.Empty<byte>(),
-                        "date" or "timestamp without time zone" => DateTime.Now,
-                        "smallint" => (short)0,
-                        "integer" => 0,
-                        "numeric" => 0m,
-                        "double precision" => 0d,
-                        _ => (object)""
-                    };
-        }
-        var names = values.Keys.ToList();
-        using var insert = new NpgsqlCommand($"INSERT INTO \"{table}\" ({string.Join(", ", names.Select(n => $"\"{n}\""))}) VALUES ({string.Join(", ", names.Select((_, i) => "@p" + i))}) RETURNING *", connection);
-        for (var i = 0; i < names.Count; i++) insert.Parameters.AddWithValue("p" + i, values[names[i]]);
-        using var inserted = insert.ExecuteReader();
-        inserted.Read();
-        return inserted.GetInt32(0);
     }
 
     private const string ZenvetoKey = @"HKEY_CURRENT_USER\Software\Zenveto\", DataBaseKey = @"HKEY_CURRENT_USER\Software\Zenveto\DataBase\";

@@ -8,6 +8,7 @@ using TorviZa.Commands;
 using TorviZa.Interfaces;
 using TorviZa.Models;
 using Xunit;
+using static Tests.TestDatabase;
 
 namespace Tests;
 
@@ -255,40 +256,5 @@ public class TorviZaTests
         connection.Open();
         using var query = new NpgsqlCommand($"SELECT EXISTS (SELECT 1 FROM \"{table}\")", connection);
         return (bool)query.ExecuteScalar();
-    }
-
-    /// <summary>
-    /// Inserts a row, filling each NOT NULL column without a default that is not given with a neutral value
-    /// ('' / 0 / false / now / no bytes), and returns its key (the table's first column).
-    /// </summary>
-    private static int Seed(string table, params (string Column, object Value)[] given)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        var values = given.ToDictionary(g => g.Column, g => g.Value);
-        using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND column_default IS NULL AND is_identity = 'NO'", connection))
-        {
-            columns.Parameters.AddWithValue("t", table);
-            using var reader = columns.ExecuteReader();
-            while (reader.Read())
-                if (!values.ContainsKey(reader.GetString(0)))
-                    values[reader.GetString(0)] = reader.GetString(1) switch
-                    {
-                        "boolean" => false,
-                        "bytea" => Array.Empty<byte>(),
-                        "date" or "timestamp without time zone" => DateTime.Now,
-                        "smallint" => (short)0,
-                        "integer" => 0,
-                        "numeric" => 0m,
-                        "double precision" => 0d,
-                        _ => (object)""
-                    };
-        }
-        var names = values.Keys.ToList();
-        using var insert = new NpgsqlCommand($"INSERT INTO \"{table}\" ({string.Join(", ", names.Select(n => $"\"{n}\""))}) VALUES ({string.Join(", ", names.Select((_, i) => "@p" + i))}) RETURNING *", connection);
-        for (var i = 0; i < names.Count; i++) insert.Parameters.AddWithValue("p" + i, values[names[i]]);
-        using var inserted = insert.ExecuteReader();
-        inserted.Read();
-        return inserted.GetInt32(0);
     }
 }
