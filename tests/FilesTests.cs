@@ -543,33 +543,7 @@ internal static class Ui
     }
 
     /// <summary>A row as an installation already holds it: the given columns, the other required ones blank.</summary>
-    public static int Row(string table, params (string Column, object Value)[] given)
-    {
-        using var connection = Open();
-        var values = given.ToDictionary(g => g.Column, g => g.Value);
-        using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND is_identity = 'NO'", connection))
-        {
-            columns.Parameters.AddWithValue("t", table);
-            using var reader = columns.ExecuteReader();
-            while (reader.Read())
-                if (!values.ContainsKey(reader.GetString(0)))
-                    values[reader.GetString(0)] = reader.GetString(1) switch
-                    {
-                        "boolean" => false,
-                        "date" or "timestamp without time zone" => DateTime.Now,
-                        "smallint" => (short)0,
-                        "integer" => 0,
-                        "numeric" => 0m,
-                        _ => (object)""
-                    };
-        }
-        var names = values.Keys.ToList();
-        using var insert = new NpgsqlCommand($"INSERT INTO \"{table}\" ({string.Join(", ", names.Select(n => $"\"{n}\""))}) VALUES ({string.Join(", ", names.Select((_, i) => "@p" + i))}) RETURNING *", connection);
-        for (var i = 0; i < names.Count; i++) insert.Parameters.AddWithValue("p" + i, values[names[i]]);
-        using var inserted = insert.ExecuteReader();
-        inserted.Read();
-        return inserted.GetInt32(0);
-    }
+    public static int Row(string table, params (string Column, object Value)[] given) => TestDatabase.Seed(table, given);
 
     /// <summary>A supplier and one of its components (with the brand and family every component has).</summary>
     public static (int Fournisseur, int Composant) SupplierWithComponent(string fournisseur, string composant, string reference)
