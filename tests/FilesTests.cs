@@ -121,7 +121,7 @@ public class FilesTests : IDisposable
         finally
         {
             // The keywords would capitalise other tests' compositions.
-            Ui.Sql("DELETE FROM \"AllergenList\" WHERE \"ALE_Id\" IN (@gluten, @lait)", ("gluten", gluten), ("lait", lait));
+            TestDatabase.Sql("DELETE FROM \"AllergenList\" WHERE \"ALE_Id\" IN (@gluten, @lait)", ("gluten", gluten), ("lait", lait));
         }
     }
 
@@ -145,7 +145,7 @@ public class FilesTests : IDisposable
         }
         finally
         {
-            Ui.Sql("UPDATE \"Factory\" SET \"FAC_Nom\" = @nom, \"FAC_NomBanque2\" = @banque", ("nom", stored.Nom), ("banque", stored.NomBanque2));
+            TestDatabase.Sql("UPDATE \"Factory\" SET \"FAC_Nom\" = @nom, \"FAC_NomBanque2\" = @banque", ("nom", stored.Nom), ("banque", stored.NomBanque2));
         }
     }
 
@@ -218,7 +218,7 @@ public class FilesTests : IDisposable
     [Fact]
     public void ParametreGeneraux_OpensOnTheStoredRowAndSavesToTheDatabaseAndGlobalVar()
     {
-        Ui.Sql("INSERT INTO \"NumericF\" (\"FOR_Id\", \"FOR_Format\") VALUES (901, '0.00'), (902, '0.000')");
+        TestDatabase.Sql("INSERT INTO \"NumericF\" (\"FOR_Id\", \"FOR_Format\") VALUES (901, '0.00'), (902, '0.000')");
         Ui.Row("Marques", ("MAR_Nom", "PARAMGEN MAISON"));
         var stored = Fresh<IParametreGenerauxService>().Get();
         try
@@ -228,7 +228,7 @@ public class FilesTests : IDisposable
             Assert.Equal(stored.DefaultNombreJoursDlc.ToString(), Session.Find<TextBox>(form, "TxtDlcDefaut").Text);
             Assert.Equal(stored.DefautActifFicheTechnique, Session.Find<ComboBox>(form, "CbDefautActiveFicheTechnique").Text);
             foreach (var combo in new[] { "IngredientsEtiquette", "IngredientsPourcentageEtiquettes", "EmballageEtiquette", "BlockageCommandesSites" })
-                Assert.Equal((combo, Ui.Scalar($"SELECT \"PARG_{combo}\" FROM \"ParamGen\"")), (combo, (object)Session.Find<ComboBox>(form, "Cb" + combo.Replace("Blockage", "Blocage")).Text));
+                Assert.Equal((combo, TestDatabase.Sql($"SELECT \"PARG_{combo}\" FROM \"ParamGen\"")), (combo, (object)Session.Find<ComboBox>(form, "Cb" + combo.Replace("Blockage", "Blocage")).Text));
 
             Session.Find<ComboBox>(form, "CbFormatNombreGeneral").SelectedItem = "0.000";
             var marques = Session.Find<ComboBox>(form, "CbMarqueDefaultFichesTechnique");
@@ -268,7 +268,7 @@ public class FilesTests : IDisposable
         }
         finally
         {
-            Ui.Sql("UPDATE \"Level\" SET \"LEV_MinimumLevel\" = 0 WHERE \"LEV_ModuleName\" = 'Allergenes'");
+            TestDatabase.Sql("UPDATE \"Level\" SET \"LEV_MinimumLevel\" = 0 WHERE \"LEV_ModuleName\" = 'Allergenes'");
         }
     }
 
@@ -524,23 +524,7 @@ internal static class Ui
         }
     }
 
-    /// <summary>Runs SQL on the test database.</summary>
-    public static void Sql(string sql, params (string Name, object Value)[] parameters)
-    {
-        using var connection = Open();
-        using var command = new NpgsqlCommand(sql, connection);
-        foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
-        command.ExecuteNonQuery();
-    }
-
-    public static long Count(string table) => (long)Scalar($"SELECT count(*) FROM \"{table}\"");
-
-    public static object Scalar(string sql)
-    {
-        using var connection = Open();
-        using var command = new NpgsqlCommand(sql, connection);
-        return command.ExecuteScalar();
-    }
+    public static long Count(string table) => (long)TestDatabase.Sql($"SELECT count(*) FROM \"{table}\"");
 
     /// <summary>A row as an installation already holds it: the given columns, the other required ones blank.</summary>
     public static int Row(string table, params (string Column, object Value)[] given) => TestDatabase.Seed(table, given);
@@ -553,12 +537,5 @@ internal static class Ui
             ("COMP_IdFournisseur", idFournisseur), ("COMP_IdMarque", Row("Marques", ("MAR_Nom", "MARQUE " + reference))),
             ("COMP_IdFamille", Row("Familles", ("FAM_Nom", "FAMILLE " + reference))), ("COMP_Food", "OUI"), ("COMP_Unique", "NON"), ("COMP_Dlc", 3));
         return (idFournisseur, idComposant);
-    }
-
-    private static NpgsqlConnection Open()
-    {
-        var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        return connection;
     }
 }

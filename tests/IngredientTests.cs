@@ -11,6 +11,7 @@ using Zuby.ADGV;
 using ZENVETO;
 using ZENVETO.Composants;
 using ZENVETO.Frames;
+using static Tests.Session;
 using static Tests.TestDatabase;
 
 namespace Tests;
@@ -290,10 +291,6 @@ public class IngredientTests
         Session.Pump();
     }
 
-    /// <summary>A toolbar button or label of the form by its designer name.</summary>
-    private static ToolStripItem ToolItem(Control parent, string name) =>
-        AllControls(parent).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == name);
-
     /// <summary>The names the grid shows, in its order.</summary>
     private static string[] Names(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Nom"].Value)).ToArray();
 
@@ -313,9 +310,6 @@ public class IngredientTests
         Session.Pump();
     }
 
-    private static IEnumerable<Control> AllControls(Control parent) =>
-        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
-
     /// <summary>Puts text in a box as typing (or pasting) it does: the box's TextChanged runs.</summary>
     private static void Type(TextBox box, string text)
     {
@@ -323,9 +317,6 @@ public class IngredientTests
         box.Text = text;
         Session.Pump();
     }
-
-    /// <summary>A number as the user types it, with the decimal separator of the station's culture.</summary>
-    private static string Number(decimal value) => value.ToString(CultureInfo.CurrentCulture);
 
     /// <summary>
     /// Runs an action that shows message boxes, answers each with Return as a user would (xdotool,
@@ -370,12 +361,6 @@ public class IngredientTests
         action();
         Session.Pump();
         user.Wait();
-    }
-
-    private static void Xdotool(string arguments)
-    {
-        using var process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false })!;
-        process.WaitForExit();
     }
 
     // ---- data ------------------------------------------------------------------------------
@@ -462,13 +447,4 @@ public class IngredientTests
     }
 
     private static int Count(string table) => Convert.ToInt32(Sql($"SELECT COUNT(*) FROM \"{table}\""));
-
-    private static object Sql(string sql, params (string Name, object Value)[] parameters)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        using var command = new NpgsqlCommand(sql, connection);
-        foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
-        return command.ExecuteScalar();
-    }
 }

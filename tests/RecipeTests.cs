@@ -12,6 +12,7 @@ using Xunit;
 using Zuby.ADGV;
 using ZENVETO;
 using ZENVETO.Frames;
+using static Tests.Session;
 using static Tests.TestDatabase;
 
 namespace Tests;
@@ -741,16 +742,6 @@ public class RecipeTests : IDisposable
     private static List<string> Names(DataGridView grid) =>
         grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nom"].Value?.ToString() ?? "").ToList();
 
-    /// <summary>A toolbar item of the form by its designer name.</summary>
-    private static ToolStripItem ToolItem(Control parent, string name) =>
-        AllControls(parent).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == name);
-
-    private static IEnumerable<Control> AllControls(Control parent) =>
-        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
-
-    /// <summary>A number as the user types it, with the decimal separator of the station's culture.</summary>
-    private static string Number(decimal value) => value.ToString(CultureInfo.CurrentCulture);
-
     /// <summary>
     /// Runs an action that shows message boxes, answers each with the keys as a user would
     /// (xdotool, on the display the test runs on), and returns their texts.
@@ -785,12 +776,6 @@ public class RecipeTests : IDisposable
             timer.Dispose();
         }
         return messages;
-    }
-
-    private static void Xdotool(string arguments)
-    {
-        using var process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false })!;
-        process.WaitForExit();
     }
 
     // ---- data ------------------------------------------------------------------------------
@@ -862,13 +847,4 @@ public class RecipeTests : IDisposable
         VnMgAcidesGrasPolyinsature = "0", VnGlucide = "0", VnGlucideSucre = "0", VnGlucidePolyols = "0", VnGlucideAmidon = "0",
         VnFibresAlimentaires = "0", VnProteines = "0", VnSel = "0", VnVitamineSelMineraux = "0"
     };
-
-    private static object Sql(string sql, params (string Name, object Value)[] parameters)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        using var command = new NpgsqlCommand(sql, connection);
-        foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
-        return command.ExecuteScalar();
-    }
 }

@@ -60,4 +60,21 @@ public static class Session
     /// <summary>A control of the form by its designer name, wherever it sits.</summary>
     public static T Find<T>(Control parent, string name) where T : Control
         => (T)parent.Controls.Find(name, true).Single();
+
+    /// <summary>A toolbar button or label of the form by its designer name.</summary>
+    public static ToolStripItem ToolItem(Control parent, string name) =>
+        AllControls(parent).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == name);
+
+    public static IEnumerable<Control> AllControls(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
+    /// <summary>A number as the user types it, with the decimal separator of the station's culture.</summary>
+    public static string Number(decimal value) => value.ToString(System.Globalization.CultureInfo.CurrentCulture);
+
+    /// <summary>Keys or mouse input on the test's display, as the user gives it.</summary>
+    public static void Xdotool(string arguments)
+    {
+        using var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false })!;
+        process.WaitForExit();
+    }
 }

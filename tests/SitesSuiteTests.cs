@@ -331,7 +331,7 @@ public class SitesSuiteData
         var externe = _d.NewSite(premierNom + "X", externe: true);
         var premier = _d.NewSite(premierNom);
         var second = _d.NewSite(secondNom);
-        Execute("UPDATE \"Sites\" SET \"SITE_OrdreAffichage\" = CASE WHEN \"SITE_Id\" = @a THEN 2 WHEN \"SITE_Id\" = @b THEN 1 ELSE 0 END WHERE \"SITE_Id\" IN (@a, @b, @x)", ("a", premier), ("b", second), ("x", externe));
+        TestDatabase.Sql("UPDATE \"Sites\" SET \"SITE_OrdreAffichage\" = CASE WHEN \"SITE_Id\" = @a THEN 2 WHEN \"SITE_Id\" = @b THEN 1 ELSE 0 END WHERE \"SITE_Id\" IN (@a, @b, @x)", ("a", premier), ("b", second), ("x", externe));
         var recette = _d.NewRecipe(recipe);
         var jour = DateTime.Today.AddDays(-2);
         _d.NewArchive(externe, recette, "Lundi", jour, 100);
@@ -392,8 +392,8 @@ public class SitesSuiteData
             using var reader = query.ExecuteReader();
             while (reader.Read()) groupes.Add((reader.GetInt32(0), reader.GetInt32(1)));
         }
-        Execute("UPDATE \"ArticlesNonFood\" SET \"ARTNF_IdGroupe\" = NULL");
-        return new Restore(() => { foreach (var (article, groupe) in groupes) Execute("UPDATE \"ArticlesNonFood\" SET \"ARTNF_IdGroupe\" = @g WHERE \"ARTNF_Id\" = @a", ("g", groupe), ("a", article)); });
+        TestDatabase.Sql("UPDATE \"ArticlesNonFood\" SET \"ARTNF_IdGroupe\" = NULL");
+        return new Restore(() => { foreach (var (article, groupe) in groupes) TestDatabase.Sql("UPDATE \"ArticlesNonFood\" SET \"ARTNF_IdGroupe\" = @g WHERE \"ARTNF_Id\" = @a", ("g", groupe), ("a", article)); });
     }
 
     private sealed class Restore : IDisposable
@@ -405,7 +405,7 @@ public class SitesSuiteData
 
     /// <summary>The recipe's VAT rate, as the recipe's VAT key gives it.</summary>
     public void WithTva(int recette, decimal taux) =>
-        Execute("UPDATE \"TorteVanAdmin\" SET \"FIT_IdTVA\" = @t WHERE \"FIT_Id\" = @r", ("t", TestDatabase.Seed("TVA", ("TVA_Taux", taux))), ("r", recette));
+        TestDatabase.Sql("UPDATE \"TorteVanAdmin\" SET \"FIT_IdTVA\" = @t WHERE \"FIT_Id\" = @r", ("t", TestDatabase.Seed("TVA", ("TVA_Taux", taux))), ("r", recette));
 
     /// <summary>A delivery note line of a shop, as the delivery form saves it.</summary>
     public void NewLivraison(int site, int recette, DateTime date, int quantite)
@@ -440,22 +440,13 @@ public class SitesSuiteData
     /// A gap in the shops' ids, as an identity leaves after a failed insert or a server restart,
     /// so that a shop's id is not its place in the shop lists.
     /// </summary>
-    public static void SkipSiteId() => Execute("SELECT nextval(pg_get_serial_sequence('\"Sites\"', 'SITE_Id'))");
+    public static void SkipSiteId() => TestDatabase.Sql("SELECT nextval(pg_get_serial_sequence('\"Sites\"', 'SITE_Id'))");
 
     /// <summary>The day name the program's day lists hold for a date ("Mardi").</summary>
     public static string JourFrancais(DateTime date)
     {
         var fr = new System.Globalization.CultureInfo("fr-FR");
         return fr.TextInfo.ToTitleCase(date.ToString("dddd", fr));
-    }
-
-    public static void Execute(string sql, params (string Name, object Value)[] parameters)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        using var command = new NpgsqlCommand(sql, connection);
-        foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
-        command.ExecuteNonQuery();
     }
 
     /// <summary>

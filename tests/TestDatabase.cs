@@ -68,6 +68,16 @@ public static class TestDatabase
         return inserted.GetInt32(0);
     }
 
+    /// <summary>Runs SQL with its parameters on the test database; the first value it gives, if any.</summary>
+    public static object Sql(string sql, params (string Name, object Value)[] parameters)
+    {
+        using var connection = new NpgsqlConnection(ConnectionString(Name));
+        connection.Open();
+        using var command = new NpgsqlCommand(sql, connection);
+        foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
+        return command.ExecuteScalar();
+    }
+
     /// <summary>The program's own provider (as Main builds it), on the test database.</summary>
     public static IServiceProvider Provider() => ZENVETO.SingleInstanceManagerWinForm.BuildServiceProvider();
 }
