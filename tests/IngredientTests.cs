@@ -319,8 +319,8 @@ public class IngredientTests
     }
 
     /// <summary>
-    /// Runs an action that shows message boxes, answers each with Return as a user would (xdotool,
-    /// on the display the test runs on), and returns their texts.
+    /// Runs an action that shows message boxes, answers each as a user would with Return
+    /// (Session.Answer, on the display the test runs on), and returns their texts.
     /// </summary>
     private static List<string> Answering(Action action, string keys = "Return")
     {
@@ -333,8 +333,7 @@ public class IngredientTests
             var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(box);
             if (messages.Count == 0 || !ReferenceEquals(box.Tag, messages)) messages.Add(text);
             box.Tag = messages;
-            box.Activate();
-            Xdotool("key --clearmodifiers " + keys);
+            Answer(box, keys);
         };
         timer.Start();
         try

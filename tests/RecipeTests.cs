@@ -554,8 +554,7 @@ public class RecipeTests : IDisposable
                 if (_answering || box == null) return;
                 box.Tag = Failures;
                 Failures.Add(new Exception("Unexpected message: " + MessageText(box)));
-                box.Activate();
-                Xdotool("key --clearmodifiers Return");
+                Answer(box, "Return");
             };
         }
         Watchdog.Start();
@@ -743,8 +742,8 @@ public class RecipeTests : IDisposable
         grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nom"].Value?.ToString() ?? "").ToList();
 
     /// <summary>
-    /// Runs an action that shows message boxes, answers each with the keys as a user would
-    /// (xdotool, on the display the test runs on), and returns their texts.
+    /// Runs an action that shows message boxes, answers each as a user would with the key
+    /// (Session.Answer, on the display the test runs on), and returns their texts.
     /// </summary>
     private static List<string> Answering(Action action, string keys = "Return")
     {
@@ -755,12 +754,11 @@ public class RecipeTests : IDisposable
         {
             var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
             if (box == null) return;
-            // A key typed before the box has the display's focus is lost: typed again a second later.
+            // An answer the box did not take is given again a second later.
             if (ReferenceEquals(box.Tag, messages)) { if (++ticks % 5 != 0) return; }
             else { messages.Add(MessageText(box)); ticks = 0; }
             box.Tag = messages;
-            box.Activate();
-            Xdotool("key --clearmodifiers " + keys);
+            Answer(box, keys);
         };
         timer.Start();
         _answering = true;

@@ -71,6 +71,20 @@ public static class Session
     /// <summary>A number as the user types it, with the decimal separator of the station's culture.</summary>
     public static string Number(decimal value) => value.ToString(System.Globalization.CultureInfo.CurrentCulture);
 
+    /// <summary>
+    /// Answers a message box as its user does with the key named (Return, or the y or n of Yes and
+    /// No): a mouse click on the button that the key stands for. Keys typed into a box were at
+    /// times never taken by Mono, and the run then waited on the box.
+    /// </summary>
+    public static void Answer(Form box, string key)
+    {
+        var button = key == "Return"
+            ? box.ActiveControl as Button ?? (Control)box.AcceptButton
+            : box.Controls.OfType<Button>().Single(b => b.Text.StartsWith(key, StringComparison.OrdinalIgnoreCase));
+        var point = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
+        Xdotool($"mousemove {point.X} {point.Y} click 1");
+    }
+
     /// <summary>Keys or mouse input on the test's display, as the user gives it.</summary>
     public static void Xdotool(string arguments)
     {

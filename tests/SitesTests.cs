@@ -453,8 +453,8 @@ public class SitesData
     }
 
     /// <summary>
-    /// Runs a job step; each message box it shows is answered with the next of the keys (the last one
-    /// repeats), typed with xdotool as the user would. Returns the boxes' captions.
+    /// Runs a job step; each message box it shows is answered as the next of the keys would answer it (the
+    /// last one repeats), as the user would (Session.Answer). Returns the boxes' captions.
     /// </summary>
     public static List<string> Answering(Action step, params string[] keys)
     {
@@ -465,12 +465,11 @@ public class SitesData
         {
             foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
             {
-                // A key typed before the box has the display's focus is lost: typed again while the box stays.
+                // An answer the box did not take is given again while the box stays.
                 if (answered.TryGetValue(box, out var seen)) { answered[box] = (seen.Index, ++seen.Ticks); if (seen.Ticks % 10 != 0) continue; }
                 else { answered[box] = (captions.Count, 0); captions.Add(box.Text); }
                 var key = keys[Math.Min(answered[box].Index, keys.Length - 1)];
-                if (!box.ContainsFocus) box.Activate();
-                new Thread(() => System.Diagnostics.Process.Start("xdotool", "key --clearmodifiers " + key).WaitForExit()).Start();
+                Session.Answer(box, key);
             }
         };
         timer.Start();

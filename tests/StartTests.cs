@@ -717,8 +717,8 @@ public class StartTests
 }
 
 /// <summary>
-/// Answers the dialogs a job opens while it runs, as its user would: a message box by a key on the
-/// keyboard (xdotool on the test's display: Return = its default button, "y"/"n" = Yes/No), one of
+/// Answers the dialogs a job opens while it runs, as its user would: a message box as a key would
+/// answer it (Session.Answer: Return = its default button, "y"/"n" = Yes/No), one of
 /// the program's own dialogs through its controls. Each message box's text is kept, in order.
 /// </summary>
 public sealed class Dialogs : IDisposable
@@ -743,8 +743,7 @@ public sealed class Dialogs : IDisposable
         var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
         if (dialog != _current) { _current = dialog; _ticks = 0; }
         if (dialog == null) return;
-        // Let it show and load first; a key lost before it had the focus is pressed again a
-        // second later.
+        // Let it show and load first; an answer it did not take is given again a second later.
         if (++_ticks % 10 != 5) return;
         if (dialog.GetType().Name == "MessageBoxForm")
         {
@@ -754,8 +753,7 @@ public sealed class Dialogs : IDisposable
                 Messages.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(dialog));
                 if (_answers.Count > 0 && _answers.Peek() is string) _answers.Dequeue();
             }
-            using var xdotool = Process.Start(new ProcessStartInfo("xdotool", "key --clearmodifiers " + key) { UseShellExecute = false })!;
-            xdotool.WaitForExit();
+            Session.Answer(dialog, key);
         }
         else if (_ticks == 5 && _answers.Count > 0 && _answers.Peek() is Action<Form>)
         {
