@@ -123,25 +123,25 @@ public class StartTests
     }
 
     [Fact]
-    public void WithoutALicence_TheStartShowsTheLicenceProblem_AndStopsBeforeTheModules()
+    public void WithoutALicence_TheStartShowsTheLicenceProblem_AndStopsBeforeTheModulesAndTheLogin()
     {
         var provider = Session.Open();
         using var settings = new LocalSettings();
-        LoadParametresLocaux(provider);
         var main = provider.GetRequiredService<FrmMain>();
         Assert.Equal("ZERO", provider.GetRequiredService<IZaltariaLicence>().ChekLicenceKey(GlobalVar.IdCustomer, main.ProductName));
 
         var (maxRecipes, userRecipes) = (GlobalVar.MaxRecipes, GlobalVar.UserRecipes);
         GlobalVar.MaxRecipes = GlobalVar.UserRecipes = -1;
-        var window = Session.Show(new Form());
+        FrmLogin._LblDossier = null; // FrmMain's Load sets it just before it shows the login
         using (var dialogs = new Dialogs())
         {
-            typeof(FrmMain).GetMethod("ReadAccessModule", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(main, null);
+            Session.Show(main); // as Program.Main runs it: its Load reads the settings, the update, the licence
             Assert.Equal("Problème de licence Key.", Assert.Single(dialogs.Messages));
         }
-        // Application.Exit closed the program's windows; no recipe limit or module was read.
-        Assert.True(window.IsDisposed);
+        // Application.Exit closed the program's window; no recipe limit, module or login was reached.
+        Assert.True(main.IsDisposed);
         Assert.Equal((-1, -1), (GlobalVar.MaxRecipes, GlobalVar.UserRecipes));
+        Assert.Null(FrmLogin._LblDossier);
         Session.Pump(); // the quit it posted goes, so that later dialogs of the test run open
         (GlobalVar.MaxRecipes, GlobalVar.UserRecipes) = (maxRecipes, userRecipes);
     }

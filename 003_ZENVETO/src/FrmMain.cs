@@ -112,11 +112,13 @@ namespace ZENVETO
             // The update check and the licence check below come after this call, because this is
             // where GlobalVar.ConnexionDB gets its value when the database is not local.
             ConnexionSoftware(GlobalVar.SqlDataBaseName);
-            _readWriteData.CheckUpdate("V_VersionZenveto", "Zenveto.exe Zenveto");
+            if (_readWriteData.CheckUpdate("V_VersionZenveto", "Zenveto.exe Zenveto") != "")
+                return;
             LblServerName.Text = "(" + GlobalVar.IdCustomer + ") " + GlobalVar.SqlServerName + "/" + GlobalVar.SqlDataBaseName;
             // The licence is read before the login dialog, so the module flags and menu visibility
             // are set before any user is known.
-            ReadAccessModule();
+            if (!ReadAccessModule())
+                return;
             FrmLogin frmLogin = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmLogin>();
             // _LblDossier is static and must be set before ShowDialog so the login form can show
             // the database name.
@@ -366,9 +368,9 @@ namespace ZENVETO
         }
         /// <summary>
         /// Reads the licence, sets the recipe limit, then the module access flags, and finally the
-        /// menu visibility that depends on those flags.
+        /// menu visibility that depends on those flags. False when the licence ends the program.
         /// </summary>
-        private void ReadAccessModule()
+        private bool ReadAccessModule()
         {
             string computerInfo = _licenceService.ChekLicenceKey(GlobalVar.IdCustomer, ProductName);
             LicenceModel licence = _licenceService.GetLicenceKey(GlobalVar.IdCustomer, ProductName);
@@ -378,7 +380,7 @@ namespace ZENVETO
             {
                 MessageBox.Show("Problème de licence Key.");
                 Application.Exit();
-                return;
+                return false;
             }
             else if (computerInfo == "FAILED")
             {
@@ -399,6 +401,7 @@ namespace ZENVETO
                 {
                     MessageBox.Show("Votre licence n'est plus active");
                     Application.Exit();
+                    return false;
                 }
             }
 
@@ -423,6 +426,7 @@ namespace ZENVETO
             // the GlobalVar.ACCES_ flags.
             _licenceService.CheckAccess(GlobalVar.IdCustomer);
             ChangeVisibility();
+            return true;
         }
 
         /// <summary>

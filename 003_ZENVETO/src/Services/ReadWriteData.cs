@@ -328,7 +328,8 @@ public class ReadWriteData : IReadWriteData
             int vMyVersionZenveto = MyVersion.VVersionZenveto;
 
             // If the database advertises a newer version, the updater is started with the
-            // executable name and this process exits. The return value is always "".
+            // executable name and this process exits: the version it updates to is returned, so
+            // that the start stops there. Otherwise the return value is "".
             if (vMyVersionZenveto > MyApplicationVersion)
             {
                 //we start to update
@@ -341,6 +342,7 @@ public class ReadWriteData : IReadWriteData
                 Process.Start(startInfo);
                 WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Update SUCCES to " + vMyVersionZenveto, "Updater");
                 Application.Exit();
+                return vMyVersionZenveto.ToString();
             }
             else
                 return "";
