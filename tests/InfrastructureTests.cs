@@ -35,9 +35,24 @@ public class InfrastructureTests
         article.ArtnfDesignation = "Boîte à gâteau";
         articles.SaveChanges();
 
-        var found = Get<IArticlesNonFoodRepository>().GetNonFoodByQuery("gâteau");
+        var found = Get<IArticlesNonFoodRepository>().GetNonFoodByQuery("GÂTEAU");
         Assert.Equal(id, Assert.Single(found).ArtnfId);
         Assert.Contains(Get<IArticlesNonFoodRepository>().GetAllWithGroupe(), a => a.ArtnfId == id);
+    }
+
+    [Fact]
+    public void NameSearches_FindTheirItemWhateverTheCaseTyped_AsTheCaseInsensitiveCollationTheProgramWasWrittenForDoes()
+    {
+        var (marque, famille, fournisseur) = (TestDatabase.Seed("Marques", ("MAR_Nom", "Moulin DORÉ")), TestDatabase.Seed("Familles", ("FAM_Nom", "Épicerie")), TestDatabase.Seed("Fournisseurs", ("FOUR_Nom", "Grands Moulins")));
+        int Composant(string nom, string reference) => TestDatabase.Seed("Composants", ("COMP_Food", "OUI"), ("COMP_Nom", nom), ("COMP_ReferenceFournisseur", reference),
+            ("COMP_IdMarque", marque), ("COMP_IdFamille", famille), ("COMP_IdFournisseur", fournisseur), ("COMP_UniteMesureEntree", "Kg"), ("COMP_UniteMesureSortie", "g"));
+        var (beurre, farine) = (Composant("BEURRE doux", ""), Composant("Farine T65", "FT-65"));
+
+        Assert.Contains(Get<IComposantRepository>().GetAllByQuery("beurre", "OUI"), c => c.CompId == beurre);      // the recipe's ingredient picker
+        Assert.Contains(Get<IComposantRepository>().GetByQueryTracabilite("farine"), c => c.CompId == farine);     // lots in: name,
+        Assert.Contains(Get<IComposantRepository>().GetByQueryTracabilite("ft-6"), c => c.CompId == farine);       // and supplier reference
+        Assert.Equal(marque, Assert.Single(Get<IMarquesRepository>().GetFromQuery("moulin doré")).MarId);
+        Assert.Equal(fournisseur, Assert.Single(Get<IFournisseurRepository>().GetFournisseurs("GRANDS moulins")).FourId);
     }
 
     [Fact]

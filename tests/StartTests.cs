@@ -440,7 +440,7 @@ public class StartTests
     }
 
     [Fact]
-    public void TheShopLooksUpARecipeByName_SeesItsSheetWithItsAllergens_AndPrintsIt()
+    public void TheShopLooksUpARecipeByName_WhateverTheCaseTyped_SeesItsSheetWithItsAllergens_AndPrintsIt()
     {
         var provider = Session.Open();
         using var settings = new LocalSettings();
@@ -451,7 +451,7 @@ public class StartTests
 
         var lookup = OpenFromMenu<FrmLectureFicheTechniqueTactil>(menu, "BtnPrintFicheTechnique");
         var query = Session.Find<TextBox>(lookup, "TxtQueryFicheTechnique");
-        query.Text = shop.Noms[0];
+        query.Text = shop.Noms[0].ToLower(); // "tarte tatin …" finds "Tarte Tatin …"
         PressEnter(query);
         Assert.Equal((shop.Noms[0], "Pommes, farine de blé, beurre", "Administrateur"), (Session.Find<TextBox>(lookup, "TxtNomProduit").Text, Session.Find<Label>(lookup, "TxtCompositionEtiquette").Text, Session.Find<ComboBox>(lookup, "CbCreateur").Text));
         Assert.Equal($"{gluten} - Céréales contenant du gluten", Session.Find<Label>(lookup, "TxtAllergenes").Text.Trim());

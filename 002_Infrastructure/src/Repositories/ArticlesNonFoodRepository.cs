@@ -41,7 +41,7 @@ namespace Infrastructure.Repositories
         public IEnumerable<ArticlesNonFood> GetNonFoodByQuery(string query)
         {
             return this.gj.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation)
-                .Where(a => a.ArtnfDesignation.Contains(query) || a.ArtnfCodeInterne.Contains(query) || a.ArtnfCodeFournisseur.Contains(query))
+                .Where(a => a.ArtnfDesignation.ToLower().Contains(query.ToLower()) || a.ArtnfCodeInterne.ToLower().Contains(query.ToLower()) || a.ArtnfCodeFournisseur.ToLower().Contains(query.ToLower()))
                 .ToList();
         }
         public int InsertNonFood(ArticlesNonFood article)

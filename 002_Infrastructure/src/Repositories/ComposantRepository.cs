@@ -28,14 +28,14 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<Composants> GetAllByQuery(string query, string isFood)
         {
-            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.Contains(query) && x.CompFood == isFood).ToList();
+            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.ToLower().Contains(query.ToLower()) && x.CompFood == isFood).ToList();
         }
 
         public IEnumerable<Composants> GetByQueryTracabilite(string query)
         {
             // A component matches when the query appears in any of the name, supplier reference or
             // barcode, so one search covers all three.
-            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.Contains(query) || x.CompReferenceFournisseur.Contains(query) || x.CompBarreCode.Contains(query)).ToList();
+            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.ToLower().Contains(query.ToLower()) || x.CompReferenceFournisseur.ToLower().Contains(query.ToLower()) || x.CompBarreCode.ToLower().Contains(query.ToLower())).ToList();
         }
         public Composants GetById(int id)
         {

@@ -95,17 +95,17 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
 
     public IEnumerable<TorteVanAdmin> GetByQuery(string query)
     {
-        return gj.TorteVanAdmin.Where(f => f.FitNom.Contains(query)).ToList();
+        return gj.TorteVanAdmin.Where(f => f.FitNom.ToLower().Contains(query.ToLower())).ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetFichesComposantByQuery(string query)
     {
-        return gj.TorteVanAdmin.Where(f => f.FitNom.Contains(query) && f.FitFood == "OUI" && f.FitComposant == "OUI").ToList();
+        return gj.TorteVanAdmin.Where(f => f.FitNom.ToLower().Contains(query.ToLower()) && f.FitFood == "OUI" && f.FitComposant == "OUI").ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetByNumeroPlu(string query)
     {
-        return gj.TorteVanAdmin.Where(f => f.FitNumeroPlu.Contains(query)).ToList();
+        return gj.TorteVanAdmin.Where(f => f.FitNumeroPlu.ToLower().Contains(query.ToLower())).ToList();
     }
 
     public TorteVanAdmin GetById(int id)

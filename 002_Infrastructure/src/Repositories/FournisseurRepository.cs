@@ -30,7 +30,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<Fournisseurs> GetFournisseurs(string chosenFournisseur)
         {
-            return this.gj.Fournisseurs.Where(f => f.FourNom.Contains(chosenFournisseur)).OrderBy(f => f.FourNom).ToList();
+            return this.gj.Fournisseurs.Where(f => f.FourNom.ToLower().Contains(chosenFournisseur.ToLower())).OrderBy(f => f.FourNom).ToList();
         }
         public int Insert(Fournisseurs fournisseur)
         {

@@ -22,9 +22,9 @@ public class MarquesRepository : BaseRepository, IMarquesRepository
 
     public IEnumerable<Marques> GetFromQuery(string query)
     {
-        // Contains becomes a SQL LIKE, so case handling follows the database collation; results
-        // come sorted by name.
-        return gj.Marques.Where(m => m.MarNom.Contains(query)).OrderBy(m => m.MarNom).ToList();
+        // Both sides in lower case, so the match ignores case whatever the database collation;
+        // results come sorted by name.
+        return gj.Marques.Where(m => m.MarNom.ToLower().Contains(query.ToLower())).OrderBy(m => m.MarNom).ToList();
     }
 
     public void Insert(Marques marque)
