@@ -21,6 +21,7 @@ public class SitesSuiteTests
         var form = provider.GetRequiredService<FrmStatParGroupes>();
         d.Run(() => Session.Show(form));
         Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-7);
+        Session.Find<DateTimePicker>(form, "DtDateFin").Value = DateTime.Today.AddDays(-2); // the period ends on the day of the losses
         d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
 
         var ligne = Session.Find<DataGridView>(form, "DgStatAdmin").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["IdGroup"].Value) == groupe);
@@ -51,6 +52,7 @@ public class SitesSuiteTests
         var form = provider.GetRequiredService<FrmStatParGroupes>();
         d.Run(() => Session.Show(form));
         Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-7);
+        Session.Find<DateTimePicker>(form, "DtDateFin").Value = DateTime.Today.AddDays(-2); // the period ends on the day of the losses
         d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
         var groupes = Session.Find<DataGridView>(form, "DgStatAdmin");
         var ligne = groupes.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["IdGroup"].Value) == groupe).Index;
@@ -84,6 +86,7 @@ public class SitesSuiteTests
         var form = provider.GetRequiredService<FrmStatParGroupes>();
         d.Run(() => Session.Show(form));
         Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-7);
+        Session.Find<DateTimePicker>(form, "DtDateFin").Value = DateTime.Today.AddDays(-2); // the period ends on the day of the losses
 
         string pdf = null;
         (string, string, string, string) article = default;

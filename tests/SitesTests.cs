@@ -132,10 +132,12 @@ public class SitesTests
     [Theory]
     [InlineData("Inventaires")]
     [InlineData("Pertes")]
-    public void InventairesPertes_OverAPeriod_ShowEachShopsTotalPerArticle_AndPrintThem(string tache)
+    public void InventairesPertes_OverAPeriod_ShowEachShopsTotalPerArticleOfEveryDay_AndExportAndPrintThem(string tache)
     {
         var provider = Session.Open();
         var d = new SitesData(provider);
+        var sansSaisie = tache == "Inventaires" ? "INVV" : "PERV";
+        d.NewSite(sansSaisie); // a shop with nothing counted, in the column before
         var site = d.NewSite(tache == "Inventaires" ? "INVS" : "PERS");
         var recette = d.NewRecipe("Brownie " + tache);
         foreach (var (jour, valeur) in new[] { (-3, 4), (-1, 2), (-20, 50) })
@@ -144,12 +146,23 @@ public class SitesTests
         var form = provider.GetRequiredService<FrmGestionInventairesPertes>();
         FrmGestionInventairesPertes.NomTache = tache;
         d.Run(() => Session.Show(form));
+        var articles = Session.Find<DataGridView>(form, "DgStockCourant");
+        // The period ends on the last day counted.
+        Session.Find<DateTimePicker>(form, "DtDateFin").Value = DateTime.Today.AddDays(-1);
         Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-7);
         d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
 
-        var ligne = Session.Find<DataGridView>(form, "DgStockCourant").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdComposant"].Value == recette);
+        var ligne = articles.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdComposant"].Value == recette);
         Assert.Equal(6, Session.Find<DataGridView>(form, "DgData").Rows[ligne.Index].Cells[tache == "Inventaires" ? "INVS" : "PERS"].Value);
         Assert.Equal(6, ligne.Cells["TotalLigne"].Value);
+
+        // The CSV keeps each shop's value under its own column, an empty one included.
+        File.Delete("InventairePertes.csv");
+        d.RunOpeningPdf(() => Session.Find<Button>(form, "BtnExportationExcel").PerformClick());
+        var lines = File.ReadAllLines("InventairePertes.csv");
+        var headers = lines[1].Split(';').ToList();
+        var fields = lines.Skip(2).Single(l => l.Split(';')[3] == "Brownie " + tache).Split(';');
+        Assert.Equal(("6", "", "6"), (fields[headers.IndexOf("Total")], fields[headers.IndexOf(sansSaisie)], fields[headers.IndexOf(tache == "Inventaires" ? "INVS" : "PERS")]));
 
         var pdf = Path.GetFullPath(tache + ".Pdf");
         File.Delete(pdf);
@@ -337,12 +350,13 @@ public class SitesData
         });
     }
 
+    /// <summary>A line of a shop's inventory or losses, as its screen saves it: with the time of day it was typed.</summary>
     public void NewInventairePerte(string tache, int site, int recette, DateTime date, int valeur)
     {
         var fiche = Get<IFicheTechniqueService>().GetById(recette);
         var ligne = new InsertInventairePerteCommand
         {
-            IdSite = site, IdUser = 1, Date = date, Heure = "10:00", IdArticle = recette, Plu = int.Parse(fiche.FitNumeroPlu), NomArticle = fiche.FitNom, Valeur = valeur,
+            IdSite = site, IdUser = 1, Date = date.AddHours(10), Heure = "10:00", IdArticle = recette, Plu = int.Parse(fiche.FitNumeroPlu), NomArticle = fiche.FitNom, Valeur = valeur,
             DateModificationMachine = DateTime.Now, UserModification = "test", ComputerModification = "test", IdGroupe = fiche.FitIdGroupe
         };
         if (tache == "Inventaires") Get<IGestionInventairesPertesService>().InsertInventaires(ligne); else Get<IGestionInventairesPertesService>().InsertPerte(ligne);

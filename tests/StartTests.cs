@@ -315,7 +315,7 @@ public class StartTests
     }
 
     [Fact]
-    public void TheShopsLosses_TypedOnTheKeypad_AreSavedForTheDay()
+    public void TheShopsLosses_TypedOnTheKeypad_AreSavedForTheDay_AndReopenAndSaveAgainForItWithoutDoubling()
     {
         var provider = Session.Open();
         using var settings = new LocalSettings();
@@ -329,9 +329,41 @@ public class StartTests
         Touch(Session.Find<Button>(losses, "BtnKey3"));
         Item<ToolStripButton>(losses, "BtnSave").PerformClick();
 
-        var saved = provider.GetRequiredService<IGestionInventairesPertesService>().GetPerteBySiteIdAndDate(shop.Id, DateTime.Today);
-        Assert.Equal((shop.Articles[0], 3), saved.Select(p => (p.IdArticle, p.Total)).Single());
-        Assert.Empty(provider.GetRequiredService<IGestionInventairesPertesService>().GetInventaireBySiteIdAndDate(shop.Id, DateTime.Today));
+        var service = provider.GetRequiredService<IGestionInventairesPertesService>();
+        Assert.Equal((shop.Articles[0], 3), service.GetPerteBySiteIdAndDate(shop.Id, DateTime.Today).Select(p => (p.IdArticle, p.Total)).Single());
+        Assert.Empty(service.GetInventaireBySiteIdAndDate(shop.Id, DateTime.Today));
+
+        // Later that day: the screen shows the day's losses, and saving them again replaces them.
+        var reopened = OpenFromMenu<FrmInventairePertesTactil>(menu, "BtnPertes");
+        grid = Session.Find<DataGridView>(reopened, "DgData");
+        Assert.Equal("3", Convert.ToString(grid.Rows[RowOf(grid, "IdComposant", shop.Articles[0])].Cells["Valeur"].Value));
+        Item<ToolStripButton>(reopened, "BtnSave").PerformClick();
+        Assert.Equal((shop.Articles[0], 3), service.GetPerteBySiteIdAndDate(shop.Id, DateTime.Today).Select(p => (p.IdArticle, p.Total)).Single());
+        CloseShopMenu(menu);
+    }
+
+    [Fact]
+    public void TheShopsInventoryOfAPastDay_ShowsThatDayOnly_AndItsSaveLeavesTheOtherDaysAlone()
+    {
+        var provider = Session.Open();
+        using var settings = new LocalSettings();
+        var shop = NewShop("Tarte aux pommes");
+        Seed("Inventaires", ("INV_IdSite", shop.Id), ("INV_IdUser", 1), ("INV_Date", DateTime.Today), ("INV_Heure", "18:00"), ("INV_IdArticle", shop.Articles[0]), ("INV_IdGroupe", shop.Groupe), ("INV_Valeur", 12), ("INV_NomArticle", shop.Noms[0]));
+        var menu = OpenShopMenu(provider);
+
+        // Where the general parameters let the shop pick the day (DtDate), the day before.
+        var inventory = OpenFromMenu<FrmInventairePertesTactil>(menu, "BtnInventaire");
+        Session.Find<DateTimePicker>(inventory, "DtDate").Value = DateTime.Now.AddDays(-1);
+        var grid = Session.Find<DataGridView>(inventory, "DgData");
+        var row = RowOf(grid, "IdComposant", shop.Articles[0]);
+        Assert.Equal("", Convert.ToString(grid.Rows[row].Cells["Valeur"].Value));
+        ClickCell(grid, row, "Valeur");
+        Touch(Session.Find<Button>(inventory, "BtnKey5"));
+        Item<ToolStripButton>(inventory, "BtnSave").PerformClick();
+
+        var service = provider.GetRequiredService<IGestionInventairesPertesService>();
+        Assert.Equal(5, service.GetInventaireBySiteIdAndDate(shop.Id, DateTime.Today.AddDays(-1)).Single().Total);
+        Assert.Equal(12, service.GetInventaireBySiteIdAndDate(shop.Id, DateTime.Today).Single().Total);
         CloseShopMenu(menu);
     }
 
@@ -559,9 +591,9 @@ public class StartTests
         Seed("CommandesJournalieresArchive", ("ARCHCOM_IdSite", shop.Id), ("ARCHCOM_IdArticle", shop.Articles[article]), ("ARCHCOM_IdGroupe", shop.Groupe), ("ARCHCOM_DateCommande", day),
             ("ARCHCOM_Commande", commande), ("ARCHCOM_Plu", 1), ("ARCHCOM_NomArticle", shop.Noms[article]), ("ARCHCOM_CommandeJour", "Lundi"));
 
-    /// <summary>A loss of the shop, as its losses screen saves it.</summary>
+    /// <summary>A loss of the shop, as its losses screen saves it: with the time of day it was typed.</summary>
     private static void Loss(Shop shop, int article, DateTime day, int valeur) =>
-        Seed("Pertes", ("PER_IdSite", shop.Id), ("PER_IdUser", 1), ("PER_Date", day), ("PER_Heure", "18:00"), ("PER_IdArticle", shop.Articles[article]), ("PER_IdGroupe", shop.Groupe), ("PER_Valeur", valeur), ("PER_NomArticle", shop.Noms[article]));
+        Seed("Pertes", ("PER_IdSite", shop.Id), ("PER_IdUser", 1), ("PER_Date", day.AddHours(18)), ("PER_Heure", "18:00"), ("PER_IdArticle", shop.Articles[article]), ("PER_IdGroupe", shop.Groupe), ("PER_Valeur", valeur), ("PER_NomArticle", shop.Noms[article]));
 
     /// <summary>The period as the user picks it: both dates, the grid loading when the second calendar closes.</summary>
     private static void ChoosePeriod(Form statistics, DateTime debut, DateTime fin)

@@ -2580,7 +2580,7 @@ public partial class ClientContext : DbContext, IClientContext
             entity.HasKey(e => e.Id).HasName("PK__Pertes__3214EC078C881862");
 
             entity.Property(e => e.PerComputerModification).HasMaxLength(35).HasColumnName("PER_ComputerModification");
-            entity.Property(e => e.PerDate).HasColumnName("PER_Date");
+            entity.Property(e => e.PerDate).HasColumnType("date").HasColumnName("PER_Date");
             entity.Property(e => e.PerDateModificationMachine).HasColumnType("datetime").HasColumnName("PER_DateModificationMachine");
             // Five characters holds an hour in "HH:mm" form, e.g. "14:30"; a longer string fails
             // when saved.

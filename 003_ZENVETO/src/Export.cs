@@ -111,13 +111,10 @@ namespace ZENVETO
                 for (int n = 0; n < data.Columns.Count; n++)
                 {
                     // Rows of data are read with the same index as rows of inventaire, so data
-                    // must hold at least as many rows as inventaire, or the indexer throws. A null
-                    // cell adds nothing, not an empty field, so later values shift left in that
-                    // line.
-                    if (data.Rows[i].Cells[n].Value != null)
-                    {
-                        line += ";" + data.Rows[i].Cells[n].Value;
-                    }
+                    // must hold at least as many rows as inventaire, or the indexer throws. A shop
+                    // with no count keeps its empty field, so each value stays under its shop's
+                    // header.
+                    line += ";" + data.Rows[i].Cells[n].Value;
                 }
 
                 export.Rows.Add(line);

@@ -198,6 +198,9 @@ namespace ZENVETO
             List<FicheTechniqueGestionInventairePerteModel> ficheTechniqueCollection = _inventairesPertesService.GetFichesTechniques().ToList();
 
             DgStockCourant.ColumnCount = 7;
+            // The current cell is let go first: Mono keeps it on the removed rows, and leaving it
+            // then fails.
+            DgStockCourant.CurrentCell = null;
             DgStockCourant.RowCount = 0;
             DgStockCourant.RowCount = ficheTechniqueCollection.Count;
 

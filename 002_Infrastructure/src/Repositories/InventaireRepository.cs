@@ -14,8 +14,7 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     }
 
     /// <summary>
-    /// Both bounds are inclusive and compare full date-times, so an end date at midnight leaves out
-    /// rows later that same day.
+    /// Both bounds are inclusive days: the column is a date, and the bounds are compared as dates.
     /// </summary>
     public IEnumerable<Inventaires>? GetBySiteIdAndDates(int siteId, DateTime startDate, DateTime endDate)
     {
@@ -25,21 +24,21 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     }
 
     /// <summary>
-    /// Open-ended: every row for the site from this date onward, with no upper bound.
+    /// The rows of the site for that one day.
     /// </summary>
     public IEnumerable<Inventaires> GetBySiteIdAndDate(int siteId, DateTime date)
     {
-        var result = gj.Inventaires.Where(i => i.InvDate >= date && i.InvIdSite == siteId).ToList();
+        var result = gj.Inventaires.Where(i => i.InvDate == date.Date && i.InvIdSite == siteId).ToList();
         return result;
     }
 
     /// <summary>
-    /// Same lower bound as GetBySiteIdAndDate, narrowed to rows flagged for deletion; the result is
+    /// Same day as GetBySiteIdAndDate, narrowed to rows flagged for deletion; the result is
     /// meant to be handed to Delete.
     /// </summary>
     public IEnumerable<Inventaires> GetToBeDeleted(int siteId, DateTime date)
     {
-        var result = gj.Inventaires.Where(i => i.InvDate >= date && i.InvIdSite == siteId && i.InvToBeDeleted == true)
+        var result = gj.Inventaires.Where(i => i.InvDate == date.Date && i.InvIdSite == siteId && i.InvToBeDeleted == true)
             .ToList();
         return result;
     }
@@ -71,7 +70,7 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
 
     public IEnumerable<InventairesNf> GetNonFoodBySiteIdAndDate(int siteId, DateTime date)
     {
-        var result = gj.InventairesNf.Where(i => i.InvnfDate >= date && i.InvnfIdSite == siteId).ToList();
+        var result = gj.InventairesNf.Where(i => i.InvnfDate == date.Date && i.InvnfIdSite == siteId).ToList();
         return result;
     }
 
@@ -80,7 +79,7 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     /// </summary>
     public IEnumerable<InventairesNf> GetNonFoodToBeDeleted(int siteId, DateTime date)
     {
-        var result = gj.InventairesNf.Where(i => i.InvnfDate >= date && i.InvnfIdSite == siteId && i.InvnfToBeDeleted == true)
+        var result = gj.InventairesNf.Where(i => i.InvnfDate == date.Date && i.InvnfIdSite == siteId && i.InvnfToBeDeleted == true)
             .ToList();
         return result;
     }

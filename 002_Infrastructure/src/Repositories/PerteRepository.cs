@@ -12,8 +12,8 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Pertes> GetBySiteIdAndDates(int siteId, DateTime startDate, DateTime endDate)
         {
-            // Both bounds are inclusive, so losses stamped exactly at the start or end time are
-            // included.
+            // Both bounds are inclusive days: the column is a date, and the bounds are compared
+            // as dates.
             return gj.Pertes.Where(i => i.PerDate >= startDate && i.PerDate <= endDate && i.PerIdSite == siteId).ToList();
         }
 
@@ -26,9 +26,8 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Pertes> GetBySiteIdAndDate(int siteId, DateTime date)
         {
-            // Only a lower bound: every loss on or after the date for the site is returned, with
-            // no end date.
-            return gj.Pertes.Where(i => i.PerDate >= date && i.PerIdSite == siteId).ToList();
+            // The losses of the site for that one day.
+            return gj.Pertes.Where(i => i.PerDate == date.Date && i.PerIdSite == siteId).ToList();
         }
 
         public IEnumerable<Pertes> GetByGroupeIdAndDate(int groupeId, int siteId, DateTime startDate, DateTime endDate)
@@ -55,7 +54,7 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Pertes> GetToBeDeleted(int siteId, DateTime date)
         {
-            return gj.Pertes.Where(i => i.PerDate >= date && i.PerIdSite == siteId && i.PerToBeDeleted == true).ToList();
+            return gj.Pertes.Where(i => i.PerDate == date.Date && i.PerIdSite == siteId && i.PerToBeDeleted == true).ToList();
         }
 
         public void Insert(Pertes perte)
