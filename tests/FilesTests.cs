@@ -295,6 +295,7 @@ public class FilesTests : IDisposable
     public void TracabiliteLotsIn_AReceptionIsSavedWithItsLinesThenReloadedByNumber()
     {
         var (fournisseur, composant) = Ui.SupplierWithComponent("Meunerie Lenoir", "Farine T65 Lenoir", "REF-T65");
+        Ui.SupplierWithComponent("Meunerie Leblanc", "Farine T55 Leblanc", "REF-T55");
         using (var form = Ui.OpenFromMenu<FrmTracabiliteLotsIn>(_provider, "HLTracabiliteEntrees"))
         {
             Ui.Type(Session.Find<TextBox>(form, "TxtQueryFournisseur"), "Lenoir");
@@ -310,13 +311,24 @@ public class FilesTests : IDisposable
             Assert.Equal(("Farine T65 Lenoir", "Kg"), (grid.Rows[0].Cells["Description"].Value, grid.Rows[0].Cells["Unite"].Value));
             Ui.EditCell(grid, 0, "Quantite", "25");
             Ui.EditCell(grid, 0, "NumeroLot", "L2024-118");
+            // A search that several products match opens the picker; the product picked fills the line.
+            using (new Dialogs((Action<Form>)(picker =>
+            {
+                var rows = Session.Find<DataGridView>(picker, "DgData");
+                rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "Farine T55 Leblanc").Cells[1];
+                Ui.Key(rows, Keys.Enter);
+            })))
+                Ui.EditCell(grid, 1, "NumeroProduit", "farine t");
+            Assert.Equal(("REF-T55", "Farine T55 Leblanc"), (grid.Rows[1].Cells["NumeroProduit"].Value, grid.Rows[1].Cells["Description"].Value));
+            Ui.EditCell(grid, 1, "Quantite", "10");
+            Ui.EditCell(grid, 1, "NumeroLot", "L2024-119");
             Ui.Field<ToolStripButton>(form, "BtnSave").PerformClick();
         }
         var service = Fresh<ITracabiliteLotsInService>();
         var header = service.GetByNumeroAndFournisseur("BL-7781", fournisseur);
         Assert.Equal(("1ABC234", "Marc", MyUser.Nom), (header.ImmatriculationVehicule, header.NomChauffeur, header.AgentReception));
-        var line = Assert.Single(service.GetDetailByAdminId(header.Id));
-        Assert.Equal(("REF-T65", "Farine T65 Lenoir", 25m, 25000m, "L2024-118"), (line.NumeroProduit, line.Description, line.Quantite, line.QuantiteCalculeeEnGramme, line.NumeroLot));
+        Assert.Equal(new[] { ("REF-T65", "Farine T65 Lenoir", 25m, 25000m, "L2024-118"), ("REF-T55", "Farine T55 Leblanc", 10m, 10000m, "L2024-119") },
+            service.GetDetailByAdminId(header.Id).Select(line => (line.NumeroProduit, line.Description, line.Quantite, line.QuantiteCalculeeEnGramme, line.NumeroLot)).OrderByDescending(l => l.Quantite));
 
         using (var form = Ui.OpenFromMenu<FrmTracabiliteLotsIn>(_provider, "HLTracabiliteEntrees"))
         {

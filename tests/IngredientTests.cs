@@ -59,6 +59,8 @@ public class IngredientTests
 
         Assert.Equal(0.024m, Get<IComposantService>(provider).GetById(id).PrixFinal);
         Assert.Equal(4.8m, Get<IFicheTechniqueService>(provider).GetById(tarte).FitPrixTotalIngredients);   // 200 g × 0.024
+        // The price history: the first price, then one row for the change.
+        Assert.Equal("0.000000→0.018500 0.018500→0.024000", Sql("SELECT string_agg(\"ARCHCO_OldFinalPrice\" || '→' || \"ARCHCO_PrixFinal\", ' ' ORDER BY \"ARCHCO_Id\") FROM \"ArchiveComposants\" WHERE \"ARCHCO_IdComposant\" = @id", ("id", id)));
         reopened.Dispose();
         panel.Dispose();
     }

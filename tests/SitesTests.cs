@@ -174,7 +174,7 @@ public class SitesTests
     // ---- job 55: shops ----------------------------------------------------------------------
 
     [Fact]
-    public void Sites_ANewShopTypedInTheFields_IsSaved()
+    public void Sites_ANewShopTypedInTheFields_IsSavedWithThePriceCoefficientItsInvoicesTake_AndEditedAgain()
     {
         var provider = Session.Open();
         var d = new SitesData(provider);
@@ -183,14 +183,24 @@ public class SitesTests
         d.Run(() => Session.Show(form));
         var barre = Session.Find<ToolStrip>(form, "toolStrip1");
         d.Run(() => barre.Items["BtnNew"].PerformClick());
+        Assert.Equal("1", Session.Find<TextBox>(form, "TxtCoeficientCalculPrixVenteShop").Text);
         Session.Find<TextBox>(form, "TxtNomCourt").Text = "GARE";
         Session.Find<TextBox>(form, "TxtNomComplet").Text = "Boutique de la gare";
         Session.Find<TextBox>(form, "TxtNombreJourEcheance").Text = "15";
+        Session.Find<TextBox>(form, "TxtCoeficientCalculPrixVenteShop").Text = "25";
         d.Run(() => barre.Items["BtnSave"].PerformClick());
-        form.Close();
 
         var site = Assert.Single(d.Get<ISiteService>().GetAll(), s => s.Nom == "gare");
-        Assert.Equal(("Boutique de la gare", 90, 15, true), (site.NomComplet, site.OrdreAffichage, site.NombreJoursEcheanceFacture, site.Actif));
+        Assert.Equal(("Boutique de la gare", 90, 15, true, 25m), (site.NomComplet, site.OrdreAffichage, site.NombreJoursEcheanceFacture, site.Actif, site.CoeficientCalculPrixVenteShop));
+
+        // The saved shop, picked in the list: its coefficient changed and saved again.
+        var liste = Session.Find<DataGridView>(form, "DgSite");
+        d.Run(() => liste.CurrentCell = liste.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == site.Id).Cells["Nom"]);
+        Assert.Equal(Session.Number(25.00m), Session.Find<TextBox>(form, "TxtCoeficientCalculPrixVenteShop").Text);
+        Session.Find<TextBox>(form, "TxtCoeficientCalculPrixVenteShop").Text = Session.Number(10.5m);
+        d.Run(() => barre.Items["BtnSave"].PerformClick());
+        form.Close();
+        Assert.Equal(10.5m, d.Get<ISiteService>().GetById(site.Id).CoeficientCalculPrixVenteShop);
     }
 
     // ---- job 60: which shops have finished their order ----------------------------------------

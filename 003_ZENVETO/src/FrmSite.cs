@@ -97,6 +97,7 @@ namespace ZENVETO
                         TvaApplication = CbTva.Text,
                         NumeroTva = TxtNumeroTva.Text,
                         NombreJoursEcheanceFacture = Convert.ToInt32(TxtNombreJourEcheance.Text),
+                        CoeficientCalculPrixVenteShop = Convert.ToDecimal(TxtCoeficientCalculPrixVenteShop.Text),
                         CommandeDefinitive = false,
                         CommandeInUseBy = "",
                         CommandeInUseOnMachine = ""
@@ -125,7 +126,8 @@ namespace ZENVETO
                         CommandeInterneUniquement = ChkCommandesInterneIniquement.Checked,
                         TvaApplication = CbTva.Text,
                         NumeroTva = TxtNumeroTva.Text,
-                        NombreJoursEcheanceFacture = Convert.ToInt32(TxtNombreJourEcheance.Text)
+                        NombreJoursEcheanceFacture = Convert.ToInt32(TxtNombreJourEcheance.Text),
+                        CoeficientCalculPrixVenteShop = Convert.ToDecimal(TxtCoeficientCalculPrixVenteShop.Text)
                     };
                     _siteService.Update(command);
                 }
@@ -344,8 +346,7 @@ namespace ZENVETO
                 CbTva.Text = DgSite.CurrentRow.Cells["TvaApplication"].Value.ToString();
                 TxtNombreJourEcheance.Text = DgSite.CurrentRow.Cells["NombreJoursEcheanceFacture"].Value.ToString().Trim();
                 TxtNumeroTva.Text = (DgSite.CurrentRow.Cells["NumeroTva"].Value == null) ? "" : DgSite.CurrentRow.Cells["NumeroTva"].Value.ToString().Trim();
-                // The coefficient is displayed here, but neither save command includes it, so
-                // edits to it are never saved from this form.
+                // The shop price coefficient, which both save commands carry back.
                 TxtCoeficientCalculPrixVenteShop.Text = Convert.ToDecimal( DgSite.CurrentRow.Cells["CoeficientCalculPrixVenteShop"].Value).ToString("0.00");
             }
         }

@@ -725,6 +725,7 @@ namespace ZENVETO
                 FrmChoixToColonnes FrmChoix = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmChoixToColonnes>();
 
                 FrmChoix._MyDataSet = ConvertListToDataSet.ToDataSet(tracabiliteList, "Composants");
+                FrmChoix._TableName = "Composants";
 
                 FrmChoix._TableOrigine = "DS";
 

@@ -32,6 +32,7 @@ public class InsertSiteCommand
     /// on 31 March.
     /// </summary>
     public int? NombreJoursEcheanceFacture { get; set; }
+    public decimal? CoeficientCalculPrixVenteShop { get; set; }
     public bool CommandeDefinitive { get; set; }
     public string? CommandeInUseOnMachine { get; set; }
     public string? CommandeInUseBy { get; set; }

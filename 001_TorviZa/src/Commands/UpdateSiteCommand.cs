@@ -45,5 +45,7 @@ namespace TorviZa.Commands
         /// Nullable; null means no invoice due period is given.
         /// </summary>
         public int? NombreJoursEcheanceFacture { get; set; }
+
+        public decimal? CoeficientCalculPrixVenteShop { get; set; }
     }
 }

@@ -465,10 +465,8 @@ namespace ZENVETO.Frames
                 }
                 else
                 {
+                    // The service archives a price change against the previous final price.
                     var ancienPrix = _composantCharge.PrixFinal;
-
-                    // The previous version is archived before it is overwritten.
-                    _composantService.InsertInArchive(MapArchiveComposant());
                     var command = MapComposantForUpdate();
                     _composantService.Update(command, ancienPrix);
 
@@ -821,30 +819,6 @@ namespace ZENVETO.Frames
                 NomCoefficient = TypeCoefficientSelectionne() == null ? null : CbTypeCoefficient.Text,
                 CompChkCalculAutomatiqueVn = ChkCalculAutomatiqueVn.Checked,
                 CompIsBio = ChkIsBio.Checked
-            };
-        }
-
-        /// <summary>
-        /// The previous version's prices, with the final price before (OldFinalPrice) and after
-        /// (PrixFinal) this save and their difference in Variation.
-        /// </summary>
-        private InsertArchiveComposantCommand MapArchiveComposant()
-        {
-            var nouveauPrix = Math.Round(_prixFinalCalcule, 6);
-            return new InsertArchiveComposantCommand
-            {
-                IdComposant = _composantId,
-                DateArchive = DateTime.Now,
-                NomComposant = Tronque(_composantCharge.Nom ?? "", 65),
-                PrixUnitaire = _composantCharge.PrixUnitaire,
-                PrixBrut = _composantCharge.PrixBrut,
-                Variation = nouveauPrix - _composantCharge.PrixFinal,
-                OldFinalPrice = _composantCharge.PrixFinal,
-                PrixFinal = nouveauPrix,
-                UserProgram = Tronque(LblUserProgramme.Text, 65),
-                DateModificationMachine = DateTime.Now,
-                UserModification = Tronque(MyUser.Nom, 35),
-                ComputerModification = Tronque(Environment.MachineName, 35)
             };
         }
 

@@ -15,8 +15,8 @@ namespace TorviZa.MapperConfig.Profiles
         public SitesProfile()
         {
             // Full view of a site for the screen forms. It carries every column, including the
-            // order lock fields (CommandeInUseOnMachine, CommandeInUseBy) and the shop price
-            // coefficient that the update request does not accept.
+            // order lock fields (CommandeInUseOnMachine, CommandeInUseBy) that the update request
+            // does not accept.
             CreateMap<Sites, SiteModel>()
                 .ForMember(dest => dest.Id, opt => opt.MapFrom(s => s.SiteId))
                 .ForMember(dest => dest.Nom, opt => opt.MapFrom(s => s.SiteNom))
@@ -72,9 +72,7 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.SiteCommandeDefinitive, opt => opt.MapFrom(s => s.CommandeDefinitive));
 
             // Insert never sets SiteId, so the key stays at its default and is left for the
-            // database to assign on save. SiteCoeficientCalculPrixVenteShop is also not mapped, so
-            // a new site starts with the entity's default coefficient whatever the request
-            // carries.
+            // database to assign on save.
             CreateMap<InsertSiteCommand, Sites>()
                 .ForMember(dest => dest.SiteNom, opt => opt.MapFrom(s => s.Nom))
                 .ForMember(dest => dest.SiteNomComplet, opt => opt.MapFrom(s => s.NomComplet))
@@ -93,16 +91,17 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.SiteCommandeInterneUniquement, opt => opt.MapFrom(s => s.CommandeInterneUniquement))
                 .ForMember(dest => dest.SiteCommandeInUseOnMachine, opt => opt.MapFrom(s => s.CommandeInUseOnMachine))
                 .ForMember(dest => dest.SiteCommandeInUseBy, opt => opt.MapFrom(s => s.CommandeInUseBy))
+                .ForMember(dest => dest.SiteCoeficientCalculPrixVenteShop, opt => opt.MapFrom(s => s.CoeficientCalculPrixVenteShop))
                 .ForMember(dest => dest.SiteNombreJoursEcheanceFacture, opt => opt.MapFrom(s => s.NombreJoursEcheanceFacture))
                 .ForMember(dest => dest.SiteTvaApplication, opt => opt.MapFrom(s => s.TvaApplication))
                 .ForMember(dest => dest.SiteNumeroTva, opt => opt.MapFrom(s => s.NumeroTva))
                 .ForMember(dest => dest.SiteCommandeDefinitive, opt => opt.MapFrom(s => s.CommandeDefinitive));
 
-            // Update leaves out SiteCommandeInUseOnMachine, SiteCommandeInUseBy,
-            // SiteCoeficientCalculPrixVenteShop and SiteCommandeDefinitive. When this map is
-            // applied onto a loaded entity those columns keep their stored values, so an update
-            // request cannot change which machine or user holds the order or the shop price
-            // coefficient. Adding them here would let every update overwrite them.
+            // Update leaves out SiteCommandeInUseOnMachine, SiteCommandeInUseBy and
+            // SiteCommandeDefinitive. When this map is applied onto a loaded entity those columns
+            // keep their stored values, so an update request cannot change which machine or user
+            // holds the order. Adding them here would let every update overwrite them. The shop
+            // price coefficient is the one FrmSite shows, and is saved with the rest.
             CreateMap<UpdateSiteCommand, Sites>()
                 .ForMember(dest => dest.SiteNom, opt => opt.MapFrom(s => s.Nom))
                 .ForMember(dest => dest.SiteNomComplet, opt => opt.MapFrom(s => s.NomComplet))
@@ -119,6 +118,7 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.SiteCommandeNonFoodDefinitive, opt => opt.MapFrom(s => s.CommandeNonFoodDefinitive))
                 .ForMember(dest => dest.SiteOrdreAffichage, opt => opt.MapFrom(s => s.OrdreAffichage))
                 .ForMember(dest => dest.SiteCommandeInterneUniquement, opt => opt.MapFrom(s => s.CommandeInterneUniquement))
+                .ForMember(dest => dest.SiteCoeficientCalculPrixVenteShop, opt => opt.MapFrom(s => s.CoeficientCalculPrixVenteShop))
                 .ForMember(dest => dest.SiteNombreJoursEcheanceFacture, opt => opt.MapFrom(s => s.NombreJoursEcheanceFacture))
                 .ForMember(dest => dest.SiteTvaApplication, opt => opt.MapFrom(s => s.TvaApplication))
                 .ForMember(dest => dest.SiteNumeroTva, opt => opt.MapFrom(s => s.NumeroTva));
