@@ -348,7 +348,7 @@ public class StartTests
         var provider = Session.Open();
         using var settings = new LocalSettings();
         var shop = NewShop("Tarte aux pommes");
-        Seed("Inventaires", ("INV_IdSite", shop.Id), ("INV_IdUser", 1), ("INV_Date", DateTime.Today), ("INV_Heure", "18:00"), ("INV_IdArticle", shop.Articles[0]), ("INV_IdGroupe", shop.Groupe), ("INV_Valeur", 12), ("INV_NomArticle", shop.Noms[0]));
+        new SitesData(provider).NewInventairePerte("Inventaires", shop.Id, shop.Articles[0], DateTime.Today, 12);
         var menu = OpenShopMenu(provider);
 
         // Where the general parameters let the shop pick the day (DtDate), the day before.
