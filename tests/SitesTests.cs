@@ -467,14 +467,8 @@ public class SitesData
         insert.ExecuteNonQuery();
     }
 
-    public static void DeleteLicence(string client)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString("tfsmanagement"));
-        connection.Open();
-        using var delete = new NpgsqlCommand("DELETE FROM \"Licences\" WHERE \"LicCustomerId\" = @c", connection);
-        delete.Parameters.AddWithValue("c", client);
-        delete.ExecuteNonQuery();
-    }
+    public static void DeleteLicence(string client) =>
+        TestDatabase.SqlIn("tfsmanagement", "DELETE FROM \"Licences\" WHERE \"LicCustomerId\" = @c", ("c", client));
 
     /// <summary>
     /// Runs a job step; each message box it shows is answered as the next of the keys would answer it (the

@@ -187,7 +187,7 @@ public class StartTests
         finally
         {
             MyUser.Level = 100;
-            Sql("DELETE FROM \"CustomerInUse\" WHERE \"CustomerId\" = '" + customer + "'", "tfsmanagement");
+            SqlIn("tfsmanagement", "DELETE FROM \"CustomerInUse\" WHERE \"CustomerId\" = @c", ("c", customer));
         }
     }
 
@@ -717,14 +717,8 @@ public class StartTests
 
     private const string ZenvetoKey = @"HKEY_CURRENT_USER\Software\Zenveto\", DataBaseKey = @"HKEY_CURRENT_USER\Software\Zenveto\DataBase\";
 
-    private static long SessionRows(string customer)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString("tfsmanagement"));
-        connection.Open();
-        using var command = new NpgsqlCommand("SELECT count(*) FROM \"CustomerInUse\" WHERE \"CustomerId\" = @c", connection);
-        command.Parameters.AddWithValue("c", customer);
-        return (long)command.ExecuteScalar();
-    }
+    private static long SessionRows(string customer) =>
+        (long)SqlIn("tfsmanagement", "SELECT count(*) FROM \"CustomerInUse\" WHERE \"CustomerId\" = @c", ("c", customer));
 
     /// <summary>What FrmMain's Load does first: read the local settings into GlobalVar.</summary>
     private static void LoadParametresLocaux(IServiceProvider provider) =>
@@ -737,14 +731,6 @@ public class StartTests
         Assert.False(accept.Enabled);
         Session.Find<CheckBox>(dialog, "Check_Accept").Checked = true;
         accept.PerformClick();
-    }
-
-    private static void Sql(string sql, string? database = null)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(database ?? TestDatabase.Name));
-        connection.Open();
-        using var command = new NpgsqlCommand(sql, connection);
-        command.ExecuteNonQuery();
     }
 }
 

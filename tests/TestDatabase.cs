@@ -69,9 +69,12 @@ public static class TestDatabase
     }
 
     /// <summary>Runs SQL with its parameters on the test database; the first value it gives, if any.</summary>
-    public static object Sql(string sql, params (string Name, object Value)[] parameters)
+    public static object Sql(string sql, params (string Name, object Value)[] parameters) => SqlIn(Name, sql, parameters);
+
+    /// <summary>Runs SQL with its parameters on the database named (the test database, or tfsmanagement).</summary>
+    public static object SqlIn(string database, string sql, params (string Name, object Value)[] parameters)
     {
-        using var connection = new NpgsqlConnection(ConnectionString(Name));
+        using var connection = new NpgsqlConnection(ConnectionString(database));
         connection.Open();
         using var command = new NpgsqlCommand(sql, connection);
         foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
