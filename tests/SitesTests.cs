@@ -310,13 +310,10 @@ public class SitesData
         _provider = provider;
         // Other test classes seed sites and groups with only their names; the site forms read the
         // colour and the flags that FrmSite and FrmGroupe always write, so those rows get them.
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        using var complete = new NpgsqlCommand("UPDATE \"Sites\" SET \"SITE_Color\" = '128128128', \"SITE_Externe\" = COALESCE(\"SITE_Externe\", false), \"SITE_VisibleDansGestionCommandeInterne\" = COALESCE(\"SITE_VisibleDansGestionCommandeInterne\", false), " +
+        TestDatabase.Sql("UPDATE \"Sites\" SET \"SITE_Color\" = '128128128', \"SITE_Externe\" = COALESCE(\"SITE_Externe\", false), \"SITE_VisibleDansGestionCommandeInterne\" = COALESCE(\"SITE_VisibleDansGestionCommandeInterne\", false), " +
             "\"SITE_CommandesNonFoodAutorisees\" = COALESCE(\"SITE_CommandesNonFoodAutorisees\", false), \"SITE_OrdreAffichage\" = COALESCE(\"SITE_OrdreAffichage\", 90), \"SITE_CommandeInterneUniquement\" = COALESCE(\"SITE_CommandeInterneUniquement\", false), " +
             "\"SITE_TvaApplication\" = COALESCE(\"SITE_TvaApplication\", 'NORMAL'), \"SITE_NombreJoursEcheanceFacture\" = COALESCE(\"SITE_NombreJoursEcheanceFacture\", 0), \"SITE_CoeficientCalculPrixVenteShop\" = COALESCE(\"SITE_CoeficientCalculPrixVenteShop\", 1) WHERE \"SITE_Color\" = ''; " +
-            "UPDATE \"Groupes\" SET \"GRP_Couleur\" = '255255255' WHERE \"GRP_Couleur\" = ''", connection);
-        complete.ExecuteNonQuery();
+            "UPDATE \"Groupes\" SET \"GRP_Couleur\" = '255255255' WHERE \"GRP_Couleur\" = ''");
     }
 
     public T Get<T>() => _provider.CreateScope().ServiceProvider.GetRequiredService<T>();

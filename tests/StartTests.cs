@@ -564,14 +564,9 @@ public class StartTests
     /// </summary>
     private static void Company()
     {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        using (var any = new NpgsqlCommand("SELECT count(*) FROM \"Factory\"", connection))
-            if ((long)any.ExecuteScalar() == 0)
-                Seed("Factory", ("FAC_Nom", "Pâtisserie"));
-        using var complete = new NpgsqlCommand("UPDATE \"Factory\" SET \"FAC_Logo\" = coalesce(\"FAC_Logo\", @logo), \"FAC_AgreationNumero1\" = coalesce(\"FAC_AgreationNumero1\", ''), \"FAC_AgreationNumero2\" = coalesce(\"FAC_AgreationNumero2\", ''), \"FAC_AgreationNumero3\" = coalesce(\"FAC_AgreationNumero3\", ''), \"FAC_AgreationOrganisme1\" = coalesce(\"FAC_AgreationOrganisme1\", ''), \"FAC_AgreationOrganisme2\" = coalesce(\"FAC_AgreationOrganisme2\", ''), \"FAC_AgreationOrganisme3\" = coalesce(\"FAC_AgreationOrganisme3\", '')", connection);
-        complete.Parameters.AddWithValue("logo", Logo());
-        complete.ExecuteNonQuery();
+        if ((long)Sql("SELECT count(*) FROM \"Factory\"") == 0)
+            Seed("Factory", ("FAC_Nom", "Pâtisserie"));
+        Sql("UPDATE \"Factory\" SET \"FAC_Logo\" = coalesce(\"FAC_Logo\", @logo), \"FAC_AgreationNumero1\" = coalesce(\"FAC_AgreationNumero1\", ''), \"FAC_AgreationNumero2\" = coalesce(\"FAC_AgreationNumero2\", ''), \"FAC_AgreationNumero3\" = coalesce(\"FAC_AgreationNumero3\", ''), \"FAC_AgreationOrganisme1\" = coalesce(\"FAC_AgreationOrganisme1\", ''), \"FAC_AgreationOrganisme2\" = coalesce(\"FAC_AgreationOrganisme2\", ''), \"FAC_AgreationOrganisme3\" = coalesce(\"FAC_AgreationOrganisme3\", '')", ("logo", Logo()));
     }
 
     /// <summary>A non-food article (packaging...) of a non-food group, as FrmArticlesNonFood adds it.</summary>
@@ -697,12 +692,7 @@ public class StartTests
     /// <summary>The first row of a reference table, made when there is none.</summary>
     private static int Ref(string table, string column, string value)
     {
-        using (var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name)))
-        {
-            connection.Open();
-            using var first = new NpgsqlCommand($"SELECT min(\"{column.Split('_')[0]}_Id\") FROM \"{table}\"", connection);
-            if (first.ExecuteScalar() is int id) return id;
-        }
+        if (Sql($"SELECT min(\"{column.Split('_')[0]}_Id\") FROM \"{table}\"") is int id) return id;
         return Seed(table, (column, value));
     }
 

@@ -250,11 +250,5 @@ public class TorviZaTests
         ComposantUnique = "NON", ComposantDeco = "NON", MiniRemarque = "", OrdreImpression = "0"
     };
 
-    private static bool HasRows(string table)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString(TestDatabase.Name));
-        connection.Open();
-        using var query = new NpgsqlCommand($"SELECT EXISTS (SELECT 1 FROM \"{table}\")", connection);
-        return (bool)query.ExecuteScalar();
-    }
+    private static bool HasRows(string table) => (bool)Sql($"SELECT EXISTS (SELECT 1 FROM \"{table}\")");
 }
