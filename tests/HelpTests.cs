@@ -230,14 +230,8 @@ internal static class HelpData
     }
 
     /// <summary>Removes the help rows a test left in tfsmanagement.</summary>
-    public static void RemoveHelp(string fileName)
-    {
-        using var connection = new Npgsql.NpgsqlConnection(TestDatabase.ConnectionString("tfsmanagement"));
-        connection.Open();
-        using var command = new Npgsql.NpgsqlCommand("DELETE FROM \"HelpLink\" WHERE \"FileName\" = @f", connection);
-        command.Parameters.AddWithValue("f", fileName);
-        command.ExecuteNonQuery();
-    }
+    public static void RemoveHelp(string fileName) =>
+        TestDatabase.SqlIn("tfsmanagement", "DELETE FROM \"HelpLink\" WHERE \"FileName\" = @f", ("f", fileName));
 
     public static List<string> Mails() => Directory.Exists(MailFolder) ? Directory.GetFiles(MailFolder).ToList() : new List<string>();
 

@@ -1,5 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using Npgsql;
 using TorviZa.Commands;
 using TorviZa.Interfaces;
 using TorviZa.Models;
@@ -448,21 +447,9 @@ public class SitesData
     }
 
     /// <summary>A licence row of another customer in tfsmanagement; the caller deletes it.</summary>
-    public static void SeedLicence(string client)
-    {
-        using var connection = new NpgsqlConnection(TestDatabase.ConnectionString("tfsmanagement"));
-        connection.Open();
-        var colonnes = new List<string>();
-        using (var query = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = 'Licences' AND is_nullable = 'NO' AND is_identity = 'NO'", connection))
-        using (var reader = query.ExecuteReader())
-            while (reader.Read()) colonnes.Add($"\"{reader.GetString(0)}\" = " + (reader.GetString(1) == "boolean" ? "false" : "0"));
-        using var insert = new NpgsqlCommand("INSERT INTO \"Licences\" (\"LicCustomerId\", \"LicCustomerName\", \"LicNameSpace\", \"LicEmail\", \"LicPrixModuleDeBase\", \"LicKey0\", \"LicKey8\", \"LicNumberUser\", \"LicPackType\", \"LicIsActive\", " +
-            string.Join(", ", colonnes.Select(c => c.Split('=')[0]).Where(c => !new[] { "LicPrixModuleDeBase", "LicKey0", "LicKey8", "LicNumberUser", "LicPackType", "LicIsActive" }.Contains(c.Trim().Trim('"')))) +
-            ") VALUES (@c, 'Pâtisserie Autre', 'ZENVETO', 'autre@example.test', 100, 0, 1, 1, 1, true, " +
-            string.Join(", ", colonnes.Where(c => !new[] { "LicPrixModuleDeBase", "LicKey0", "LicKey8", "LicNumberUser", "LicPackType", "LicIsActive" }.Contains(c.Split('=')[0].Trim().Trim('"'))).Select(c => c.Split('=')[1].Trim())) + ")", connection);
-        insert.Parameters.AddWithValue("c", client);
-        insert.ExecuteNonQuery();
-    }
+    public static void SeedLicence(string client) =>
+        TestDatabase.SeedIn("tfsmanagement", "Licences", ("LicCustomerId", client), ("LicCustomerName", "Pâtisserie Autre"), ("LicNameSpace", "ZENVETO"), ("LicEmail", "autre@example.test"),
+            ("LicPrixModuleDeBase", 100m), ("LicKey0", 0), ("LicKey8", 1), ("LicNumberUser", 1), ("LicPackType", 1), ("LicIsActive", true));
 
     public static void DeleteLicence(string client) =>
         TestDatabase.SqlIn("tfsmanagement", "DELETE FROM \"Licences\" WHERE \"LicCustomerId\" = @c", ("c", client));

@@ -37,9 +37,12 @@ public static class TestDatabase
     public static string ConnectionString(string database) => $"Host={Server};Database={database};Username={Login};Password={Password}";
 
     /// <summary>A row as the program's forms would leave it: the given columns, and an empty value of its type in every other required one.</summary>
-    public static int Seed(string table, params (string Column, object Value)[] given)
+    public static int Seed(string table, params (string Column, object Value)[] given) => SeedIn(Name, table, given);
+
+    /// <summary>The same row, in the database named (the test database, or tfsmanagement).</summary>
+    public static int SeedIn(string database, string table, params (string Column, object Value)[] given)
     {
-        using var connection = new NpgsqlConnection(ConnectionString(Name));
+        using var connection = new NpgsqlConnection(ConnectionString(database));
         connection.Open();
         var values = given.ToDictionary(g => g.Column, g => g.Value);
         using (var columns = new NpgsqlCommand("SELECT column_name, data_type FROM information_schema.columns WHERE table_name = @t AND is_nullable = 'NO' AND column_default IS NULL AND is_identity = 'NO'", connection))
