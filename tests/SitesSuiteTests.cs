@@ -168,8 +168,12 @@ public class SitesSuiteTests
         var form = provider.GetRequiredService<FrmGestionInventairesPertesNonFood>();
         FrmGestionInventairesPertesNonFood.NomTache = "InventairesNF";
         d.Run(() => Session.Show(form));
-        Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-7);
-        d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
+        // A first period, picked before the one looked at, leaves none of its figures.
+        foreach (var debut in new[] { -1, -7 })
+        {
+            Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(debut);
+            d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
+        }
 
         var ligne = Session.Find<DataGridView>(form, "DgStockCourant").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IdArticleNF"].Value == article);
         var parSite = Session.Find<DataGridView>(form, "DgData").Rows[ligne.Index];

@@ -146,6 +146,9 @@ public class SitesTests
         FrmGestionInventairesPertes.NomTache = tache;
         d.Run(() => Session.Show(form));
         var articles = Session.Find<DataGridView>(form, "DgStockCourant");
+        // A first period, picked before the one looked at, leaves none of its figures.
+        Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-30);
+        d.Run(() => SitesData.Raise(Session.Find<DateTimePicker>(form, "DtDateDebut"), "OnCloseUp"));
         // The period ends on the last day counted.
         Session.Find<DateTimePicker>(form, "DtDateFin").Value = DateTime.Today.AddDays(-1);
         Session.Find<DateTimePicker>(form, "DtDateDebut").Value = DateTime.Today.AddDays(-7);

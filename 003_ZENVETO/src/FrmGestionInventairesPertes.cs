@@ -198,8 +198,9 @@ namespace ZENVETO
             List<FicheTechniqueGestionInventairePerteModel> ficheTechniqueCollection = _inventairesPertesService.GetFichesTechniques().ToList();
 
             DgStockCourant.ColumnCount = 7;
-            // The current cell is let go first: Mono keeps it on the removed rows, and leaving it
-            // then fails.
+            // The edit in progress and the current cell are let go first: Mono keeps them on the
+            // removed rows, and leaving them then fails.
+            DgStockCourant.CancelEdit();
             DgStockCourant.CurrentCell = null;
             DgStockCourant.RowCount = 0;
             DgStockCourant.RowCount = ficheTechniqueCollection.Count;

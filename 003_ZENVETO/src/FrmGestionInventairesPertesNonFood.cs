@@ -172,8 +172,9 @@ namespace ZENVETO
         {
             List<ArticleGestionInventairePerte> ListeArticles = _inventairesPertesService.GetArticles().ToList();
             DgStockCourant.ColumnCount = 9;
-            // The current cell is let go first: Mono keeps it on the removed rows, and leaving it
-            // then fails.
+            // The edit in progress and the current cell are let go first: Mono keeps them on the
+            // removed rows, and leaving them then fails.
+            DgStockCourant.CancelEdit();
             DgStockCourant.CurrentCell = null;
             DgStockCourant.RowCount = 0;
             DgStockCourant.RowCount = ListeArticles.Count;
