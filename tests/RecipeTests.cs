@@ -67,6 +67,7 @@ public class RecipeTests : IDisposable
         NewIngredient(provider, "Beurre doux", 9m, "lait");
         NewIngredient(provider, "Beurre salé", 10m, "lait, sel");
         NewIngredient(provider, "Sucre semoule", 1.5m);
+        NewIngredient(provider, "Boîte sablés", 0.35m, emballage: true);
         var panel = Menu<FrmPanel>(provider, "HLFichesTechniques_LinkClicked");
         ToolItem(List(panel), "AddBtn").PerformClick();
         Pump();
@@ -83,6 +84,9 @@ public class RecipeTests : IDisposable
         EditCell(lignes, 0, "Quantite", Number(250m));
         EditCell(lignes, 1, "Nom", "Sucre semoule");
         EditCell(lignes, 1, "Quantite", Number(750m));
+        var emballages = Session.Find<DataGridView>(Session.Find<UcDgComposants>(form, "MyUcLogistique"), "DgComposants");
+        EditCell(emballages, 0, "Nom", "Boîte sablés");
+        EditCell(emballages, 0, "Quantite", Number(1m));
         ToolItem(form, "BtnSave").PerformClick();
         Pump();
 
@@ -92,6 +96,13 @@ public class RecipeTests : IDisposable
         var fiche = Get<IFicheTechniqueService>(provider).GetById(saved.Id);
         Assert.Equal("Sucre semoule, Beurre salé (lait, sel)", fiche.FitEtiquette);
         Assert.Equal(3.625m, fiche.FitPrixTotalIngredients);   // 250 × 0.01 + 750 × 0.0015
+        Assert.Equal(0.35m, fiche.FitPrixTotalLogistique);
+        // A second box, saved again, is in the packaging total on screen and stored.
+        EditCell(emballages, 0, "Quantite", Number(2m));
+        Assert.Equal("0,70", Session.Find<Label>(form, "LblTotalLogistique").Text);
+        ToolItem(form, "BtnSave").PerformClick();
+        Pump();
+        Assert.Equal(0.70m, Get<IFicheTechniqueService>(provider).GetById(saved.Id).FitPrixTotalLogistique);
 
         // "Voir" on the butter line opens that ingredient.
         var beurre = lignes.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Nom"].Value == "Beurre salé");
@@ -787,12 +798,12 @@ public class RecipeTests : IDisposable
     /// <summary>What the recipe form stores for an empty label or note (a RichTextBox's Rtf).</summary>
     private static readonly Lazy<string> EmptyRtf = new(() => new RichTextBox().Rtf);
 
-    /// <summary>An ingredient bought by the kilo at the given price, used by the gram.</summary>
-    private static ComposantModel NewIngredient(IServiceProvider provider, string nom, decimal prixKg, string composition = "") =>
+    /// <summary>An ingredient bought by the kilo at the given price, used by the gram; or packaging, at that price a piece.</summary>
+    private static ComposantModel NewIngredient(IServiceProvider provider, string nom, decimal prixKg, string composition = "", bool emballage = false) =>
         Get<IComposantService>(provider).GetById(Get<IComposantService>(provider).Create(new InsertComposantCommand
         {
-            CompFood = "OUI", CompNom = nom, CompIdMarque = Refs.Value.Marque, CompIdFamille = Refs.Value.Famille, CompIdFournisseur = Refs.Value.Fournisseur,
-            CompReferenceFournisseur = "", CompBarreCode = "", CompUniteMesureEntree = "Kg", CompUniteMesureSortie = "g", CompQuantiteCalcul = 1m,
+            CompFood = emballage ? "NON" : "OUI", CompNom = nom, CompIdMarque = Refs.Value.Marque, CompIdFamille = Refs.Value.Famille, CompIdFournisseur = Refs.Value.Fournisseur,
+            CompReferenceFournisseur = "", CompBarreCode = "", CompUniteMesureEntree = emballage ? "Pc" : "Kg", CompUniteMesureSortie = emballage ? "Pc" : "g", CompQuantiteCalcul = 1m,
             CompPrixUnitaire = prixKg, CompComposition = composition, CompRemarque = "", CompUnique = "NON", CompRecordLockBy = "",
             CompVnEnergieKj = "0", CompVnEnergieKcal = "0", CompVnMatieresGrasses = "0", CompVnMgAcidesGrasSature = "0", CompVnGlucide = "0",
             CompVnGlucideSucre = "0", CompVnFibresAlimentaires = "0", CompVnProteines = "0", CompVnSel = "0", CompVnMgAcidesGrasMonoinsature = "0",

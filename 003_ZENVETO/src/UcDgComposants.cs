@@ -1262,12 +1262,18 @@ public partial class UcDgComposants : UserControl
     public void CalculGrille()
     {
         CalculIngredient();
-        // Only food lines are pushed to the parent form's model after a recalculation.
+        // Food lines are pushed to the parent form's model, which then recomputes the recipe's
+        // totals. A packaging line stays out of the model; the totals, its price included, are
+        // recomputed from the grids.
         if (DgComposants.CurrentRow != null && DgComposants.CurrentRow.Cells["Food"].Value != null)
         {
             if (DgComposants.CurrentRow.Cells["Food"].Value.ToString() == "OUI")
             {
                 ((Frames.FrmFicheTechnique)FindForm()).UpdateFicheTechniqueComposants(DgComposants.CurrentRow.Cells, null);
+            }
+            else
+            {
+                ((Frames.FrmFicheTechnique)FindForm()).CalculTotalFiche();
             }
         }
     }
