@@ -74,9 +74,9 @@ public class EtiquetteLabelService : IEtiquetteLabelService
                 }
                 else if (comp.SousRecette && !comp.IsFusion)
                 {
-                    // Here parametres is not null-checked, unlike the branch above, so a null list
-                    // throws.
-                    var paramsFromIngredients = parametres.Where(i => comp.IdComposants.Contains(i.ComposantId)).ToList();
+                    // A null list is treated as empty, and a missing parameter falls back to the
+                    // component id with no percentage and no organic mark.
+                    var paramsFromIngredients = parametres?.Where(i => comp.IdComposants.Contains(i.ComposantId)).ToList() ?? new List<DetailFicheTechniqueParametres>();
 
                     if (paramsFromIngredients.Any(p => p.PourcentageParametre))
                     {
@@ -87,8 +87,8 @@ public class EtiquetteLabelService : IEtiquetteLabelService
                         param = paramsFromIngredients.FirstOrDefault();
                     }
                     // Je vais chercher le nom ingredient (on doit recursser eventuelement)
-                    var sousRecette = sousRecettes[param.ComposantId];
-                    label += isEmpty ? CreateLabelDetailFicheTechnique(sousRecette, comp.PourcentageQuantite, param.PourcentageParametre, formatPercent, param.IsBio, isBio) : $", {CreateLabelDetailFicheTechnique(sousRecette, comp.PourcentageQuantite, param.PourcentageParametre, formatPercent, param.IsBio, isBio)}";
+                    var sousRecette = sousRecettes[param?.ComposantId ?? comp.IdComposant];
+                    label += isEmpty ? CreateLabelDetailFicheTechnique(sousRecette, comp.PourcentageQuantite, param?.PourcentageParametre ?? false, formatPercent, param?.IsBio ?? false, isBio) : $", {CreateLabelDetailFicheTechnique(sousRecette, comp.PourcentageQuantite, param?.PourcentageParametre ?? false, formatPercent, param?.IsBio ?? false, isBio)}";
                 }
                 else
                 {
@@ -331,15 +331,15 @@ public class EtiquetteLabelService : IEtiquetteLabelService
 
         if (param.PourcentageParametre && !param.IsBio)
         {
-            // With a percentage but not organic, slashed names still get an asterisk on each part,
+            // With a percentage but not organic, slashed names get no asterisk,
             // and the list gets two spaces before the percentage.
             if (nom.Contains("/"))
             {
                 if (!isEmpty)
                 {
-                    return $", {AddAsteriskToNamesWithSlashes(nom)}  {pourcentageQuantite.ToString(formatPercent)}%";
+                    return $", {nom}  {pourcentageQuantite.ToString(formatPercent)}%";
                 }
-                return $"{AddAsteriskToNamesWithSlashes(nom)} {pourcentageQuantite.ToString(formatPercent)}%";
+                return $"{nom} {pourcentageQuantite.ToString(formatPercent)}%";
             }
             if (!isEmpty)
             {
