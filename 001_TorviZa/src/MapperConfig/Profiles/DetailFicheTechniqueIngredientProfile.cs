@@ -32,6 +32,7 @@ public class DetailFicheTechniqueIngredientProfile : Profile
 
             .ForMember(dest => dest.VnGlucide, opt => opt.MapFrom(i => Convert.ToDecimal(i.DetftiVnGlucide)))
             .ForMember(dest => dest.VnGlucideSucre, opt => opt.MapFrom(i => Convert.ToDecimal(i.DetftiVnGlucideSucre)))
+            .ForMember(dest => dest.VnGlucidePolyols, opt => opt.MapFrom(i => Convert.ToDecimal(i.DetftiVnGlucidePolyols)))
             .ForMember(dest => dest.VnGlucideAmidon, opt => opt.MapFrom(i => Convert.ToDecimal(i.DetftiVnGlucideAmidon)))
             .ForMember(dest => dest.VnFibresAlimentaires, opt => opt.MapFrom(i => Convert.ToDecimal(i.DetftiVnFibresAlimentaires)))
             .ForMember(dest => dest.VnProteines, opt => opt.MapFrom(i => Convert.ToDecimal(i.DetftiVnProteines)))
