@@ -108,7 +108,7 @@ namespace TorviZa.Services
             // on initialise une colonne car d allergenes par Colonne alerg:  
             for (int CountAllerg = 0; CountAllerg < allergenesRechercheMots.Count; CountAllerg++)
             {
-                foreach (string motAlleg in allergenesRechercheMots[CountAllerg].CleRecherche.ToString().Split(','))
+                foreach (string motAlleg in allergenesRechercheMots[CountAllerg].CleRecherche.ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     AllergenesMotsAChercher[firstColumn] = (CountAllerg + 1).ToString("00") + motAlleg.ToString();
                     // A single leading space after a comma in the key list is dropped, so "lait,
