@@ -76,7 +76,7 @@ public class ComposantService : IComposantService
         var returnModel = _mapper.Map<ComponentsListIngredientModel>(command);
         returnModel.Id = ficheCopy.CompId;
         returnModel.Date = DateTime.Now;
-        if (listeComposants != null)
+        if (listeComposants.Count > 0)
         {
             listeComposants.Add(returnModel);
         }
@@ -95,7 +95,7 @@ public class ComposantService : IComposantService
         returnModel.Marque = ficheToCopy.Marque;
         returnModel.Fournisseur = ficheToCopy.Fournisseur;
         returnModel.TypeCoefficient = ficheToCopy.TypeCoefficient;
-        if (listeComposants != null)
+        if (listeComposants.Count > 0)
         {
             listeComposants.Add(returnModel);
         }
@@ -192,7 +192,7 @@ public class ComposantService : IComposantService
             }
             else
             {
-                _detailIngredientRepository.DeleteById(detailLogistique.Id);
+                _detailLogisticRepository.DeleteById(detailLogistique.Id);
             }
         }
 

@@ -9,6 +9,8 @@ public interface IDetailFTLogisticRepository : IBaseRepository
 {
     void Delete(int id);
 
+    void DeleteById(int id);
+
     IEnumerable<DetailFtlogistic> GetByIdComposant(int idComposant);
 
     /// <summary>

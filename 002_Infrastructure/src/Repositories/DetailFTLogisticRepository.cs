@@ -57,6 +57,12 @@ public class DetailFTLogisticRepository : BaseRepository, IDetailFTLogisticRepos
         db.SaveChanges();
     }
 
+    public void DeleteById(int id)
+    {
+        db.DetailFtlogistic.RemoveRange(db.DetailFtlogistic.Where(l => l.Id == id));
+        db.SaveChanges();
+    }
+
     public void Delete(int id)
     {
         // Only logistic lines of the sheet that are flagged for removal are purged. The others
