@@ -274,7 +274,7 @@ public partial class FicheTechniqueService : IFicheTechniqueService
         {
             // A sub-recipe detail whose sheet no longer exists is removed on the fly instead of
             // being returned.
-            var fiche = GetById((int) detail.IdComposant);
+            var fiche = GetById(detail.IdFicheTechnique);
             if (fiche != null)
             {
                 fichesTechniques.Add(new FicheTechnique
