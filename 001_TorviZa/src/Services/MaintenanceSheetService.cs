@@ -308,12 +308,11 @@ namespace TorviZa.Services
         }
 
         /// <summary>
-        /// Every logistics row of the sheet gets the same price; idComposant does not restrict
-        /// which rows are touched.
+        /// Only the logistics row of the sheet matching idComposant gets the price.
         /// </summary>
         public void UpdateDetailLogistiquePrixTotal(int ficheId, int idComposant, decimal prixFinal)
         {
-            var details = _detailLogistiqueRepository.GetByIdFicheTechnique(ficheId);
+            var details = new[] { _detailLogistiqueRepository.GetByIdFicheTechniqueAndIdComposant(ficheId, idComposant) };
 
             foreach (var detail in details)
             {
