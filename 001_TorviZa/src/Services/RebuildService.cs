@@ -410,7 +410,9 @@ public class RebuildService : IRebuildService
             coefficient = (decimal)recipe.FitCoefficientTraitement;
 
         // Example: total 12.00, quantity 4 and coefficient 0.8 give 12 / 3.2 = 3.75. A total
-        // quantity of zero makes decimal division throw DivideByZeroException.
+        // quantity of zero gives a price of 0 rather than a division error.
+        if (quantiteIngredients == 0) return 0m;
+
         return (recipe.FitPrixTotalIngredients / (quantiteIngredients * coefficient)).Round(6);
     }
 
