@@ -199,7 +199,7 @@ public partial class ComponentsList : Form
             selectedItemsLabel.Text = $"Éléments sélectionnés : {_componentsListService.GetSelectedItemsCount()}";
         }
         
-        SortColumn.Invoke(_sortType.ColumnName, _sortType.SortOrder);
+        SortColumn?.Invoke(_sortType.ColumnName, _sortType.SortOrder);
     }
 
     private void BtnListeComposants_Click(object sender, EventArgs e)
@@ -426,6 +426,7 @@ public partial class ComponentsList : Form
         {
             var frm = ShowComponent.Invoke(id);
             _eventService.PoppedFormClosed += UpdateData;
+            _numberOfPoppedForm++;
             _eventService.WindowClosing += DisposeOnWindowClosing;
             frm.FormClosing += ChildForm_FormClosing;
         }
@@ -753,6 +754,7 @@ public partial class ComponentsList : Form
             _eventService.WindowClosing -= DisposeOnWindowClosing;
         }
 
+        _eventService.UpdateData -= UpdateData;
         Dispose();
     }
 
