@@ -36,7 +36,7 @@ public class CustomTextBox : TextBox
 
     public CustomTextBox()
     {
-        // OnLeave restores this value, taken once here at construction.
+        // OnLeave restores this value, taken again by OnEnter before it applies ColorOnFocus.
         OriginalBackColor = BackColor;
     }
 
@@ -49,6 +49,7 @@ public class CustomTextBox : TextBox
         // OnLeave must match.
         if (!ReadOnly)
         {
+            OriginalBackColor = BackColor;
             BackColor = ColorOnFocus;
         }
 
