@@ -15,7 +15,23 @@ public class NullableBooleanComboBox : BooleanComboBoxBase
     {
         // Setting null selects the entry whose value is null, when the list has one.
         get => (bool?)SelectedValue;
-        set => SelectedValue = value;
+        set
+        {
+            if (value is null)
+                SelectedIndex = IndexOfNullEntry();
+            else
+                SelectedValue = value;
+        }
+    }
+
+    private int IndexOfNullEntry()
+    {
+        for (int i = 0; i < Items.Count; i++)
+        {
+            if (FilterItemOnProperty(Items[i], ValueMember) is null)
+                return i;
+        }
+        return -1;
     }
 
     /// <inheritdoc cref="Value"/>
