@@ -60,9 +60,9 @@ namespace ZENVETO
                 DeleteBtn.Visible = true;
                 CancelBtn.Visible = true;
                 recipesDataGrid.Visible = false;
-                // Only this branch calls ToUpper on the name, so a null component name throws
-                // here, while the title above falls back to an empty string.
-                LabelDelete.Text = "L'ingrédient " + _componentName.ToUpper() + " n'est pas utilisé dans d'autres recettes.\r\nVoulez vous le supprimer ?";
+                // Only this branch calls ToUpper on the name; a null component name falls back
+                // to an empty string here, as the title above does.
+                LabelDelete.Text = "L'ingrédient " + (_componentName ?? "").ToUpper() + " n'est pas utilisé dans d'autres recettes.\r\nVoulez vous le supprimer ?";
             }
         }
 
