@@ -19,7 +19,7 @@ public static class ToDataTableExtension
         // Pour chaque propriété de la classe T on créée une colonne de même nom
         foreach (var prop in props)
         {
-            tb.Columns.Add(prop.Name, prop.PropertyType);
+            tb.Columns.Add(prop.Name, System.Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
         }
 
         foreach (var item in items)
