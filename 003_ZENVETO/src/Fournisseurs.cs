@@ -51,11 +51,15 @@ namespace ZENVETO
             int Id = 0;
             try
             {
-                // Once set, NewRecord is never cleared, so every later call on this same instance
-                // inserts even when a non-zero id is passed.
+                // NewRecord is set from the id on every call, so a later call on this same instance
+                // with a non-zero id updates.
                 if (IdFournisseur == 0)
                 {
                     NewRecord = true;
+                }
+                else
+                {
+                    NewRecord = false;
                 }
                 if (NewRecord)
                 {
@@ -120,8 +124,8 @@ namespace ZENVETO
 
             DataSet Fournisseurs = new();
             var _Chx = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmChoixToColonnes>();
-            // "Recherche" fails the empty-string test but passes the non-empty one, so the last
-            // filter runs too and keeps only names that contain "recherche".
+            // "Recherche" fails the empty-string test and is kept out of the last filter, so
+            // every name is listed.
             if (QueryString == "Recherche")
             {
                 var toClausesSelectList = from x in recordsList
@@ -146,7 +150,7 @@ namespace ZENVETO
                 Fournisseurs = ConvertListToDataSet.ToDataSet(nomClausesSelectlistOrdered.ToList(), "Fournisseurs");
             }
 
-            if (QueryString != "")
+            if (QueryString != "" && QueryString != "Recherche")
             {
                 var toClausesSelectList = from x in recordsList
                                           select new FournisseurModel
