@@ -217,6 +217,10 @@ public class RecipeTests : IDisposable
         pages["Fiche recette multiple"] = 0;
         multiple.PrintPage += (_, _) => pages["Fiche recette multiple"]++;
         combo.SelectedIndex = 3;
+        // A quantity that is not a number prints nothing.
+        Modal<InputBox>(() => Modal<FrmPrinterChoice>(() => ToolItem(form, "BtnPrint").PerformClick(), choice => ChoosePreview(choice)),
+            quantite => { Session.Find<TextBox>(quantite, "TB_Valeur").Text = "abc"; Session.Find<Button>(quantite, "Btn_Ok").PerformClick(); });
+        Assert.Equal(0, pages["Fiche recette multiple"]);
         Modal<InputBox>(() => Modal<FrmPrinterChoice>(() => ToolItem(form, "BtnPrint").PerformClick(), choice => ChoosePreview(choice)),
             quantite => { Session.Find<TextBox>(quantite, "TB_Valeur").Text = "3"; Session.Find<Button>(quantite, "Btn_Ok").PerformClick(); });
 

@@ -258,7 +258,11 @@ namespace ZENVETO.Frames
                     InputBox inputDialog = new();
                     // The quantity typed here is used in the multiple-production header and in the
                     // recipe quantities.
-                    _quantiteAFabriquer = Convert.ToInt32(inputDialog.ShowD("Entrez la quantité a fabriquer", "1"));
+                    if (!int.TryParse(inputDialog.ShowD("Entrez la quantité a fabriquer", "1"), out int quantiteSaisie))
+                    {
+                        return;
+                    }
+                    _quantiteAFabriquer = quantiteSaisie;
                     doc = PdFicheProductionMultiple;
                     break;
             }
@@ -518,6 +522,7 @@ namespace ZENVETO.Frames
                 e.HasMorePages = false;
                 // Cleared so the next print job starts its overflow test afresh.
                 _hasMoreThanOnePage = false;
+                _recetteImprimee = false;
                 // Reloads the sheet after the job ends so the form shows stored values again.
                 FindFullIngredientById(Convert.ToInt32(LblIdFicheTechnique.Text));
             }
