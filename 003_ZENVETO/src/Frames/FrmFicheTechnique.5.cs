@@ -23,6 +23,7 @@ namespace ZENVETO.Frames;
 
 public partial class FrmFicheTechnique : Form
 {
+    private bool _vnCalculIncomplet;
 
     private void BtnQuitter_Click(object sender, EventArgs e)
     {
@@ -155,6 +156,7 @@ public partial class FrmFicheTechnique : Form
                 // stays visible and the fields keep their old values.
                 if (allVn == null)
                 {
+                    _vnCalculIncomplet = true;
                     LblVnManquante.Visible = true;
                     LblVnManquante.Text = "Au moins une valeur nécessaire est manquante. les valeurs calculées sont de ce fait incorrecte, veuillez vérifier...";
                     return;
@@ -177,12 +179,13 @@ public partial class FrmFicheTechnique : Form
             TxtVnSel.Value = vn.Sel;
             TxtVnVitamineSelMineraux.Value = vn.VitamineSelMineraux;
         }
+        _vnCalculIncomplet = false;
         LblVnManquante.Visible = false;
     }
 
     private void AjustementValeursNutritionnelles()
     {
-        if (ChkImportValeurNutritionelComposant.Checked)
+        if (ChkImportValeurNutritionelComposant.Checked && !_vnCalculIncomplet)
         {
             // The coefficient is applied to values that CalculValeursNutritionnelles has just
             // refreshed. Calling this twice without recalculating would apply the coefficient
@@ -595,7 +598,7 @@ public partial class FrmFicheTechnique : Form
     {
         // Column 5 is the show-percent check box column; any change to the grid's column order has
         // to keep it there.
-        if (e.ColumnIndex == 5)
+        if (e.ColumnIndex == 5 && e.RowIndex >= 0)
         {
             ChangeShowPercent(e.RowIndex, e.ColumnIndex);
         }
