@@ -431,7 +431,7 @@ namespace ZENVETO.Frames
             BtnFindPhoto3.Enabled = true;
 
             BtnRotationDroitePhoto1.Enabled = true;
-            BtnRotationDroitePhoto3.Enabled = true;
+            BtnRotationDroitePhoto2.Enabled = true;
             BtnRotationDroitePhoto3.Enabled = true;
             BtnSave.Enabled = true;
 
@@ -592,7 +592,7 @@ namespace ZENVETO.Frames
 
 
             BtnRotationDroitePhoto1.Enabled = true;
-            BtnRotationDroitePhoto3.Enabled = true;
+            BtnRotationDroitePhoto2.Enabled = true;
             BtnRotationDroitePhoto3.Enabled = true;
             BtnSave.Enabled = true;
             BtnDelete.Enabled = true;

@@ -35,7 +35,7 @@ namespace ZENVETO.Frames
             BtnFindPhoto2.Enabled = false;
             BtnFindPhoto3.Enabled = false;
             BtnRotationDroitePhoto1.Enabled = false;
-            BtnRotationDroitePhoto3.Enabled = false;
+            BtnRotationDroitePhoto2.Enabled = false;
             BtnRotationDroitePhoto3.Enabled = false;
         }
         private void InitValeursNutritionnellesTab()
