@@ -680,7 +680,7 @@ namespace ZENVETO.Frames
             this.CbUniteMesure.Name = "CbUniteMesure";
             this.CbUniteMesure.Size = new System.Drawing.Size(51, 26);
             this.CbUniteMesure.TabIndex = 1;
-            this.CbUniteMesure.TabIndexChanged += new System.EventHandler(this.Cb_SelectedIndexChanged);
+            this.CbUniteMesure.SelectedIndexChanged += new System.EventHandler(this.Cb_SelectedIndexChanged);
             // 
             // label67
             // 
