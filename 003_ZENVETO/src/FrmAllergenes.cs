@@ -147,6 +147,8 @@ public partial class FrmAllergenes : Form
 
     private void DgAllergenes_SelectionChanged(object sender, EventArgs e)
     {
+        if (DgAllergenes.CurrentRow == null)
+            return;
         TxtMotsCles.Text = DgAllergenes.CurrentRow.Cells["CleRecherche"].Value.ToString();
         TxtTexte.Text = DgAllergenes.CurrentRow.Cells["Allergene"].Value.ToString();
         LblIdAllergene.Text = DgAllergenes.CurrentRow.Cells["Id"].Value.ToString();
