@@ -223,8 +223,9 @@ namespace ZENVETO
             // SaveRecord accepts it.
             CbGroupe.SelectedIndex = 0;
             ChkArticleActif.Checked = true;
-            // LblIdArticle keeps the last loaded id. This flag is what turns the next save into an
+            // LblIdArticle is set back to "0" along with this flag, so the next save is an
             // insert.
+            LblIdArticle.Text = "0";
             NewRecord = true;
             TxtCodeInterne.Select();
         }
