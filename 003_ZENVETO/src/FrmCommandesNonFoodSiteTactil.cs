@@ -117,6 +117,7 @@ namespace ZENVETO
             {
                 MessageBox.Show("Option non disponible, veuillez contacter l'administrateur... " + MyUser.Level.ToString());
                 System.Windows.Forms.Application.Exit();
+                return;
             }
 
             // The default day is tomorrow's fr-FR day name. AncienJourCommande keeps it as the
@@ -493,6 +494,7 @@ namespace ZENVETO
                 MessageBox.Show("La commande est en cours de traitement, la modification n'est plus possible...");
                 DgArticles.Enabled = false;
                 BtnSave.Enabled = false;
+                return;
             }
             else
             {
@@ -639,7 +641,7 @@ namespace ZENVETO
                 Gfx.DrawString(DgArticles.Rows[_i].Cells["CodeInterne"].Value.ToString(), PrinterFont.xPFf10Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(TorviZa.GlobalVar.MargeGaucheA4 + 45), _readWriteData.MmToPixel(TorviZa.GlobalVar.MargeHautA4 + Ligne), _readWriteData.MmToPixel(5), _readWriteData.MmToPixel(5)), XStringFormats.CenterLeft);
                 Gfx.DrawString(DgArticles.Rows[_i].Cells["Designation"].Value.ToString(), PrinterFont.xPFf10Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(TorviZa.GlobalVar.MargeGaucheA4 + 65), _readWriteData.MmToPixel(TorviZa.GlobalVar.MargeHautA4 + Ligne), _readWriteData.MmToPixel(10), _readWriteData.MmToPixel(5)), XStringFormats.CenterLeft);
                 Gfx.DrawString(DgArticles.Rows[_i].Cells["Conditionnement"].Value.ToString(), PrinterFont.xPFf10Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(TorviZa.GlobalVar.MargeGaucheA4 + 150), _readWriteData.MmToPixel(TorviZa.GlobalVar.MargeHautA4 + Ligne), _readWriteData.MmToPixel(10), _readWriteData.MmToPixel(5)), XStringFormats.CenterRight);
-                Gfx.DrawString(DgArticles.Rows[_i].Cells["Commande"].Value.ToString(), PrinterFont.xPFf10Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(TorviZa.GlobalVar.MargeGaucheA4 + 180), _readWriteData.MmToPixel(TorviZa.GlobalVar.MargeHautA4 + Ligne), _readWriteData.MmToPixel(10), _readWriteData.MmToPixel(5)), XStringFormats.CenterRight);
+                Gfx.DrawString(DgArticles.Rows[_i].Cells["Commande"].Value?.ToString() ?? "", PrinterFont.xPFf10Normal, XBrushes.Black, new XRect(_readWriteData.MmToPixel(TorviZa.GlobalVar.MargeGaucheA4 + 180), _readWriteData.MmToPixel(TorviZa.GlobalVar.MargeHautA4 + Ligne), _readWriteData.MmToPixel(10), _readWriteData.MmToPixel(5)), XStringFormats.CenterRight);
 
                 // The page is broken after drawing the row at 260 or lower, and the next row
                 // starts at 50 on the new page under repeated column headings.
@@ -704,7 +706,7 @@ namespace ZENVETO
             {
                 CultureInfo ci = new CultureInfo("fr-Fr");
                 Lendemain = ci.DateTimeFormat.GetDayName(DateTime.Now.AddDays(1).DayOfWeek).ToString();
-                _commandeService.DeleteFollowingCommandeNonFood(IdSite, CbJour.Text);
+                _commandeService.DeleteFollowingCommandeNonFood(IdSite, AncienJourCommande);
                 AncienJourCommande = CbJour.Text;
                 InitDataGrid();
                 VerificationPresenceCommandeDuJour();
@@ -783,7 +785,7 @@ namespace ZENVETO
             // Accès direct à la cellule immédiatement à DROITE de la cellule active.
             if (btnName == "BtnRight")
             {
-                if (DgArticles.CurrentCell.ColumnIndex < (DgArticles.Columns.Count))
+                if (DgArticles.CurrentCell.ColumnIndex < DgArticles.Columns["Commande"].Index)
                 {
                     DgArticles.CurrentCell = DgArticles[DgArticles.CurrentCell.ColumnIndex + 1, DgArticles.CurrentRow.Index];
                 }

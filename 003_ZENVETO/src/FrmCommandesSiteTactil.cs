@@ -161,6 +161,7 @@ namespace ZENVETO
             {
                 MessageBox.Show("Option non disponible, veuillez contacter l'administrateur... " + MyUser.Level.ToString());
                 Application.Exit();
+                return;
             }
 
             // This assignment fires SelectedIndexChanged, but ProgramLoaded is still false, so the
@@ -976,7 +977,7 @@ namespace ZENVETO
                     }
                     break;
                 case "BtnRight":
-                    if (DgStockCourant.CurrentCell.ColumnIndex < DgStockCourant.Columns.Count)
+                    if (DgStockCourant.CurrentCell.ColumnIndex < DgStockCourant.Columns["Commande"].Index)
                     {
                         DgStockCourant.CurrentCell = DgStockCourant[DgStockCourant.CurrentCell.ColumnIndex + 1, DgStockCourant.CurrentRow.Index];
                     }

@@ -70,6 +70,7 @@ namespace ZENVETO
             {
                 MessageBox.Show("Option non disponible, veuillez contacter l'administrateur... " + MyUser.Level.ToString());
                 Application.Exit();
+                return;
             }
 
             MyFact = MyFact.ReadDataFactoryFromSql();

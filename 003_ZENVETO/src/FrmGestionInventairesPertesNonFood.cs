@@ -59,12 +59,12 @@ namespace ZENVETO
             DgStockCourant.Dock = DockStyle.Fill;
             DgData.Dock = DockStyle.Fill;
 
-            // Application.Exit only posts the shutdown, so the rest of this handler still runs
-            // after the message.
+            // Application.Exit only posts the shutdown, so the handler returns after the message.
             if (!_readWriteData.CheckLevelAcces("GestionInventairesPertesNonFood", MyUser.Level))
             {
                 MessageBox.Show("Option non disponible, veuillez contacter l'administrateur... " + MyUser.Level);
                 Application.Exit();
+                return;
             }
             MyFact = MyFact.ReadDataFactoryFromSql();
             LblUserProgramme.Text = MyUser.Nom + " (" + MyUser.Level + ")";

@@ -41,12 +41,12 @@ namespace ZENVETO
 
             LblIdSite.Text = "0";
             // CheckLevelAcces is called with the screen key "GestionSites". Application.Exit only
-            // posts the shutdown and returns, so the rest of the load still runs after the
-            // message.
+            // posts the shutdown and returns, so the load returns after the message.
             if ((_readWriteData.CheckLevelAcces("GestionSites", MyUser.Level) == false))
             {
                 MessageBox.Show("Option non disponible, veuillez contacter l'administrateur... " + MyUser.Level);
                 Application.Exit();
+                return;
             }
             LoadDataTodataGrid();
             // The field panel is filled by hand once here, because the SelectionChanged events
