@@ -478,7 +478,7 @@ namespace ZENVETO
             FrmPrinterChoice frmPrinterChoice = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmPrinterChoice>();
             // Registry.GetValue returns "Missing" when the value is absent, but null when the key
             // itself does not exist.
-            FrmPrinterChoice._PrinterChoice = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\", "PrinterDefaultA4", "Missing").ToString()!;
+            FrmPrinterChoice._PrinterChoice = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Software\\Zenveto\\", "PrinterDefaultA4", "Missing")?.ToString() ?? "Missing";
             FrmPrinterChoice._AddPreview = true;
             frmPrinterChoice.ShowDialog();
             // The choice dialog writes its result back to the static _PrinterChoice. "NoPrint"
