@@ -227,6 +227,8 @@ namespace ZENVETO
                 {
                     // commande en cour d'utilisation
                     MessageBox.Show("Commande en cours d'utilisation par " + _ListFollowingCommande[0].CommandeUseBy + " sur " + _ListFollowingCommande[0].CommandeUseOnMachine + ". Chargement impossible.");
+                    this.DgStockCourant.Enabled = false;
+                    this.BtnSave.Enabled = false;
                     return;
                 }
             }
@@ -607,8 +609,7 @@ namespace ZENVETO
         }
 
         /// <summary>
-        /// Turns every negative order into its absolute value by dropping the first character of
-        /// its text: -3 becomes "3".
+        /// Sets every negative order to 0: -3 becomes 0.
         /// </summary>
         private void CalculQuantites()
         {
@@ -616,7 +617,7 @@ namespace ZENVETO
             {
                 if (Convert.ToInt32(DgStockCourant.Rows[i].Cells["Commande"].Value) < 0)
                 {
-                    DgStockCourant.Rows[i].Cells["Commande"].Value = DgStockCourant.Rows[i].Cells["Commande"].Value.ToString().Substring(1);
+                    DgStockCourant.Rows[i].Cells["Commande"].Value = 0;
                 }
             }
         }
@@ -644,6 +645,7 @@ namespace ZENVETO
                 MessageBox.Show("La commande est en cours de traitement, la modification n'est plus possible...");
                 this.DgStockCourant.Enabled = false;
                 this.BtnSave.Enabled = false;
+                return;
             }
             else
             {
