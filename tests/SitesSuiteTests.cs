@@ -270,6 +270,7 @@ public class SitesSuiteTests
         s.NewFacture(d.NewSite("FACAUTRE"), d.NewRecipe("Tarte autre", "44"), 1, 4m);
         var recette = d.NewRecipe("Galette facturée", "43");
         s.NewLivraison(site, recette, DateTime.Today.AddDays(-1), 10);
+        s.NewLivraison(site, d.NewRecipe("Galette retirée", "45"), DateTime.Today.AddDays(-1), 10);
 
         var form = provider.GetRequiredService<FrmFactures>();
         d.Run(() => Session.Show(form));
@@ -284,6 +285,10 @@ public class SitesSuiteTests
         var ligne = grille.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Plu"].Value.ToString() == "43");
         ligne.Cells["Quantite"].Value = "8";
         d.Run(() => SitesSuiteData.RaiseCell(grille, "OnCellEndEdit", grille.Columns["Quantite"].Index, ligne.Index));
+        // A line set to 0 is dropped, and its old total with it.
+        var retiree = grille.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Plu"].Value.ToString() == "45");
+        retiree.Cells["Quantite"].Value = "0";
+        d.Run(() => SitesSuiteData.RaiseCell(grille, "OnCellEndEdit", grille.Columns["Quantite"].Index, retiree.Index));
         var boxes = d.Run(() => barre.Items["BtnSave"].PerformClick(), "y"); // "Numero de facture existant! continuer et remplacer ?" Yes
         form.Close();
 

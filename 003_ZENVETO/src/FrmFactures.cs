@@ -185,21 +185,25 @@ public partial class FrmFactures : Form
                     if (LblSiteInterneExterne.Text == "INT")
                     {
                         if (FitRow is null)
-                            DgFactureDetail.Rows[n].Cells["PrixUnitaire"].Value = "NULL";
+                            prix = "0";
                         else
+                        {
                             if(Convert.ToDecimal(LblCoeficientCalculPrixVenteShop.Text) != 0)
                                 majoration = FitRow.FitPrixVenteFinal / 100 * Convert.ToDecimal(LblCoeficientCalculPrixVenteShop.Text);
-                        prix = (FitRow!.FitPrixVenteFinal + majoration).ToString("0.00");
+                            prix = (FitRow.FitPrixVenteFinal + majoration).ToString("0.00");
+                        }
                     }
 
                     if (LblSiteInterneExterne.Text == "EXT")
                     {
                         if (FitRow is null)
-                            DgFactureDetail.Rows[n].Cells["PrixUnitaire"].Value = "NULL";
+                            prix = "0";
                         else
+                        {
                             if(Convert.ToDecimal(LblCoeficientCalculPrixVenteShop.Text) != 0)
                                 majoration = FitRow.FitPrixVenteFinal / 100 * Convert.ToDecimal(LblCoeficientCalculPrixVenteShop.Text);
-                        prix = (FitRow!.FitPrixVenteFinal + majoration).ToString("0.00");
+                            prix = (FitRow.FitPrixVenteFinal + majoration).ToString("0.00");
+                        }
                     }
 
                     // The values must stay in the column order set by InitDgFactureAdmin:
@@ -357,7 +361,7 @@ public partial class FrmFactures : Form
         {
             if (DgFactureDetail.CurrentCell.ColumnIndex < DgFactureDetail.CurrentRow.Cells["TotalLigne"].ColumnIndex)
                 SendKeys.Send("{RIGHT}");
-            else
+            else if (DgFactureDetail.CurrentRow.Index + 1 < DgFactureDetail.Rows.Count)
                 DgFactureDetail.CurrentCell = DgFactureDetail[DgFactureDetail.CurrentRow.Cells["Plu"].ColumnIndex, DgFactureDetail.CurrentRow.Index + 1];
             e.Handled = true;
         }
@@ -433,10 +437,14 @@ public partial class FrmFactures : Form
                 // here.
                 DgFactureDetail.Rows[i].Cells["Plu"].Style.BackColor = Color.FromArgb(Convert.ToInt32(DgFactureDetail.Rows[i].Cells["GroupeCouleur"].Value.ToString()[..3]), Convert.ToInt32(DgFactureDetail.Rows[i].Cells["GroupeCouleur"].Value.ToString().Substring(3, 3)), Convert.ToInt32(DgFactureDetail.Rows[i].Cells["GroupeCouleur"].Value.ToString().Substring(6, 3)));
                 // The line total is recomputed only when the quantity is positive. Example: 3 x
-                // 12.50 = "37.5000" (4 decimals). With quantity 0 the previous total stays in the
-                // cell and is still added to the totals below.
+                // 12.50 = "37.5000" (4 decimals). Otherwise the line total is set to 0, as such
+                // lines are not saved.
+                if (string.IsNullOrEmpty(Convert.ToString(DgFactureDetail.Rows[i].Cells["Quantite"].Value)))
+                    DgFactureDetail.Rows[i].Cells["Quantite"].Value = "0";
                 if (Convert.ToDecimal(DgFactureDetail.Rows[i].Cells["Quantite"].Value) > 0)
                     DgFactureDetail.Rows[i].Cells["TotalLigne"].Value = (Convert.ToDecimal(DgFactureDetail.Rows[i].Cells["Quantite"].Value) * Convert.ToDecimal(DgFactureDetail.Rows[i].Cells["PrixUnitaire"].Value)).ToString("0.0000");
+                else
+                    DgFactureDetail.Rows[i].Cells["TotalLigne"].Value = 0m.ToString("0.0000");
 
                 //calcul des totaux generaux
                 PrixTotalLigne = PrixTotalLigne + Convert.ToDecimal(DgFactureDetail.Rows[i].Cells["TotalLigne"].Value);
