@@ -109,8 +109,11 @@ namespace ZENVETO
                 MessageBox.Show("Une erreur est survenu, pas d'enregistrement...");
             }
             PS.Close();
-            // The flag is cleared whichever way the save went.
-            TextChange = false;
+            // The flag is cleared only when the save succeeded.
+            if (IdEnreg > 0)
+            {
+                TextChange = false;
+            }
             BtnDelete.Enabled = true;
 
         }
