@@ -188,7 +188,8 @@ namespace ZENVETO
         /// <summary>
         /// This rebuilds both grids from scratch: the left grid holds one row per article, and the
         /// right grid holds per-site quantity pairs in matching rows. Rows are aligned by index, so
-        /// both grids must always have the same RowCount. It always returns 0.
+        /// both grids must always have the same RowCount. It returns 0, or 1 when the detail grid
+        /// cannot be sized.
         /// </summary>
         private int InitDataGrid()
         {
@@ -268,6 +269,7 @@ namespace ZENVETO
             {
                 MessageBox.Show("Pour utiliser la gestion , vous devez avoir au moins un articles et un group attribué a l'article..." + err);
                 Close();
+                return 1;
             }
 
             DgStockCourantDetail.RowCount = Articles.Count;
@@ -657,7 +659,7 @@ namespace ZENVETO
             // the even indexes.
             for (int j = 0; j < DgStockCourantDetail.Columns.Count; j += 2)
             {
-                calcul += Convert.ToInt32(DgStockCourantDetail.CurrentRow.Cells[j].Value);
+                if (int.TryParse(Convert.ToString(DgStockCourantDetail.CurrentRow.Cells[j].Value), out int quantite)) calcul += quantite;
             }
             DgStockCourant.CurrentRow.Cells["TotalLigne"].Value = calcul;
         }
@@ -694,6 +696,8 @@ namespace ZENVETO
             BtnBlockageCommandesMagasins.BackColor = Color.LightGreen;
 
             // Ecriture dans la bdd pour déblocage
+            _parametreGeneraux.BlockageCommandesNonFoodSites = "NON";
+            _parametreGeneraux.BlockageCommandesNonFoodSitesJour = CbJour.Text;
             _commandesService.UpdateBloquageCommande("NON", CbJour.Text);
 
             _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Save Archive commande non food  SUCCESS User: " + TorviZa.Models.MyUser.Nom, this.Name);
