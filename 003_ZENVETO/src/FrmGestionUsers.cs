@@ -50,6 +50,7 @@ namespace ZENVETO {
 
       private void CheckComponentClicked(int columnIndex, int rowIndex) { 
 
+         if (rowIndex < 0) return;
          var id= Convert.ToInt32(DgUsers.Rows[rowIndex].Cells["UserId"].Value);
          // Index 1 is the Voir button column. Clicks in other columns do nothing.
          if (columnIndex == 1) {

@@ -417,6 +417,7 @@ namespace ZENVETO
         /// </summary>
         private void DgStatAdmin_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             FrmStatParDetailGroupesUnSiteTactil frmStatParDetailGroupesUnSite = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmStatParDetailGroupesUnSiteTactil>();
 
             FrmStatParDetailGroupesUnSiteTactil._IdSite = IdSite;
