@@ -190,6 +190,7 @@ namespace ZENVETO
             // Space toggles the flag columns, which are read-only so they cannot be typed into.
             // SautPage switches between "OUI" and an empty string, while GroupeActif and
             // GroupeStat switch between "OUI" and "NON". A null value is read as "not OUI".
+            if (DgGroupes.CurrentCell == null || DgGroupes.CurrentRow == null) return;
             if (e.KeyCode == Keys.Space & DgGroupes.CurrentCell.ColumnIndex == DgGroupes.CurrentRow.Cells["SautPage"].ColumnIndex)
             {
                 if (DgGroupes.CurrentRow.Cells["SautPage"].Value == null) DgGroupes.CurrentRow.Cells["SautPage"].Value = "";
