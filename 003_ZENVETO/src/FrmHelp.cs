@@ -122,11 +122,11 @@ namespace ZENVETO
         private void DgHelp_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             //Si ce n'est pas l'ADMIN, télécharger le fichier
-            if (MyUser.Level < 99)
+            if (MyUser.Level < 100)
             {
-                // Only levels below 99 download and view; level 99 falls through to the delete
-                // path even though it sees no Delete column, since the grid shows it only above
-                // 99. Row data comes from CurrentRow, not e.RowIndex; the FileName cell must be
+                // Only levels below 100 download and view, matching the grid, which shows the
+                // Delete column only above 99.
+                // Row data comes from CurrentRow, not e.RowIndex; the FileName cell must be
                 // non-null or this throws.
                 _fileService.DownloadHelpFile(Application.StartupPath, DgHelp.Rows[DgHelp.CurrentRow!.Index].Cells["FileName"].Value!.ToString()!);
 
@@ -214,7 +214,7 @@ namespace ZENVETO
                 case 1:
                     // Column 1 is clickable only for users who download, so only they get the hand
                     // cursor.
-                    if (MyUser.Level < 99)
+                    if (MyUser.Level < 100)
                     {
                         DgHelp.Cursor = Cursors.Hand;
                     }
