@@ -27,6 +27,7 @@ public partial class FrmImpressionFichesMultiples : Form
     private int NombreDeLigneDetailRecette;
     private int Ligne;
     private string fileName;
+    private bool ImpressionUnique;
 
     private readonly IImpressionService _impressionService;
     private readonly IZaltariaUserSession _userSession;
@@ -396,6 +397,7 @@ public partial class FrmImpressionFichesMultiples : Form
         fileName = Path.GetTempPath() + "\\ZENVETOTmp" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".Pdf";
 
 
+        ImpressionUnique = true;
         PrintReportPDF();
         // PrintReportPDF adds a footer only to pages it closes early. The last page always gets
         // its footer here before saving.
@@ -426,7 +428,7 @@ public partial class FrmImpressionFichesMultiples : Form
 
     
     /// <summary>
-    /// Draws every recipe whose count is above zero. Each has a header, one 5 mm line per named
+    /// Draws every recipe whose count is above zero, or only the current one for a single print. Each has a header, one 5 mm line per named
     /// ingredient, and a totals bar. A new page starts when the next block may not fit.
     /// </summary>
     private void PrintReportPDF()
@@ -446,7 +448,8 @@ public partial class FrmImpressionFichesMultiples : Form
         // only the recipes given a count.
         for (var j = 0; j < DgRecettes.Rows.Count; j++)
         {
-            if (Convert.ToInt32(DgRecettes.Rows[j].Cells["Nombre"].Value) > 0)
+            if (Convert.ToInt32(DgRecettes.Rows[j].Cells["Nombre"].Value) > 0 &&
+                (!ImpressionUnique || j == DgRecettes.CurrentRow.Index))
             {
                 // Both reads must come before drawing, because the lines below come from the
                 // component grid that ReadDataFitDetail fills.
@@ -526,7 +529,7 @@ public partial class FrmImpressionFichesMultiples : Form
                         Gfx.DrawString(MyUcComposants._DgComposants.Rows[i].Cells["Nom"].Value.ToString(),
                             PrinterFont.xPFf10Normal, XBrushes.Black,
                             _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 5),
-                            _readWriteData.MmToPixel(Ligne + 1));
+                            _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + Ligne + 1));
 
                         // The unit quantity is shown for one portion. The net and gross columns
                         // show it scaled by the count.
@@ -702,6 +705,7 @@ public partial class FrmImpressionFichesMultiples : Form
         _document = new PdfDocument();
         NumeroPage = 1;
         fileName = Path.GetTempPath() + "\\ZENVETOTmp" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".Pdf";
+        ImpressionUnique = false;
         PrintReportPDF();
         _pdfGenerator.PageBas(mPage, Gfx, NumeroPage, "");
         _document.Save(fileName);
