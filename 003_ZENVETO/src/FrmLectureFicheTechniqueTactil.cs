@@ -171,8 +171,7 @@ namespace ZENVETO
             TxtDesciption.Text = queryResult.FitDescription;
             LblChaineAllergenes = queryResult.FitChaineAllergenes;
             QueryAllergenes();
-            // A missing or unreadable photo is ignored, so the picture box keeps whatever image it
-            // showed before.
+            // A missing or unreadable photo is ignored, and the picture box is left blank.
             try
             {
                 MemoryStream memStreamPicture = new MemoryStream(queryResult.FitPhoto1);
@@ -180,6 +179,7 @@ namespace ZENVETO
             }
             catch
             {
+                PbPhoto1.BackgroundImage = null;
             }
             try
             {
@@ -188,6 +188,7 @@ namespace ZENVETO
             }
             catch
             {
+                PbPhoto2.BackgroundImage = null;
             }
             try
             {
@@ -196,6 +197,7 @@ namespace ZENVETO
             }
             catch
             {
+                PbPhoto3.BackgroundImage = null;
             }
             // The pictogram slots are filled from FitLogo1 to FitLogo9 and then FitLogo0. Slot 0
             // is the leftmost box on screen and is passed first to the print layout.
