@@ -185,8 +185,8 @@ namespace ZENVETO
 
             // Nom takes whatever width the five fixed columns leave. For example, a 925-pixel grid
             // minus 150 × 3 + 120 × 2 = 690 leaves 235 pixels. If the grid is narrower than 690
-            // the result goes negative and the width assignment throws.
-            DgListing.Columns["Nom"].Width = DgListing.Width - (DgListing.Columns["NomMarque"].Width + DgListing.Columns["NomFamille"].Width + DgListing.Columns["NomFournisseur"].Width + DgListing.Columns["DateCreation"].Width + DgListing.Columns["DateUpdateFiche"].Width);
+            // the width is held at the column's minimum width.
+            DgListing.Columns["Nom"].Width = Math.Max(DgListing.Columns["Nom"].MinimumWidth, DgListing.Width - (DgListing.Columns["NomMarque"].Width + DgListing.Columns["NomFamille"].Width + DgListing.Columns["NomFournisseur"].Width + DgListing.Columns["DateCreation"].Width + DgListing.Columns["DateUpdateFiche"].Width));
         }
 
         #endregion "Methods"
