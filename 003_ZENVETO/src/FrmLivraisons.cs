@@ -120,9 +120,11 @@ namespace ZENVETO
                 NewRecord = false;
             }
             // Answering No leaves the grid with order quantities only, while NewRecord stays false
-            // from the lookup. Saving after that reuses the current NumeroBl.
+            // from the lookup. Saving after that reuses the number of the existing note.
             if (btnresponce == DialogResult.No)
             {
+                NumeroBl = (int)livraisons[0].Numero;
+                LblNumeroBl.Text = NumeroBl.ToString();
                 return;
             }
             if (btnresponce == DialogResult.Yes)
@@ -176,8 +178,8 @@ namespace ZENVETO
             }
 
             // Past delivery dates are refused unless the user has the out-of-date permission. The
-            // comparison is against DateTime.Now including the time of day.
-            if (!MyUser.AutoriseChangementBonLivraisonHorsDate && DtpLivraison.Value < DateTime.Now)
+            // comparison is made on the date only, so today is accepted.
+            if (!MyUser.AutoriseChangementBonLivraisonHorsDate && DtpLivraison.Value.Date < DateTime.Now.Date)
             {
                 MessageBox.Show("Date de livraison inférieur a la date du jour...");
                 return false;
@@ -235,6 +237,8 @@ namespace ZENVETO
                 }
                 if (btnresponce == DialogResult.No)
                 {
+                    NumeroBl = (int)livraisons[0].Numero;
+                    LblNumeroBl.Text = NumeroBl.ToString();
                     return;
                 }
                 if (btnresponce == DialogResult.Yes)
