@@ -40,6 +40,15 @@ namespace ZENVETO
             LblDossier.Text = "Dossier: " + _LblDossier;
 
             var users = _usersService.GetAll();
+            UserName = new string[users.Count];
+            UserLevel = new int[users.Count];
+            UserLogin = new string[users.Count];
+            UserPassword = new string[users.Count];
+            UserEMail = new string[users.Count];
+            IdUserName = new short[users.Count];
+            UserSiteOnly = new bool[users.Count];
+            UserProduction = new bool[users.Count];
+            AutoriseChangementBonLivraisonHorsDate = new bool[users.Count];
             if (users.Count == 0)
             {
                 MessageBox.Show(MessageBox01);
