@@ -265,9 +265,9 @@ public partial class FrmMassEdit : Form
                                         ? dataGrid.Rows[firstSelectedCell.RowIndex].Cells[firstSelectedCell.ColumnIndex].Value.ToString()
                                         : "";
 
-                // The product-number rule is checked once against the target column before any
+                // The product-number rule is checked once against every selected column before any
                 // cell is written, so an invalid value changes nothing.
-                if (dataGrid.Columns[targetColumnIndex].Name == "NumeroArticle" && !EstNumeroArticleValide(elementToPaste))
+                if (dataGrid.SelectedCells.Cast<DataGridViewCell>().Any(c => c.OwningColumn.Name == "NumeroArticle") && !EstNumeroArticleValide(elementToPaste))
                 {
                     MessageBox.Show("Le numéro de produit (PLU) ne peut contenir que des chiffres.");
                 }
@@ -277,9 +277,9 @@ public partial class FrmMassEdit : Form
                     {
                         dataGrid.SelectedCells[i].Value = elementToPaste;
                         int rowIndex = dataGrid.SelectedCells[i].RowIndex;
-                        // Each row is passed to the service with the pasted value and the target
+                        // Each row is passed to the service with the pasted value and the cell's own
                         // column, which keeps the service's item data in step with the grid.
-                        _massEditService.UpdateItems(dataGrid.Rows[rowIndex], targetColumnIndex, elementToPaste);
+                        _massEditService.UpdateItems(dataGrid.Rows[rowIndex], dataGrid.SelectedCells[i].ColumnIndex, elementToPaste);
                     }
                 }
             }
@@ -432,7 +432,7 @@ public partial class FrmMassEdit : Form
 
         // BeginEdit creates the combo box editing control. Opening its list right away lets one
         // click show the choices.
-        if (dataGrid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn && isValidClick)
+        if (isValidClick && dataGrid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
         {
             dataGrid.BeginEdit(true);
             ((ComboBox)dataGrid.EditingControl).DroppedDown = true;
