@@ -197,6 +197,7 @@ public partial class FrmPictogramList : Form
         NewRecord = true;
         TxtNomPictogram.Text = "";
         PbImage.Image = null;
+        PbImage.BackgroundImage = null;
         RechercheImage();
     }
 
