@@ -88,7 +88,7 @@ namespace ZENVETO
             // item i, which the running index below relies on.
             DgStatAdmin.RowCount = 0;
             DgStatAdmin.RowCount = query.Count;
-            DgStatAdmin.ScrollBars = ScrollBars.Horizontal;
+            DgStatAdmin.ScrollBars = ScrollBars.Vertical;
             DgStatAdmin.RowHeadersVisible = false;
             DgStatAdmin.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             DgStatAdmin.ColumnHeadersVisible = true;

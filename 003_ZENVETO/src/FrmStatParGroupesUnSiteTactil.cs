@@ -131,7 +131,7 @@ namespace ZENVETO
             // cell values and highlight colours do not carry over into the new rows.
             DgStatAdmin.RowCount = 0;
             DgStatAdmin.RowCount = groupsStat.Count;
-            DgStatAdmin.ScrollBars = ScrollBars.Horizontal;
+            DgStatAdmin.ScrollBars = ScrollBars.Vertical;
             DgStatAdmin.RowHeadersVisible = false;
             DgStatAdmin.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             DgStatAdmin.ColumnHeadersVisible = true;
