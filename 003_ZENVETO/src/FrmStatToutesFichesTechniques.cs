@@ -391,6 +391,8 @@ namespace ZENVETO
                 DgStatAdmin.Rows[DgStatAdmin.RowCount - 1].Cells["Rendement"].Value =
                     ((Convert.ToDecimal(DgStatAdmin.Rows[DgStatAdmin.RowCount - 1].Cells["Pertes"].Value) / Convert.ToDecimal(DgStatAdmin.Rows[DgStatAdmin.RowCount - 1].Cells["Commandes"].Value)) * 100).ToString("#0.00");
             }
+            DgStatAdmin.Rows[DgStatAdmin.RowCount - 1].Visible =
+                !(Convert.ToDecimal(DgStatAdmin.Rows[DgStatAdmin.RowCount - 1].Cells["Rendement"].Value) < GlobalVar.PourcentagePerteStatistiquePourMiseEnCouleur);
 
         }
         /// <summary>
