@@ -336,7 +336,11 @@ public class FilesTests : IDisposable
             Ui.Type(Session.Find<TextBox>(form, "TxtNumeroDocument"), "BL-7781");
             Assert.Equal("Marc", Session.Find<TextBox>(form, "TxtNomChauffeur").Text);
             Assert.Equal("L2024-118", Session.Find<DataGridView>(form, "DgDetailReceptionDetail").Rows[0].Cells["NumeroLot"].Value);
+            // A number that no reception has, typed after a load, is saved as a new reception.
+            Ui.Type(Session.Find<TextBox>(form, "TxtNumeroDocument"), "BL-7782");
+            Ui.Field<ToolStripButton>(form, "BtnSave").PerformClick();
         }
+        Assert.Equal((header.Id, "Marc"), (Fresh<ITracabiliteLotsInService>().GetByNumeroAndFournisseur("BL-7781", fournisseur)?.Id, Fresh<ITracabiliteLotsInService>().GetByNumeroAndFournisseur("BL-7782", fournisseur)?.NomChauffeur));
     }
 
     [Fact]

@@ -260,7 +260,7 @@ namespace ZENVETO
         {
             // The quantity is written back as a decimal first, so the switch below works on a
             // number and not the typed text.
-            DgDetailReceptionDetail.CurrentRow.Cells["Quantite"].Value = Convert.ToDecimal(DgDetailReceptionDetail.CurrentRow.Cells["Quantite"].Value);
+            DgDetailReceptionDetail.CurrentRow.Cells["Quantite"].Value = decimal.TryParse(Convert.ToString(DgDetailReceptionDetail.CurrentRow.Cells["Quantite"].Value), out decimal QuantiteSaisie) ? QuantiteSaisie : 0m;
 
             switch (DgDetailReceptionDetail.CurrentRow.Cells["Unite"].Value as string)
             {
@@ -498,7 +498,7 @@ namespace ZENVETO
                             Description = DgDetailReceptionDetail.Rows[i].Cells["Description"].Value.ToString().Trim(),
                             Unite = DgDetailReceptionDetail.Rows[i].Cells["Unite"].Value.ToString().Trim(),
                             Quantite = Convert.ToDecimal(DgDetailReceptionDetail.Rows[i].Cells["Quantite"].Value),
-                            QuantiteCalculeeEnGramme = Convert.ToDecimal(DgDetailReceptionDetail.Rows[i].Cells["QuantiteCalculeeEnGramme"].Value),
+                            QuantiteCalculeeEnGramme = string.IsNullOrEmpty(Convert.ToString(DgDetailReceptionDetail.Rows[i].Cells["QuantiteCalculeeEnGramme"].Value)) ? 0m : Convert.ToDecimal(DgDetailReceptionDetail.Rows[i].Cells["QuantiteCalculeeEnGramme"].Value),
                             NumeroLot = DgDetailReceptionDetail.Rows[i].Cells["NumeroLot"].Value.ToString().Trim(),
                             EtatGeneralProduit = DgDetailReceptionDetail.Rows[i].Cells["EtatGeneralProduit"].Value.ToString().Trim(),
                             Dlc = DgDetailReceptionDetail.Rows[i].Cells["Dlc"].Value.ToString(),
@@ -561,7 +561,7 @@ namespace ZENVETO
                 TxtNumeroDocument.Text.Trim(),
                 Convert.ToInt32(LblIdFournisseur.Text));
 
-            if (header is null) return;
+            if (header is null) { LblIdTracInAdmin.Text = "0"; return; }
 
             /* petits reset */
             BuildDgReception();
