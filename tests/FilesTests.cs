@@ -405,7 +405,7 @@ public class FilesTests : IDisposable
             Session.Find<TextBox>(form, "TxtLogin").Text = "paul";
             Session.Find<TextBox>(form, "TxtPassword").Text = "abc";
             Ui.Field<ToolStripButton>(form, "BtnValider").PerformClick();
-            Assert.True(form.IsDisposed);
+            Assert.False(form.IsDisposed);
         }
         Assert.DoesNotContain("paul", Fresh<IUsersService>().GetAll().Select(u => u.Login));
 

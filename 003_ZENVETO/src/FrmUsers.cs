@@ -228,7 +228,6 @@ public partial class FrmUsers : Form
         if (TxtLevel.Text.Length == 0 || TxtLogin.Text.Length < 3 || TxtNomPrenom.Text.Length < 5 || TxtPassword.Text.Length < 5)
         {
             MessageBox.Show("Les champs sont obligatoires avec minimum 5 caractères dans le mot de passe...");
-            Close();
             return;
         }
 
