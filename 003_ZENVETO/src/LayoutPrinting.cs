@@ -847,6 +847,8 @@ namespace ZENVETO
             Ligne = PremiereLigneImpression;
             int NbIngredients = 0;
             decimal TotalQuantiteIngredients = 0;
+            TotalQuantiteMelange = 0;
+            TotalQuantiteIngredientPremier = 0;
 
             TraceRectangleEtFill(e, GlobalVar.MargeGaucheA4, GlobalVar.MargeHautA4 + Ligne, 70, 5, Color.LightGray, "RF");
             e.Graphics.DrawString("Ingrédients", PrinterFont.PF8Normal, Brushes.Black, MmToP(GlobalVar.MargeGaucheA4 + 2), MmToP(GlobalVar.MargeHautA4 + Ligne + 1));
@@ -1085,7 +1087,7 @@ namespace ZENVETO
                         Rect = new Rectangle(new Point(MmToP(GlobalVar.MargeGaucheA4 + 174), MmToP(GlobalVar.MargeHautA4 + Ligne)), new Size(MmToP(50), MmToP(6)));
                         e.Graphics.DrawString(Convert.ToString(DgIngredients.Rows[mLigne].Cells["MiniRemarque"].Value), PrinterFont.PF8Normal, Brushes.Black, Rect, StrFormat);
                         e.Graphics.DrawLine(Pens.Black, MmToP(GlobalVar.MargeGaucheA4 + 3), MmToP(GlobalVar.MargeHautA4 + Ligne + 4), MmToP(GlobalVar.LargeurPageA4Portrait - GlobalVar.MargeDroiteA4), MmToP(GlobalVar.MargeHautA4 + Ligne + 4));
-                        Ligne = Ligne + 2;
+                        Ligne = Ligne + 5;
                         TotalQuantiteIngredients = TotalQuantiteIngredients + QuantiteAffichee(Unit, Quantity);
                     }
                 }
@@ -1113,7 +1115,7 @@ namespace ZENVETO
             NbIngredients = 0;
             for (int mLigne = 0; mLigne < DgLogistique.Rows.Count; mLigne++)
             {
-                DgIngredients.Rows[mLigne].Cells["Quantite"].Value = Convert.ToDecimal(DgIngredients.Rows[mLigne].Cells["Quantite"].Value);
+                DgLogistique.Rows[mLigne].Cells["Quantite"].Value = Convert.ToDecimal(DgLogistique.Rows[mLigne].Cells["Quantite"].Value);
                 if (DgLogistique.Rows[mLigne].Cells["Nom"].Value.ToString().Length > 0)
                 {
                     NbIngredients = NbIngredients + 1;
