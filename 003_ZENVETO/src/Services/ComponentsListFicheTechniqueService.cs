@@ -199,7 +199,7 @@ namespace ZENVETO.Services
             {
                 ClearSelection();
                 var filteredSearch = FilterListBySearch(searchString);
-                // If the search alone matches nothing, the grid keeps its current data source.
+                // If the search alone matches nothing, the empty search result is bound.
                 if (filteredSearch.Count > 0)
                 {
                     dt = filteredSearch.ToDataTable();
@@ -219,6 +219,7 @@ namespace ZENVETO.Services
                     _columnsService.SetVisibilityWhenFichesAreDataTable(dataGrid);
                     return;
                 }
+                dataGrid.DataSource = filteredSearch;
             }
             else if (filterString.Length == 0 && searchString != "")
             {

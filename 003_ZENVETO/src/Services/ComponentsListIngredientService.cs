@@ -175,7 +175,7 @@ internal class ComponentsListIngredientService : IComponentsListService
         {
             ClearSelection();
             ZENVETO.Models.SortableBindingList<TorviZa.Models.ComponentsListIngredientModel> filtered = FilterListBySearch(searchString);
-            // With no search match the grid is left on its current source, and only the selection
+            // With no search match the empty search result is bound directly, and the selection
             // is cleared.
             if (filtered.Count > 0)
             {
@@ -183,6 +183,10 @@ internal class ComponentsListIngredientService : IComponentsListService
                 System.Data.DataRow[] array = original.Select(text);
                 dataGrid.DataSource = ((array.Length != 0) ? System.Data.DataTableExtensions.CopyToDataTable(array) : original.Clone());
                 _columnsService.SetVisibilityWhenComposantsAreDataTable(dataGrid);
+            }
+            else
+            {
+                dataGrid.DataSource = filtered;
             }
         }
         else if (text.Length == 0 && searchString != "")
