@@ -406,9 +406,9 @@ namespace ZENVETO.Services
                 }
                 else
                 {
-                    // An empty cell writes "" to the property. This only works for string
-                    // properties; any other property type throws.
-                    typeof(ComponentsListFicheTechniqueModel).GetProperty(columnName).SetValue(compo, newValue != null ? Convert.ChangeType(newValue, prop) : "");
+                    // An empty cell writes "" to a string property and null to any other
+                    // property type, which leaves a value type at its default.
+                    typeof(ComponentsListFicheTechniqueModel).GetProperty(columnName).SetValue(compo, newValue != null ? Convert.ChangeType(newValue, prop) : (prop == typeof(string) ? "" : null));
                     CheckColumnAndRecalculate(row, columnIndex, columnName, newValue);
                 }
 
