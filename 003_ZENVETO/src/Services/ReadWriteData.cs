@@ -335,7 +335,7 @@ public class ReadWriteData : IReadWriteData
                 //we start to update
                 ProcessStartInfo startInfo = new ProcessStartInfo
                 {
-                    FileName = Environment.CurrentDirectory + @"\UpdaterX.exe",
+                    FileName = Application.StartupPath + @"\UpdaterX.exe",
                     UseShellExecute = true,
                     Arguments = NameExeAndNameSpaceProgram
                 };
