@@ -215,8 +215,15 @@ namespace ZENVETO
         {
             if (FileOpenDialog.ShowDialog() == DialogResult.OK)
             {
-                TxtMainText.LoadFile(FileOpenDialog.FileName);
-                LblFileWorking.Text = FileOpenDialog.FileName;
+                try
+                {
+                    TxtMainText.LoadFile(FileOpenDialog.FileName);
+                    LblFileWorking.Text = FileOpenDialog.FileName;
+                }
+                catch (Exception er)
+                {
+                    MessageBox.Show(er.Message);
+                }
             }
             
         }
@@ -238,6 +245,9 @@ namespace ZENVETO
                 Page = 0;
                 FrmPrinterChoice._AddPreview = true;
                 FrmPrinterChoiceForm.ShowDialog();
+                if (FrmPrinterChoice._PrinterChoice == "NoPrint" || FrmPrinterChoice._PrinterChoice == "Preview") { return; }
+                MyDocumentToPrint.PrinterSettings.PrinterName = FrmPrinterChoice._PrinterChoice;
+                MyDocumentToPrint.Print();
             }
             else
             {
@@ -283,9 +293,10 @@ namespace ZENVETO
 
         private void MyDocumentToPrint_BeginPrint(object sender, PrintEventArgs e)
         {
-            // Reset the resume index at the start of every print job, or a second preview or print
-            // would begin part-way through the text.
+            // Reset the resume index and page number at the start of every print job, or a second
+            // preview or print would begin part-way through the text.
             this._checkPrint = 0;
+            this.Page = 1;
         }
 
         private void BtnSaveFile_Click(object sender, EventArgs e)
