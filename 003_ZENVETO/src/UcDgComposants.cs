@@ -766,7 +766,7 @@ public partial class UcDgComposants : UserControl
 
         // Toggling "%Et." updates both the grid cell and the matching model line in the parent
         // form. The label is then rebuilt so the printed text follows immediately.
-        if (e.KeyCode == Keys.Add & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["MontrePourcentSurEtiquette"].ColumnIndex)
+        if (e.KeyCode == Keys.Add & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["MontrePourcentSurEtiquette"].ColumnIndex && DgComposants.CurrentRow.Cells["IdComposant"].Value != null)
         {
             var compId = int.Parse(DgComposants.CurrentRow.Cells["IdComposant"].Value.ToString());
             DgComposants.CurrentRow.Cells["MontrePourcentSurEtiquette"].Value = "OUI";
@@ -775,7 +775,7 @@ public partial class UcDgComposants : UserControl
             ((Frames.FrmFicheTechnique)FindForm()).RebuildLabel();
         }
 
-        if (e.KeyCode == Keys.Subtract & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["MontrePourcentSurEtiquette"].ColumnIndex)
+        if (e.KeyCode == Keys.Subtract & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["MontrePourcentSurEtiquette"].ColumnIndex && DgComposants.CurrentRow.Cells["IdComposant"].Value != null)
         {
             var compId = int.Parse(DgComposants.CurrentRow.Cells["IdComposant"].Value.ToString());
             DgComposants.CurrentRow.Cells["MontrePourcentSurEtiquette"].Value = "NON";
@@ -785,7 +785,7 @@ public partial class UcDgComposants : UserControl
 
         // "+" and "-" on "Et." include or exclude the line from the label composition, and the
         // label is rebuilt afterwards.
-        if (e.KeyCode == Keys.Add & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposeEtiquette"].ColumnIndex)
+        if (e.KeyCode == Keys.Add & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposeEtiquette"].ColumnIndex && DgComposants.CurrentRow.Cells["IdComposant"].Value != null)
         {
             var compId = int.Parse(DgComposants.CurrentRow.Cells["IdComposant"].Value.ToString());
             DgComposants.CurrentRow.Cells["ComposeEtiquette"].Value = "OUI";
@@ -799,7 +799,7 @@ public partial class UcDgComposants : UserControl
 
         // The decoration toggles change only the grid and the model. Unlike the label toggles,
         // they do not rebuild the label.
-        if (e.KeyCode == Keys.Add & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposantDeco"].ColumnIndex)
+        if (e.KeyCode == Keys.Add & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposantDeco"].ColumnIndex && DgComposants.CurrentRow.Cells["IdComposant"].Value != null)
         {
             var compId = int.Parse(DgComposants.CurrentRow.Cells["IdComposant"].Value.ToString());
             DgComposants.CurrentRow.Cells["ComposantDeco"].Value = "OUI";
@@ -808,7 +808,7 @@ public partial class UcDgComposants : UserControl
                 ((Frames.FrmFicheTechnique)FindForm()).FicheTechniqueComposants.FirstOrDefault(x => x.IdComposant == compId && x.FTComposee == isComposed).ComposantDeco = "OUI";
             }
         }
-        if (e.KeyCode == Keys.Subtract & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposantDeco"].ColumnIndex)
+        if (e.KeyCode == Keys.Subtract & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposantDeco"].ColumnIndex && DgComposants.CurrentRow.Cells["IdComposant"].Value != null)
         {
             var compId = int.Parse(DgComposants.CurrentRow.Cells["IdComposant"].Value.ToString());
             DgComposants.CurrentRow.Cells["ComposantDeco"].Value = "NON";
@@ -818,7 +818,7 @@ public partial class UcDgComposants : UserControl
             }
         }
 
-        if (e.KeyCode == Keys.Subtract & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposeEtiquette"].ColumnIndex)
+        if (e.KeyCode == Keys.Subtract & DgComposants.CurrentCell.ColumnIndex == DgComposants.CurrentRow.Cells["ComposeEtiquette"].ColumnIndex && DgComposants.CurrentRow.Cells["IdComposant"].Value != null)
         {
             var compId = int.Parse(DgComposants.CurrentRow.Cells["IdComposant"].Value.ToString());
             DgComposants.CurrentRow.Cells["ComposeEtiquette"].Value = "NON";
@@ -857,9 +857,9 @@ public partial class UcDgComposants : UserControl
                     SendKeys.Send("{RIGHT}");
                 }
             }
-            else
+            else if (DgComposants.CurrentRow.Index + 1 < DgComposants.Rows.Count)
             {
-                // On the last row, Index + 1 points past the 35 rows, and that indexer throws.
+                // On the last row, Index + 1 would point past the rows, so the cursor stays put.
                 DgComposants.CurrentCell = DgComposants[DgComposants.CurrentRow.Cells["Nom"].ColumnIndex, DgComposants.CurrentRow.Index + 1];
             }
             e.Handled = true;
@@ -927,6 +927,7 @@ public partial class UcDgComposants : UserControl
         // The id held before the refill is captured first. If the user typed a different name over
         // an existing line, the old component can then be dropped from the model below.
         var currentId = Convert.ToInt32(DgComposants.Rows[IndexRow].Cells["IdComposant"].Value);
+        var currentFTComposee = Convert.ToString(DgComposants.Rows[IndexRow].Cells["FTComposee"].Value);
         if (FTComposee == "NON")
         {
             var MyRecord = _ucdgService.GetComposant(IdComposant);
@@ -1066,9 +1067,9 @@ public partial class UcDgComposants : UserControl
 
         // When the row held another component before, that old entry is removed so that the model
         // does not keep a line the grid no longer shows.
-        if (currentId != IdComposant && ((Frames.FrmFicheTechnique)FindForm()).FicheTechniqueComposants != null)
+        if ((currentId != IdComposant || currentFTComposee != FTComposee) && ((Frames.FrmFicheTechnique)FindForm()).FicheTechniqueComposants != null)
         {
-            var foundComposant = ((Frames.FrmFicheTechnique)FindForm()).FicheTechniqueComposants.FirstOrDefault(x => x.IdComposant == currentId && x.FTComposee == FTComposee);
+            var foundComposant = ((Frames.FrmFicheTechnique)FindForm()).FicheTechniqueComposants.FirstOrDefault(x => x.IdComposant == currentId && x.FTComposee == currentFTComposee);
             ((Frames.FrmFicheTechnique)FindForm()).FicheTechniqueComposants.Remove(foundComposant);
         }
 
@@ -1157,7 +1158,9 @@ public partial class UcDgComposants : UserControl
         //Le focus est sur la cellule de la quantité
         if (e.ColumnIndex == DgComposants.CurrentRow.Cells["Quantite"].ColumnIndex && DgComposants.CurrentRow.Cells["Nom"].Value != null)
         {
-            // A zero quantity is refused with a message and triggers no recalculation.
+            // A zero quantity is refused with a message and triggers no recalculation. A cleared
+            // cell holds DBNull and counts as zero.
+            if (DgComposants.CurrentRow.Cells["Quantite"].Value is DBNull) DgComposants.CurrentRow.Cells["Quantite"].Value = 0m;
             if (Convert.ToDecimal(DgComposants.CurrentRow.Cells["Quantite"].Value) != decimal.Zero && DgComposants.CurrentRow.Cells["Nom"] != null)
             {
                 // The typed text is stored back as a decimal so that later arithmetic and
