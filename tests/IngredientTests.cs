@@ -22,7 +22,7 @@ namespace Tests;
 /// </summary>
 public class IngredientTests
 {
-    // ---- issue 6 / job 18: the ingredient form ----------------------------------------------
+    // ---- the ingredient form ----------------------------------------------
 
     [Fact]
     public void ANewIngredient_IsSavedAndReopensWithItsValues_AndAPriceChangeReachesTheRecipeThatUsesIt()
@@ -84,7 +84,7 @@ public class IngredientTests
         form.Dispose();
     }
 
-    // ---- job 17: the ingredient list -------------------------------------------------------
+    // ---- the ingredient list -------------------------------------------------------
 
     [Fact]
     public void TheIngredientList_OpensFromTheMenu_SearchesByName_AndCopiesARow()
@@ -106,7 +106,7 @@ public class IngredientTests
         panel.Dispose();
     }
 
-    // ---- job 20: mass edit of the ingredients ----------------------------------------------
+    // ---- mass edit of the ingredients ----------------------------------------------
 
     [Fact]
     public void TheMassEditOfATickedIngredient_SavesItsNewPriceAndFinalPricePerGram_AndRebuildsItsRecipe()
@@ -137,7 +137,7 @@ public class IngredientTests
         panel.Dispose();
     }
 
-    // ---- job 21: visible columns and favourites --------------------------------------------
+    // ---- visible columns and favourites --------------------------------------------
 
     [Fact]
     public void AColumnChosenAndSavedAsFavourite_IsShown_AndTheFavouriteButtonSwitchesBetweenFavouriteAndDefaultColumns()
@@ -166,7 +166,7 @@ public class IngredientTests
         panel.Dispose();
     }
 
-    // ---- job 22: the component price list --------------------------------------------------
+    // ---- the component price list --------------------------------------------------
 
     [Fact]
     public void ThePriceList_ListsEveryComponentWithItsPriceAndCoefficient()
@@ -185,7 +185,7 @@ public class IngredientTests
         form.Dispose();
     }
 
-    // ---- job 25: export of the ingredients -------------------------------------------------
+    // ---- export of the ingredients -------------------------------------------------
 
     [Fact]
     public void TheIngredientExport_WritesEveryIngredientToTheCsvFile()
@@ -207,7 +207,7 @@ public class IngredientTests
         File.Delete(file);
     }
 
-    // ---- job 26: incomplete ingredients ----------------------------------------------------
+    // ---- incomplete ingredients ----------------------------------------------------
 
     [Fact]
     public void TheIncompleteIngredientList_FindsTheIngredientsWithoutABrand_AndOpensOneOnDoubleClick()
@@ -233,7 +233,7 @@ public class IngredientTests
         form.Dispose();
     }
 
-    // ---- job 30: import from an Excel workbook ---------------------------------------------
+    // ---- import from an Excel workbook ---------------------------------------------
 
     [Fact]
     public void AnImportedWorkbook_IsShownRowByRow_SavesEachRowAsAnIngredient_AndTheListThenShowsThemBesideTheOthers()

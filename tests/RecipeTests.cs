@@ -24,7 +24,7 @@ namespace Tests;
 /// </summary>
 public class RecipeTests : IDisposable
 {
-    // ---- job 10: the recipe list -------------------------------------------------------------
+    // ---- the recipe list -------------------------------------------------------------
 
     [Fact]
     public void TheRecipeList_ShowsTheRecipes_SearchesThem_CopiesOneWithCtrlC_AndDeletesTheCopyWithDel()
@@ -58,7 +58,7 @@ public class RecipeTests : IDisposable
         panel.Close();
     }
 
-    // ---- job 11: the recipe form -------------------------------------------------------------
+    // ---- the recipe form -------------------------------------------------------------
 
     [Fact]
     public void ANewRecipe_TakesItsLinesFromThePicker_IsSavedWithItsLabel_AndReopensFromTheList()
@@ -119,7 +119,7 @@ public class RecipeTests : IDisposable
         panel.Close();
     }
 
-    // ---- job 19: mass edit of the ticked recipes ----------------------------------------------
+    // ---- mass edit of the ticked recipes ----------------------------------------------
 
     [Fact]
     public void TheTickedRecipesOfAFilteredList_AreMassEdited_RecalculatedAndSaved()
@@ -158,7 +158,7 @@ public class RecipeTests : IDisposable
         panel.Close();
     }
 
-    // ---- job 21: column choice and favourites ------------------------------------------------
+    // ---- column choice and favourites ------------------------------------------------
 
     [Fact]
     public void TheChosenRecipeColumns_AreShown_AndKeptAsFavourites_ThatTheStarOfAnotherListBringsBack()
@@ -190,7 +190,7 @@ public class RecipeTests : IDisposable
         other.Close();
     }
 
-    // ---- job 12: printing a recipe document --------------------------------------------------
+    // ---- printing a recipe document --------------------------------------------------
 
     [Fact]
     public void EachRecipeDocument_IsPrintedToThePreview_ThroughThePrinterChoice()
@@ -228,7 +228,7 @@ public class RecipeTests : IDisposable
         form.Close();
     }
 
-    // ---- job 13: partial fusion -------------------------------------------------------------
+    // ---- partial fusion -------------------------------------------------------------
 
     [Fact]
     public void WithFusionOn_TheSubRecipesLeftUntickedInThePartialFusion_KeepTheirNameOnTheLabel()
@@ -260,7 +260,7 @@ public class RecipeTests : IDisposable
         form.Close();
     }
 
-    // ---- job 14: where a recipe is used -------------------------------------------------------
+    // ---- where a recipe is used -------------------------------------------------------
 
     [Fact]
     public void TheHierarchyOfASubRecipe_ListsTheRecipesUsingIt_FromTheListAndFromTheForm()
@@ -290,7 +290,7 @@ public class RecipeTests : IDisposable
         panel.Close();
     }
 
-    // ---- job 15: pictograms ------------------------------------------------------------------
+    // ---- pictograms ------------------------------------------------------------------
 
     [Fact]
     public void APictogram_IsRenamedInTheLibrary_AndChosenForTheRecipeByDoubleClick()
@@ -323,7 +323,7 @@ public class RecipeTests : IDisposable
         form.Close();
     }
 
-    // ---- job 16: recipe notes ----------------------------------------------------------------
+    // ---- recipe notes ----------------------------------------------------------------
 
     [Fact]
     public void TheRecipeNote_IsWrittenWithItsLayout_SavedWithTheRecipe_AndPreviewedForPrinting()
@@ -357,7 +357,7 @@ public class RecipeTests : IDisposable
         form.Close();
     }
 
-    // ---- job 23: rebuild all recipes ---------------------------------------------------------
+    // ---- rebuild all recipes ---------------------------------------------------------
 
     [Fact]
     public void RebuildingAllRecipes_RecostsARecipeFromItsIngredientsCurrentPrice_AndListsItAsDone()
@@ -379,7 +379,7 @@ public class RecipeTests : IDisposable
         form.Close();
     }
 
-    // ---- job 24: recipe export -----------------------------------------------------------------
+    // ---- recipe export -----------------------------------------------------------------
 
     [Fact]
     public void TheRecipeExport_WritesEveryRecipeWithItsLabelAndPluToTheCsvFile()
@@ -401,7 +401,7 @@ public class RecipeTests : IDisposable
         File.Delete(file);
     }
 
-    // ---- job 27: production sheets for a day --------------------------------------------------
+    // ---- production sheets for a day --------------------------------------------------
 
     [Fact]
     public void TheProductionSheetsOfTheCountedRecipes_AreWrittenToAPdf()
@@ -424,7 +424,7 @@ public class RecipeTests : IDisposable
         form.Close();
     }
 
-    // ---- job 28: archives against the active recipes ---------------------------------------------
+    // ---- archives against the active recipes ---------------------------------------------
 
     [Fact]
     public void TheArchiveCheck_RenamesArchivedOrdersLossesAndInventoriesToTheCurrentRecipeName()
@@ -447,7 +447,7 @@ public class RecipeTests : IDisposable
         form.Close();
     }
 
-    // ---- job 31: labels to correct -----------------------------------------------------------
+    // ---- labels to correct -----------------------------------------------------------
 
     [Fact]
     public void TheLabelScan_ListsTheRecipeWhoseStoredLabelDiffers_AndExportsTheList()

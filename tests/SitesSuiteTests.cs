@@ -8,7 +8,7 @@ namespace Tests;
 
 public class SitesSuiteTests
 {
-    // ---- job 56: statistics by group ----------------------------------------------------------
+    // ---- statistics by group ----------------------------------------------------------
 
     [Fact]
     public void StatParGroupes_OverAPeriod_ShowOrdersAndLossesPerGroupAndShop_AndPrintTheRecap()
@@ -39,7 +39,7 @@ public class SitesSuiteTests
         form.Close();
     }
 
-    // ---- job 57: statistics of one group, per article -----------------------------------------
+    // ---- statistics of one group, per article -----------------------------------------
 
     [Fact]
     public void StatParDetailGroupes_ADoubleClickedGroup_ShowsItsArticlesPerShop_AndPrintsTheGroup()
@@ -73,7 +73,7 @@ public class SitesSuiteTests
         Assert.Matches(@"(?i)Religieuse stat\s+30\s+120,00\s+5\s+20,00\s+16,67", SitesData.PdfText(pdf));
     }
 
-    // ---- job 58: statistics of all recipes ----------------------------------------------------
+    // ---- statistics of all recipes ----------------------------------------------------
 
     [Fact]
     public void StatToutesFichesTechniques_ShowEveryRecipesOrdersAndLossesPerShop_AndPrintThem()
@@ -103,7 +103,7 @@ public class SitesSuiteTests
         Assert.Matches(@"(?i)Chou stat\s+30\s+120,00\s+5\s+20,00\s+16,67", SitesData.PdfText(pdf));
     }
 
-    // ---- job 59: internal processing of the shops' non-food orders -----------------------------
+    // ---- internal processing of the shops' non-food orders -----------------------------
 
     [Fact]
     public void GestionInterneCommandesNonFood_AQuantityEditedForAShop_IsSavedAndPrinted()
@@ -152,7 +152,7 @@ public class SitesSuiteTests
         }
     }
 
-    // ---- job 61: non-food inventories of all shops --------------------------------------------
+    // ---- non-food inventories of all shops --------------------------------------------
 
     [Fact]
     public void InventairesNonFood_OverAPeriod_ShowEachShopsCountAndValue_AndExportAndPrintThem()
@@ -190,7 +190,7 @@ public class SitesSuiteTests
         form.Close();
     }
 
-    // ---- job 64: delivery notes ---------------------------------------------------------------
+    // ---- delivery notes ---------------------------------------------------------------
 
     [Fact]
     public void Livraisons_AShopsOrderForADay_IsCopiedIntoANumberedDeliveryNote_AndPrinted()
@@ -223,7 +223,7 @@ public class SitesSuiteTests
         Assert.Matches(@"Tarte livrée\s+5,00\s+5,00", SitesData.PdfText(pdf));
     }
 
-    // ---- job 65: invoices and their annex ------------------------------------------------------
+    // ---- invoices and their annex ------------------------------------------------------
 
     [Fact]
     public void Factures_AShopsDeliveriesOverAPeriod_AreInvoicedWithTheirVat_AndTheAnnexPrinted()
@@ -296,7 +296,7 @@ public class SitesSuiteTests
         Assert.Equal((32.48m, 8m), (d.Get<IFactureService>().GetByNumero(numero).MontantTotalHtva, Assert.Single(d.Get<IFactureService>().GetDetailFacture(numero)).Quantite));
     }
 
-    // ---- job 66: the list of sales invoices ----------------------------------------------------
+    // ---- the list of sales invoices ----------------------------------------------------
 
     [Fact]
     public void ListeFactureVentes_AnInvoicePickedInTheList_IsLoadedBackIntoTheInvoiceForm()
@@ -465,18 +465,18 @@ public class SitesSuiteData
     /// The fields of a CSV export's line that starts with `libelle`, under the given headers (the
     /// header line is the one after the title).
     /// </summary>
-    public static (string, string, string, string) CsvLine(string file, string libelle, string a, string b, string c, string e)
+    public static (string, string, string, string) CsvLine(string file, string libelle, string a, string b, string c, string d)
     {
         var lines = File.ReadAllLines(file);
         var headers = lines[1].Split(';').ToList();
         var fields = lines.Single(l => l.StartsWith(libelle + ";", StringComparison.OrdinalIgnoreCase)).Split(';');
         string At(string header) => fields[headers.IndexOf(header)];
-        return (At(a), At(b), At(c), At(e));
+        return (At(a), At(b), At(c), At(d));
     }
 
     /// <summary>What four cells show.</summary>
-    public static (string, string, string, string) Texts(DataGridViewCell a, DataGridViewCell b, DataGridViewCell c, DataGridViewCell e) =>
-        (a.Value?.ToString(), b.Value?.ToString(), c.Value?.ToString(), e.Value?.ToString());
+    public static (string, string, string, string) Texts(DataGridViewCell a, DataGridViewCell b, DataGridViewCell c, DataGridViewCell d) =>
+        (a.Value?.ToString(), b.Value?.ToString(), c.Value?.ToString(), d.Value?.ToString());
 
     /// <summary>Raises a grid's cell event the way the grid itself does (its protected On… method).</summary>
     public static void RaiseCell(DataGridView grid, string onEvent, int column, int row) =>

@@ -10,7 +10,7 @@ namespace Tests;
 
 public class SitesTests
 {
-    // ---- job 39: recipe groups ------------------------------------------------------------------
+    // ---- recipe groups ------------------------------------------------------------------
 
     [Fact]
     public void Groupes_ALineAddedAndNamedInTheGrid_IsSavedAsAGroup()
@@ -32,7 +32,7 @@ public class SitesTests
         Assert.True(form.IsDisposed);
     }
 
-    // ---- job 51: default stock per shop and weekday -------------------------------------------
+    // ---- default stock per shop and weekday -------------------------------------------
 
     [Fact]
     public void StockParDefaut_FromTheMainMenu_ASiteIsChosenAndItsTuesdayStockSaved()
@@ -80,7 +80,7 @@ public class SitesTests
         Assert.Equal(5, Assert.Single(d.Get<IStockSiteDefautService>().GetAllBySiteId(site), s => s.IdArticle == recette).StkDimanche);
     }
 
-    // ---- job 22: component price list ---------------------------------------------------------
+    // ---- component price list ---------------------------------------------------------
 
     [Fact]
     public void ListeComposants_ShowsEachComponentWithItsPrice()
@@ -98,7 +98,7 @@ public class SitesTests
         form.Close();
     }
 
-    // ---- job 49: a customer licence in the maker's administration -----------------------------
+    // ---- a customer licence in the maker's administration -----------------------------
 
     [Fact]
     public void Licence_OfAnotherCustomer_TakesTheEditedUsersAndPack()
@@ -126,7 +126,7 @@ public class SitesTests
         finally { SitesData.DeleteLicence(client); }
     }
 
-    // ---- jobs 53, 54: inventories and losses of all shops over a period ------------------------
+    // ---- inventories and losses of all shops over a period ------------------------
 
     [Theory]
     [InlineData("Inventaires")]
@@ -173,7 +173,7 @@ public class SitesTests
         form.Close();
     }
 
-    // ---- job 55: shops ----------------------------------------------------------------------
+    // ---- shops ----------------------------------------------------------------------
 
     [Fact]
     public void Sites_ANewShopTypedInTheFields_IsSavedWithThePriceCoefficientItsInvoicesTake_AndEditedAgain()
@@ -205,7 +205,7 @@ public class SitesTests
         Assert.Equal(10.5m, d.Get<ISiteService>().GetById(site.Id).CoeficientCalculPrixVenteShop);
     }
 
-    // ---- job 60: which shops have finished their order ----------------------------------------
+    // ---- which shops have finished their order ----------------------------------------
 
     [Fact]
     public void EtatCommandes_ShowsForEachActiveShopWhetherItsOrderIsFinished()
@@ -249,7 +249,7 @@ public class SitesTests
         form.Close();
     }
 
-    // ---- job 52: internal processing of the shops' food orders --------------------------------
+    // ---- internal processing of the shops' food orders --------------------------------
 
     [Fact]
     public void GestionInterneCommandes_AQuantityEditedForAShop_IsSavedInItsOrder()
@@ -274,7 +274,7 @@ public class SitesTests
         Assert.Equal(8, Assert.Single(d.Get<ICommandeService>().GetCommandeBySiteIdAndJour(site, "Mardi")).Commande);
     }
 
-    // ---- job 50: a shop's order, back office -------------------------------------------------
+    // ---- a shop's order, back office -------------------------------------------------
 
     [Fact]
     public void CommandesSite_AQuantityTypedForAShopAndDay_IsSavedAsItsOrder()
@@ -378,14 +378,14 @@ public class SitesData
     /// <summary>The text of a PDF as a reader renders it (pdftotext).</summary>
     public static string PdfText(string pdf)
     {
-        var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", $"-layout -enc UTF-8 \"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
-        var output = text.StandardOutput.ReadToEnd();
-        text.WaitForExit();
-        Assert.Equal(0, text.ExitCode);
+        var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", $"-layout -enc UTF-8 \"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+        var output = process.StandardOutput.ReadToEnd();
+        process.WaitForExit();
+        Assert.Equal(0, process.ExitCode);
         return output;
     }
 
-    /// <summary>An archived order line, as the final processing of a day (job 52) writes it.</summary>
+    /// <summary>An archived order line, as the final processing of a day writes it.</summary>
     public void NewArchive(int site, int recette, string jour, DateTime date, int quantite)
     {
         var fiche = Get<IFicheTechniqueService>().GetById(recette);
