@@ -20,16 +20,16 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<AllergenList> GetAllergens()
         {
-            return this.gj.AllergenList.OrderBy(a => a.AleId).ToList();
+            return this.db.AllergenList.OrderBy(a => a.AleId).ToList();
         }
         public AllergenList GetById(int id)
         {
-            return this.gj.AllergenList.FirstOrDefault(a => a.AleId == id);
+            return this.db.AllergenList.FirstOrDefault(a => a.AleId == id);
         }
         public int Insert(AllergenList allergen)
         {
-            this.gj.AllergenList.Add(allergen);
-            this.gj.SaveChanges();
+            this.db.AllergenList.Add(allergen);
+            this.db.SaveChanges();
             return allergen.AleId;
         }
         #endregion

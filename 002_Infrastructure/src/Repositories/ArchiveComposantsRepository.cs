@@ -17,8 +17,8 @@ namespace Infrastructure.Repositories
         /// </summary>
         public int Insert(ArchiveComposants archive)
         {
-            this.gj.ArchiveComposants.Add(archive);
-            this.gj.SaveChanges();
+            this.db.ArchiveComposants.Add(archive);
+            this.db.SaveChanges();
             return archive.ArchcoId;
         }
         #endregion

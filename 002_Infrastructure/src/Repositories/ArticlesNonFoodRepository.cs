@@ -20,7 +20,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<ArticlesNonFood> GetAllNonFood()
         {
-            return this.gj.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation).ToList();
+            return this.db.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation).ToList();
         }
         /// <summary>
         /// Only articles that belong to a group, with the group loaded: the callers build their
@@ -28,11 +28,11 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<ArticlesNonFood> GetAllWithGroupe()
         {
-            return this.gj.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation).Where(a => a.ArtnfIdGroupe != null).ToList();
+            return this.db.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation).Where(a => a.ArtnfIdGroupe != null).ToList();
         }
         public ArticlesNonFood GetNonFoodById(int id)
         {
-            return this.gj.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation).FirstOrDefault(a => a.ArtnfId == id);
+            return this.db.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation).FirstOrDefault(a => a.ArtnfId == id);
         }
         /// <summary>
         /// An article matches when the query appears in its designation, internal code or supplier
@@ -40,14 +40,14 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<ArticlesNonFood> GetNonFoodByQuery(string query)
         {
-            return this.gj.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation)
+            return this.db.ArticlesNonFood.Include(a => a.ArtnfIdGroupeNavigation)
                 .Where(a => a.ArtnfDesignation.ToLower().Contains(query.ToLower()) || a.ArtnfCodeInterne.ToLower().Contains(query.ToLower()) || a.ArtnfCodeFournisseur.ToLower().Contains(query.ToLower()))
                 .ToList();
         }
         public int InsertNonFood(ArticlesNonFood article)
         {
-            this.gj.ArticlesNonFood.Add(article);
-            this.gj.SaveChanges();
+            this.db.ArticlesNonFood.Add(article);
+            this.db.SaveChanges();
             return article.ArtnfId;
         }
         #endregion

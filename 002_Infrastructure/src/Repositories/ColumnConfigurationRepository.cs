@@ -19,12 +19,12 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<ColumnConfiguration> Get(int gridType)
         {
-            return this.gj.ColumnConfiguration.Where(c => c.GridType == gridType).ToList();
+            return this.db.ColumnConfiguration.Where(c => c.GridType == gridType).ToList();
         }
         public void Insert(ColumnConfiguration columnConfiguration)
         {
-            this.gj.ColumnConfiguration.Add(columnConfiguration);
-            this.gj.SaveChanges();
+            this.db.ColumnConfiguration.Add(columnConfiguration);
+            this.db.SaveChanges();
         }
         /// <summary>
         /// Update marks a row with an unset (0) id as added, so a new configuration is inserted;
@@ -32,12 +32,12 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void Update(ColumnConfiguration columnConfiguration)
         {
-            this.gj.ColumnConfiguration.Update(columnConfiguration);
-            this.gj.SaveChanges();
+            this.db.ColumnConfiguration.Update(columnConfiguration);
+            this.db.SaveChanges();
         }
         public bool CheckIfHasFavorites(int gridType)
         {
-            return this.gj.ColumnConfiguration.Any(c => c.GridType == gridType);
+            return this.db.ColumnConfiguration.Any(c => c.GridType == gridType);
         }
         #endregion
     }

@@ -21,13 +21,13 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void DeleteAllReferences(int id)
         {
-            this.gj.CommandesJournalieresArchive.RemoveRange(this.gj.CommandesJournalieresArchive.Where(a => a.ArchcomIdArticle == id));
-            this.gj.SaveChanges();
+            this.db.CommandesJournalieresArchive.RemoveRange(this.db.CommandesJournalieresArchive.Where(a => a.ArchcomIdArticle == id));
+            this.db.SaveChanges();
         }
 
         public IEnumerable<CommandesJournalieresArchive> GetAllByGroupe(int idGroupe)
         {
-            return this.gj.CommandesJournalieresArchive.Where(a => a.ArchcomIdGroupe == idGroupe).ToList();
+            return this.db.CommandesJournalieresArchive.Where(a => a.ArchcomIdGroupe == idGroupe).ToList();
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<CommandesJournalieresArchive> GetByActifAndGroupe(int idGroupe)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Include(a => a.ArchcomIdArticleNavigation)
                 .Where(a => a.ArchcomIdGroupe == idGroupe && a.ArchcomIdArticleNavigation.FitFicheActive == "OUI")
                 .ToList();
@@ -44,7 +44,7 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<CommandesJournalieresArchive> GetByArticleId(int id)
         {
-            return this.gj.CommandesJournalieresArchive.Where(a => a.ArchcomIdArticle == id).ToList();
+            return this.db.CommandesJournalieresArchive.Where(a => a.ArchcomIdArticle == id).ToList();
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<CommandesJournalieresArchive> GetByDatesAndSiteWithDependencies(DateTime dateCommande, int siteId, string jour)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Include(a => a.ArchcomIdGroupeNavigation)
                 .Include(a => a.ArchcomIdArticleNavigation)
                 .Where(a => a.ArchcomDateCommande == dateCommande.Date && a.ArchcomIdSite == siteId && a.ArchcomCommandeJour == jour)
@@ -62,14 +62,14 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<CommandesJournalieresArchive> GetByDatesCommandeActifAndSite(int siteId, DateTime startDate, DateTime endDate)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Where(a => a.ArchcomDateCommande >= startDate && a.ArchcomDateCommande <= endDate && a.ArchcomIdSite == siteId && a.ArchcomIdArticleNavigation.FitFicheActive == "OUI")
                 .ToList();
         }
 
         public IEnumerable<CommandesJournalieresArchive> GetByDatesCommandeAndGroupeId(int groupeId, int siteId, DateTime startDate, DateTime endDate)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Where(a => a.ArchcomDateCommande >= startDate && a.ArchcomDateCommande <= endDate && a.ArchcomIdGroupe == groupeId && a.ArchcomIdSite == siteId)
                 .ToList();
         }
@@ -79,7 +79,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<CommandesJournalieresArchive> GetByDatesCommandeAndSite(int siteId, DateTime startDate, DateTime endDate)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Where(a => a.ArchcomDateCommande >= startDate && a.ArchcomDateCommande <= endDate && a.ArchcomIdSite == siteId)
                 .ToList();
         }
@@ -90,7 +90,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public DateTime GetFirstArchive()
         {
-            var first = this.gj.CommandesJournalieresArchive.OrderBy(a => a.ArchcomDateCommande).FirstOrDefault();
+            var first = this.db.CommandesJournalieresArchive.OrderBy(a => a.ArchcomDateCommande).FirstOrDefault();
             return first != null ? first.ArchcomDateCommande : DateTime.Today;
         }
 
@@ -99,19 +99,19 @@ namespace Infrastructure.Repositories
         /// </summary>
         public CommandesJournalieresArchive GetLastArchive()
         {
-            return this.gj.CommandesJournalieresArchive.OrderByDescending(a => a.ArchcomDateCommande).FirstOrDefault();
+            return this.db.CommandesJournalieresArchive.OrderByDescending(a => a.ArchcomDateCommande).FirstOrDefault();
         }
 
         public IEnumerable<CommandesJournalieresArchive> GetStatBySiteAndDatesFichesTechniques(int siteId, DateTime startDate, DateTime endDate)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Where(a => a.ArchcomDateCommande >= startDate && a.ArchcomDateCommande <= endDate && a.ArchcomIdSite == siteId)
                 .ToList();
         }
 
         public IEnumerable<CommandesJournalieresArchive> GetStatBySiteAndDatesFichesTechniquesActives(int siteId, DateTime startDate, DateTime endDate)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Where(a => a.ArchcomDateCommande >= startDate && a.ArchcomDateCommande <= endDate && a.ArchcomIdSite == siteId && a.ArchcomIdArticleNavigation.FitFicheActive == "OUI")
                 .ToList();
         }
@@ -122,7 +122,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<CommandesJournalieresArchive> GetStatFichesTechniques()
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Include(a => a.ArchcomIdArticleNavigation)
                 .OrderBy(a => a.ArchcomNomArticle)
                 .ToList();
@@ -130,7 +130,7 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<CommandesJournalieresArchive> GetStatFichesTechniquesActives()
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Include(a => a.ArchcomIdArticleNavigation)
                 .Where(a => a.ArchcomIdArticleNavigation.FitFicheActive == "OUI")
                 .OrderBy(a => a.ArchcomNomArticle)
@@ -143,7 +143,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<CommandesJournalieresArchive> GetStatParGroupe(int idSite, DateTime startDate, DateTime endDate)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Include(a => a.ArchcomIdGroupeNavigation)
                 .Where(a => a.ArchcomDateCommande >= startDate && a.ArchcomDateCommande <= endDate && a.ArchcomIdSite == idSite && a.ArchcomIdGroupeNavigation.GrpStatistique == "OUI")
                 .ToList();
@@ -154,7 +154,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<CommandesJournalieresArchive> GetStatParGroupeActif(int idSite, DateTime startDate, DateTime endDate)
         {
-            return this.gj.CommandesJournalieresArchive
+            return this.db.CommandesJournalieresArchive
                 .Include(a => a.ArchcomIdGroupeNavigation)
                 .Where(a => a.ArchcomDateCommande >= startDate && a.ArchcomDateCommande <= endDate && a.ArchcomIdSite == idSite && a.ArchcomIdArticleNavigation.FitFicheActive == "OUI" && a.ArchcomIdGroupeNavigation.GrpStatistique == "OUI")
                 .ToList();
@@ -162,8 +162,8 @@ namespace Infrastructure.Repositories
 
         public void Insert(CommandesJournalieresArchive commandesJournalieresArchive)
         {
-            this.gj.CommandesJournalieresArchive.Add(commandesJournalieresArchive);
-            this.gj.SaveChanges();
+            this.db.CommandesJournalieresArchive.Add(commandesJournalieresArchive);
+            this.db.SaveChanges();
         }
         #endregion
     }

@@ -19,15 +19,15 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void DeleteAll()
         {
-            List<CommandesJouranliereTmpPresa> commandesASupprimer = this.gj.CommandesJouranliereTmpPresa.ToList();
+            List<CommandesJouranliereTmpPresa> commandesASupprimer = this.db.CommandesJouranliereTmpPresa.ToList();
 
-            this.gj.CommandesJouranliereTmpPresa.RemoveRange(commandesASupprimer);
-            this.gj.SaveChanges();
+            this.db.CommandesJouranliereTmpPresa.RemoveRange(commandesASupprimer);
+            this.db.SaveChanges();
         }
         public void Insert(CommandesJouranliereTmpPresa commandeTemp)
         {
-            this.gj.CommandesJouranliereTmpPresa.Add(commandeTemp);
-            this.gj.SaveChanges();
+            this.db.CommandesJouranliereTmpPresa.Add(commandeTemp);
+            this.db.SaveChanges();
         }
         #endregion
     }

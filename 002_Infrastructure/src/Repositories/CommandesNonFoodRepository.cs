@@ -19,13 +19,13 @@ namespace Infrastructure.Repositories
 
             // Only rows flagged for deletion on that site and day are removed. Unflagged rows for
             // the same site and day stay.
-            List<CommandesJournalieresNonFood> commandesASupprimer = gj.CommandesJournalieresNonFood
+            List<CommandesJournalieresNonFood> commandesASupprimer = db.CommandesJournalieresNonFood
                     .Where(c => c.ComnfIdSite == id && c.ComnfCommandeJour == jour && c.ComnfToBeDeleted == true)
                     .ToList();
 
-            gj.CommandesJournalieresNonFood.RemoveRange(commandesASupprimer);
+            db.CommandesJournalieresNonFood.RemoveRange(commandesASupprimer);
 
-            gj.SaveChanges();
+            db.SaveChanges();
         }
 
         /// <summary>
@@ -35,25 +35,25 @@ namespace Infrastructure.Repositories
         public void DeleteCommandeNonFood(string jour)
         {
 
-            List<CommandesJournalieresNonFood> commandesASupprimer = gj.CommandesJournalieresNonFood
+            List<CommandesJournalieresNonFood> commandesASupprimer = db.CommandesJournalieresNonFood
                     .Where(c => c.ComnfCommandeJour == jour)
                     .ToList();
 
             // With no matching rows, RemoveRange is a no-op and SaveChanges writes nothing.
-            gj.CommandesJournalieresNonFood.RemoveRange(commandesASupprimer);
+            db.CommandesJournalieresNonFood.RemoveRange(commandesASupprimer);
 
-            gj.SaveChanges();
+            db.SaveChanges();
         }
 
         public void InsertCommandeNonFood(CommandesJournalieresNonFood commande)
         {
-            gj.CommandesJournalieresNonFood.Add(commande);
-            gj.SaveChanges();
+            db.CommandesJournalieresNonFood.Add(commande);
+            db.SaveChanges();
         }
 
         public IEnumerable<CommandesJournalieresNonFood> GetCommandeNonFoodByIdSiteAndJour(int idSite, string jour)
         {
-            return gj.CommandesJournalieresNonFood
+            return db.CommandesJournalieresNonFood
                         .Where(c => c.ComnfIdSite == idSite && c.ComnfCommandeJour == jour)
                         .ToList();
         }
@@ -64,7 +64,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public CommandesJournalieresNonFood GetCommandeNonFoodBySiteArticleAndJour(int idSite, int idArticle, string jour)
         {
-            return gj.CommandesJournalieresNonFood
+            return db.CommandesJournalieresNonFood
                     .FirstOrDefault(c => c.ComnfIdSite == idSite && c.ComnfCommandeJour == jour && c.ComnfIdArticle == idArticle);
         }
     }

@@ -19,14 +19,14 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<CommandesJournalieres> GetCommandeByIdSiteAndJour(int idSite, string jour)
         {
-            return gj.CommandesJournalieres
+            return db.CommandesJournalieres
                         .Where(c => c.ComIdSite == idSite && c.ComCommandeJour == jour)
                         .ToList();
         }
 
         public CommandesJournalieres GetByIdAndJour(int siteId, int articleId, string jour)
         {
-            return gj.CommandesJournalieres
+            return db.CommandesJournalieres
                     .FirstOrDefault(c => c.ComIdSite == siteId && c.ComCommandeJour == jour && c.ComIdArticle == articleId);
         }
 
@@ -38,7 +38,7 @@ namespace Infrastructure.Repositories
         {
             // Convert.ToInt32 runs inside the query, so the conversion is done by the database
             // rather than in memory.
-            return gj.CommandesJournalieres
+            return db.CommandesJournalieres
                     .Where(c => c.ComIdSite == siteId && c.ComCommandeJour == jour &&
                     Convert.ToInt32(c.ComPlu) > 0)
                     .Include(c => c.ComIdGroupeNavigation)
@@ -47,7 +47,7 @@ namespace Infrastructure.Repositories
         }
         public IEnumerable<CommandesJournalieres> GetByJourAndGroupeId(string jour, int groupeId)
         {
-            return gj.CommandesJournalieres
+            return db.CommandesJournalieres
                     .Where(c => c.ComIdGroupe == groupeId && c.ComCommandeJour == jour)
                     .ToList();
         }
@@ -57,7 +57,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void Update()
         {
-            gj.SaveChanges();
+            db.SaveChanges();
         }
 
         /// <summary>
@@ -65,13 +65,13 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void DeleteCommande(int id, string jour)
         {
-            List<CommandesJournalieres> commandesASupprimer = gj.CommandesJournalieres
+            List<CommandesJournalieres> commandesASupprimer = db.CommandesJournalieres
                 .Where(c => c.ComIdSite == id && c.ComCommandeJour == jour && c.ComToBeDeleted == true)
                 .ToList();
 
             // Retirer les entités du contexte
-            gj.CommandesJournalieres.RemoveRange(commandesASupprimer);
-            gj.SaveChanges();
+            db.CommandesJournalieres.RemoveRange(commandesASupprimer);
+            db.SaveChanges();
         }
 
         /// <summary>
@@ -80,13 +80,13 @@ namespace Infrastructure.Repositories
         public void DeleteCommandeEnCours(int id, string jour)
         {
 
-            List<CommandesJournalieres> commandesASupprimer = gj.CommandesJournalieres
+            List<CommandesJournalieres> commandesASupprimer = db.CommandesJournalieres
                 .Where(c => c.ComIdSite == id && c.ComCommandeJour == jour)
                 .ToList();
 
             // Retirer les entités du contexte
-            gj.CommandesJournalieres.RemoveRange(commandesASupprimer);
-            gj.SaveChanges();
+            db.CommandesJournalieres.RemoveRange(commandesASupprimer);
+            db.SaveChanges();
         }
 
         /// <summary>
@@ -95,13 +95,13 @@ namespace Infrastructure.Repositories
         public void DeleteCommandeArchivee(string jour)
         {
 
-            List<CommandesJournalieres> commandesASupprimer = gj.CommandesJournalieres
+            List<CommandesJournalieres> commandesASupprimer = db.CommandesJournalieres
                 .Where(c => c.ComCommandeJour == jour)
                 .ToList();
 
             // Retirer les entités du contexte
-            gj.CommandesJournalieres.RemoveRange(commandesASupprimer);
-            gj.SaveChanges();
+            db.CommandesJournalieres.RemoveRange(commandesASupprimer);
+            db.SaveChanges();
         }
 
         /// <summary>
@@ -110,8 +110,8 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void InsertCommande(CommandesJournalieres commande)
         {
-            gj.CommandesJournalieres.Add(commande);
-            gj.SaveChanges();
+            db.CommandesJournalieres.Add(commande);
+            db.SaveChanges();
         }
     }
 }

@@ -14,12 +14,12 @@ namespace Infrastructure.Repositories
 
         public int CountComposant()
         {
-            return gj.Composants.Count();
+            return db.Composants.Count();
         }
 
         public IEnumerable<Composants> GetAll()
         {
-            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).ToList();
+            return db.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).ToList();
         }
 
         /// <summary>
@@ -28,32 +28,32 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<Composants> GetAllByQuery(string query, string isFood)
         {
-            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.ToLower().Contains(query.ToLower()) && x.CompFood == isFood).ToList();
+            return db.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.ToLower().Contains(query.ToLower()) && x.CompFood == isFood).ToList();
         }
 
         public IEnumerable<Composants> GetByQueryTracabilite(string query)
         {
             // A component matches when the query appears in any of the name, supplier reference or
             // barcode, so one search covers all three.
-            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.ToLower().Contains(query.ToLower()) || x.CompReferenceFournisseur.ToLower().Contains(query.ToLower()) || x.CompBarreCode.ToLower().Contains(query.ToLower())).ToList();
+            return db.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).Where(x => x.CompNom.ToLower().Contains(query.ToLower()) || x.CompReferenceFournisseur.ToLower().Contains(query.ToLower()) || x.CompBarreCode.ToLower().Contains(query.ToLower())).ToList();
         }
         public Composants GetById(int id)
         {
-            return gj.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).FirstOrDefault(x => x.CompId == id);
+            return db.Composants.Include(m => m.CompIdMarqueNavigation).Include(fam => fam.CompIdFamilleNavigation).Include(four => four.CompIdFournisseurNavigation).Include(coef => coef.CompTypeCoefficientNavigation).FirstOrDefault(x => x.CompId == id);
         }
 
         public Composants Insert(Composants composant)
         {
-            gj.Composants.Add(composant);
-            gj.SaveChanges();
+            db.Composants.Add(composant);
+            db.SaveChanges();
 
             return composant;
         }
 
         public void Update(Composants composant)
         {
-            gj.Composants.Update(composant);
-            gj.SaveChanges();
+            db.Composants.Update(composant);
+            db.SaveChanges();
         }
 
         public void DeleteById(int id)
@@ -62,29 +62,29 @@ namespace Infrastructure.Repositories
             // no longer referenced when it is removed below.
             DeleteInDependants(id);
             //On recup le composant
-            var del = gj.Composants.FirstOrDefault(c => c.CompId == id);
+            var del = db.Composants.FirstOrDefault(c => c.CompId == id);
             // If no component has this id, del is null and Remove receives null.
-            gj.Composants.Remove(del);
-            gj.SaveChanges();
+            db.Composants.Remove(del);
+            db.SaveChanges();
         }
 
         public void DeleteInDependants(int id)
         {
             // on suprime ses utilisations
-            gj.DetailFtingredients.RemoveRange(gj.DetailFtingredients.Where(c => c.DetftiIdComposant == id));
-            gj.SaveChanges();
+            db.DetailFtingredients.RemoveRange(db.DetailFtingredients.Where(c => c.DetftiIdComposant == id));
+            db.SaveChanges();
         }
 
         public IEnumerable<Composants> GetByIds(List<int> ids)
         {
             // No ToList here: the query runs each time the result is enumerated, while this
             // repository's context is still usable.
-            return gj.Composants.Where(ft => ids.Contains(ft.CompId));
+            return db.Composants.Where(ft => ids.Contains(ft.CompId));
         }
 
         public IEnumerable<Composants> GetByMarqueFournisseurComposition()
         {
-            return gj.Composants
+            return db.Composants
                 .Include(m => m.CompIdMarqueNavigation)
                 .Include(fam => fam.CompIdFamilleNavigation)
                 .Include(four => four.CompIdFournisseurNavigation)
@@ -96,7 +96,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<Composants> GetByFournisseurComposition()
         {
-            return gj.Composants
+            return db.Composants
                 .Include(m => m.CompIdMarqueNavigation)
                 .Include(fam => fam.CompIdFamilleNavigation)
                 .Include(four => four.CompIdFournisseurNavigation)
@@ -104,7 +104,7 @@ namespace Infrastructure.Repositories
         }
         public IEnumerable<Composants> GetByMarqueFournisseur()
         {
-            return gj.Composants
+            return db.Composants
                 .Include(m => m.CompIdMarqueNavigation)
                 .Include(fam => fam.CompIdFamilleNavigation)
                 .Include(four => four.CompIdFournisseurNavigation)
@@ -115,7 +115,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<Composants> GetByMarqueComposition()
         {
-            return gj.Composants
+            return db.Composants
                 .Include(m => m.CompIdMarqueNavigation)
                 .Include(fam => fam.CompIdFamilleNavigation)
                 .Include(four => four.CompIdFournisseurNavigation)
@@ -126,7 +126,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<Composants> GetByFournisseur()
         {
-            return gj.Composants
+            return db.Composants
                 .Include(m => m.CompIdMarqueNavigation)
                 .Include(fam => fam.CompIdFamilleNavigation)
                 .Include(four => four.CompIdFournisseurNavigation)
@@ -134,7 +134,7 @@ namespace Infrastructure.Repositories
         }
         public IEnumerable<Composants> GetByMarque()
         {
-            return gj.Composants
+            return db.Composants
                 .Include(m => m.CompIdMarqueNavigation)
                 .Include(fam => fam.CompIdFamilleNavigation)
                 .Include(four => four.CompIdFournisseurNavigation)
@@ -145,7 +145,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<Composants> GetByComposition()
         {
-            return gj.Composants
+            return db.Composants
                 .Include(m => m.CompIdMarqueNavigation)
                 .Include(fam => fam.CompIdFamilleNavigation)
                 .Include(four => four.CompIdFournisseurNavigation)

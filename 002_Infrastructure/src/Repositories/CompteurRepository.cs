@@ -8,7 +8,7 @@ namespace Infrastructure.Repositories
     {
         private readonly IClientContext _context;
         /// <summary>
-        /// Keeps its own reference to the context and reads through it, not through gj.
+        /// Keeps its own reference to the context and reads through it, not through db.
         /// </summary>
         public CompteurRepository(IClientContext context) : base(context)
         {

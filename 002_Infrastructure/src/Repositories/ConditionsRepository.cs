@@ -13,20 +13,20 @@ namespace Infrastructure.Repositories
         public AcceptedConditions GetLastAccepted()
         {
             // The highest Id is taken as the latest acceptance; null when none was recorded.
-            return gj.AcceptedConditions.OrderByDescending(c => c.Id).FirstOrDefault();
+            return db.AcceptedConditions.OrderByDescending(c => c.Id).FirstOrDefault();
         }
 
         public ConditionsOfUseVersions GetLastConditionsUpdated()
         {
             // The highest Id is taken as the newest conditions version, so comparing it with the
             // last accepted one depends on ids rising over time.
-            return gj.ConditionsOfUseVersions.OrderByDescending(c => c.Id).FirstOrDefault();
+            return db.ConditionsOfUseVersions.OrderByDescending(c => c.Id).FirstOrDefault();
         }
 
         public void CreateLastAccepted(AcceptedConditions conditions)
         {
-            gj.AcceptedConditions.Add(conditions);
-            gj.SaveChanges();
+            db.AcceptedConditions.Add(conditions);
+            db.SaveChanges();
         }
     }
 }

@@ -13,18 +13,18 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Conteneurs> GetAll()
         {
-            return gj.Conteneurs.ToList();
+            return db.Conteneurs.ToList();
         }
         public Conteneurs GetById(int id)
         {
             // Returns null when no container has this id.
-            return gj.Conteneurs.FirstOrDefault(f => f.ContId == id);
+            return db.Conteneurs.FirstOrDefault(f => f.ContId == id);
         }
 
         public void Insert(Conteneurs conteneurs)
         {
-            gj.Conteneurs.Add(conteneurs);
-            gj.SaveChanges();
+            db.Conteneurs.Add(conteneurs);
+            db.SaveChanges();
          }
     }
 }

@@ -22,41 +22,41 @@ namespace Infrastructure.Repositories
         {
             // Materializes immediately, so the result no longer depends on the context after
             // return; no match gives an empty list.
-            return gj.DetailFtparametres.Where(x => x.FitId == ficheTechId).ToList();
+            return db.DetailFtparametres.Where(x => x.FitId == ficheTechId).ToList();
         }
 
         public IEnumerable<DetailFtparametres> GetAllByFitIds(IEnumerable<int> ficheTechIds)
         {
             // Contains over the id set is translated into an SQL IN list; an empty set yields an
             // empty result.
-            return gj.DetailFtparametres.Where(x => ficheTechIds.Contains(x.FitId)).ToList();
+            return db.DetailFtparametres.Where(x => ficheTechIds.Contains(x.FitId)).ToList();
         }
 
         public IEnumerable<DetailFtparametres> GetAllByFtIds(int ficheTechId)
         {
-            return gj.DetailFtparametres.Where(x => x.FitId == ficheTechId).ToList();
+            return db.DetailFtparametres.Where(x => x.FitId == ficheTechId).ToList();
         }
 
         public IEnumerable<DetailFtparametres> GetAllByComposantId(int composantId)
         {
-            return gj.DetailFtparametres.Where(x => x.ComposantId == composantId).ToList();
+            return db.DetailFtparametres.Where(x => x.ComposantId == composantId).ToList();
         }
 
         public Infrastructure.Entities.DetailFtparametres GetById(int tortevanId, int compId, bool estComposee)
         {
             // A row is identified by sheet, component and the composed flag together; if nothing
             // matches, null is returned.
-            return gj.DetailFtparametres.FirstOrDefault(x => x.ComposantId == compId && x.FitId == tortevanId && x.EstComposee == estComposee);
+            return db.DetailFtparametres.FirstOrDefault(x => x.ComposantId == compId && x.FitId == tortevanId && x.EstComposee == estComposee);
         }
 
         public void Create(DetailFtparametres param)
         {
             try
             {
-                gj.DetailFtparametres.Add(param);
+                db.DetailFtparametres.Add(param);
                 // The journal entry is added before SaveChanges so the parameter and its journal
                 // row are written in one call.
-                gj.Jnx.Add(new Jnx
+                db.Jnx.Add(new Jnx
                 {
                     JnxAction = "Création DetailFtParams",
                     JnxDate = DateTime.Now,
@@ -66,13 +66,13 @@ namespace Infrastructure.Repositories
                     JnxUserApplication = "",
                     JnxVide = string.Empty,
                 });
-                gj.SaveChanges();
+                db.SaveChanges();
             }
             catch (Exception)
             {
                 // The failed parameter is still tracked by the context, so this second save will
                 // try to insert it again along with the error entry.
-                gj.Jnx.Add(new Jnx
+                db.Jnx.Add(new Jnx
                 {
                     JnxAction = "Erreur création DetailFtParams",
                     JnxDate = DateTime.Now,
@@ -84,7 +84,7 @@ namespace Infrastructure.Repositories
                 });
                 // An exception thrown here escapes the method; the original exception is not
                 // rethrown.
-                gj.SaveChanges();
+                db.SaveChanges();
             }
 
         }

@@ -15,20 +15,20 @@ namespace Infrastructure.Repositories
         {
             // DftaIdFicheTchnique holds the technical-sheet id, so this returns every allergen row
             // of that sheet.
-            return gj.DetailFtallergenes.Where(x => x.DftaIdFicheTchnique == idFicheTechnique).ToList();
+            return db.DetailFtallergenes.Where(x => x.DftaIdFicheTchnique == idFicheTechnique).ToList();
         }
         public void Insert(DetailFtallergenes detailAllergene)
         {
-            gj.DetailFtallergenes.Add(detailAllergene);
-            gj.SaveChanges();
+            db.DetailFtallergenes.Add(detailAllergene);
+            db.SaveChanges();
         }
 
         public void Delete(int id)
         {
             // The id is a technical-sheet id, and only that sheet's rows with DftaToBeDeleted set
             // are removed; unflagged rows stay.
-            gj.DetailFtallergenes.RemoveRange(gj.DetailFtallergenes.Where(l => l.DftaIdFicheTchnique == id && l.DftaToBeDeleted == true));
-            gj.SaveChanges();
+            db.DetailFtallergenes.RemoveRange(db.DetailFtallergenes.Where(l => l.DftaIdFicheTchnique == id && l.DftaToBeDeleted == true));
+            db.SaveChanges();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Etiquettes> GetAll()
         {
-            return gj.Etiquettes.ToList();
+            return db.Etiquettes.ToList();
         }
 
         /// <summary>
@@ -22,14 +22,14 @@ namespace Infrastructure.Repositories
         /// </summary>
         public Etiquettes? GetById(int id)
         {
-            return gj.Etiquettes.FirstOrDefault(e => e.EtiId == id);
+            return db.Etiquettes.FirstOrDefault(e => e.EtiId == id);
         }
 
         public void Insert(Etiquettes etiquette)
         {
             // Saves at once; any other pending changes on the shared context are saved with it.
-            gj.Etiquettes.Add(etiquette);
-            gj.SaveChanges();
+            db.Etiquettes.Add(etiquette);
+            db.SaveChanges();
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public Factory Get()
         {
-            return gj.Factory.FirstOrDefault();
+            return db.Factory.FirstOrDefault();
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void Update()
         {
-            gj.SaveChanges();
+            db.SaveChanges();
         }
     }
 }

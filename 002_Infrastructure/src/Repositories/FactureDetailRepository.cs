@@ -14,7 +14,7 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<FacDetail> GetByNumeroFacture(int numeroFacture)
         {
-            return gj.FacDetail.Where(f => f.DetfacNumeroFacture == numeroFacture).ToList();
+            return db.FacDetail.Where(f => f.DetfacNumeroFacture == numeroFacture).ToList();
         }
 
         /// <summary>
@@ -22,13 +22,13 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<FacDetail> GetToBeDeleted(int numeroFacture)
         {
-            return gj.FacDetail.Where(f => f.DetfacNumeroFacture == numeroFacture && f.DetfacToBeDeleted == true).ToList();
+            return db.FacDetail.Where(f => f.DetfacNumeroFacture == numeroFacture && f.DetfacToBeDeleted == true).ToList();
         }
 
         public void Insert(FacDetail facture)
         {
-            gj.FacDetail.Add(facture);
-            gj.SaveChanges();
+            db.FacDetail.Add(facture);
+            db.SaveChanges();
         }
 
         /// <summary>
@@ -37,8 +37,8 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void Delete(IEnumerable<FacDetail> factures)
         {
-            gj.FacDetail.RemoveRange(factures);
-            gj.SaveChanges();
+            db.FacDetail.RemoveRange(factures);
+            db.SaveChanges();
         }
     }
 }

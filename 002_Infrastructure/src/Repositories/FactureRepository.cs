@@ -16,7 +16,7 @@ namespace Infrastructure.Repositories
 
         public FacAdmin GetByNumero(int numeroFacture)
         {
-            return gj.FacAdmin.FirstOrDefault(x => x.FacNumero == numeroFacture);
+            return db.FacAdmin.FirstOrDefault(x => x.FacNumero == numeroFacture);
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace Infrastructure.Repositories
         /// </summary>
         public IEnumerable<FacAdmin> GetByDates(DateTime startDate, DateTime endDate)
         {
-            return gj.FacAdmin
+            return db.FacAdmin
                 .Where(x => x.FacDateFacture >= startDate && x.FacDateFacture <= endDate)
                 .Include(s=>s.FacIdShopNavigation)
                 .ToList();
@@ -33,8 +33,8 @@ namespace Infrastructure.Repositories
 
         public int Insert(FacAdmin facture)
         {
-            gj.FacAdmin.Add(facture);
-            gj.SaveChanges();
+            db.FacAdmin.Add(facture);
+            db.SaveChanges();
 
             // The id is only filled in after SaveChanges, when the database generates it.
             return facture.FacId;

@@ -14,7 +14,7 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Familles> GetAll()
         {
-            return gj.Familles.ToList();
+            return db.Familles.ToList();
         }
 
         /// <summary>
@@ -22,14 +22,14 @@ namespace Infrastructure.Repositories
         /// </summary>
         public Familles? GetById(int id)
         {
-            return gj.Familles.FirstOrDefault(f => f.FamId == id);
+            return db.Familles.FirstOrDefault(f => f.FamId == id);
         }
 
         public void Insert(Familles famille)
         {
             // Each insert saves at once; several inserts are not grouped into one transaction.
-            gj.Familles.Add(famille);
-            gj.SaveChanges();
+            db.Familles.Add(famille);
+            db.SaveChanges();
         }
     }
 }

@@ -10,65 +10,65 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
 
     public int CountAllRecipes()
     {
-        return gj.TorteVanAdmin.Count();
+        return db.TorteVanAdmin.Count();
     }
 
     public IEnumerable<TorteVanAdmin> GetFichesTechniquesByIngredientId(int id)
     {
         // "NON" keeps plain ingredient lines; "OUI" marks a line that points to another recipe
         // used as a sub-recipe.
-        return gj.TorteVanAdmin.Where(f => f.DetailFtingredients
+        return db.TorteVanAdmin.Where(f => f.DetailFtingredients
             .Any(i => i.DetftiIdComposant == id && i.DetftiFtcomposee == "NON")).Include(f => f.DetailFtingredients).ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetFichesTechniquesBySousRecetteId(int id)
     {
-        return gj.TorteVanAdmin.Include(f => f.DetailFtparametres).Include(f => f.DetailFtingredients)
+        return db.TorteVanAdmin.Include(f => f.DetailFtparametres).Include(f => f.DetailFtingredients)
             .Where(f => f.DetailFtingredients.Any(i => i.DetftiIdComposant == id && i.DetftiFtcomposee == "OUI")).ToList();
     }
     
     public IEnumerable<TorteVanAdmin> GetFichesTechniquesBySousRecetteIds(IEnumerable<int> ids)
     {
         // ids becomes a SQL IN list, so a very large set makes a very long query.
-        return gj.TorteVanAdmin.Include(f => f.DetailFtparametres).Include(f => f.DetailFtingredients)
+        return db.TorteVanAdmin.Include(f => f.DetailFtparametres).Include(f => f.DetailFtingredients)
             .Where(f => f.DetailFtingredients.Any(i => ids.Contains(i.DetftiIdComposant) && i.DetftiFtcomposee == "OUI")).ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetByIds(IEnumerable<int> ids)
     {
-        return gj.TorteVanAdmin.Where(ft => ids.Contains(ft.FitId)).ToList();
+        return db.TorteVanAdmin.Where(ft => ids.Contains(ft.FitId)).ToList();
     }
 
     public async Task<IEnumerable<TorteVanAdmin>> GetByIdsAsync(List<int> ids)
     {
-        return await gj.TorteVanAdmin.Where(ft => ids.Contains(ft.FitId)).ToListAsync();
+        return await db.TorteVanAdmin.Where(ft => ids.Contains(ft.FitId)).ToListAsync();
     }
     
     public IEnumerable<TorteVanAdmin> GetByIdsIncludeIngredients(IEnumerable<int> ids)
     {
-        return gj.TorteVanAdmin.Include(ft => ft.DetailFtingredients).Where(ft => ids.Contains(ft.FitId)).ToList();
+        return db.TorteVanAdmin.Include(ft => ft.DetailFtingredients).Where(ft => ids.Contains(ft.FitId)).ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetAllWithoutDependencies()
     {
-        return gj.TorteVanAdmin.ToList();
+        return db.TorteVanAdmin.ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetAllWithEtiquette()
     {
-        return gj.TorteVanAdmin.Include(g => g.FitFormatEtiquetteNavigation).ToList(); 
+        return db.TorteVanAdmin.Include(g => g.FitFormatEtiquetteNavigation).ToList(); 
     }
 
     public TorteVanAdmin GetByComposantId(int id)
     {
-        return gj.TorteVanAdmin.Include(t => t.FitIdTvaNavigation).FirstOrDefault(ft => ft.FitId == id);
+        return db.TorteVanAdmin.Include(t => t.FitIdTvaNavigation).FirstOrDefault(ft => ft.FitId == id);
     }
 
     public IEnumerable<TorteVanAdmin> GetAll()
     {
         // Split query so the three includes run as separate SQL statements instead of one wide
         // join.
-        return gj.TorteVanAdmin
+        return db.TorteVanAdmin
             .Include(l => l.FitIdConteneurNavigation)
             .Include(l => l.FitTypeCoefficientNavigation)
             .Include(e => e.FitFormatEtiquetteNavigation).ToList();
@@ -76,7 +76,7 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
 
     public IEnumerable<TorteVanAdmin> GetByComposant(string composant)
     {
-        return gj.TorteVanAdmin.Where(f => f.FitComposant == composant).ToList();
+        return db.TorteVanAdmin.Where(f => f.FitComposant == composant).ToList();
     }
 
     /// <summary>
@@ -85,7 +85,7 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
     /// </summary>
     public IEnumerable<TorteVanAdmin> GetAllWithGroup()
     {
-        return gj.TorteVanAdmin.Include(g => g.FitIdGroupeNavigation)
+        return db.TorteVanAdmin.Include(g => g.FitIdGroupeNavigation)
             .Where(f => f.FitCommandeSiteAutorisee == "OUI")
             .OrderBy(f => f.FitIdGroupeNavigation.GrpOrdreImpression)
             .ThenBy(f => f.FitOrdreDansGroupe)
@@ -95,22 +95,22 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
 
     public IEnumerable<TorteVanAdmin> GetByQuery(string query)
     {
-        return gj.TorteVanAdmin.Where(f => f.FitNom.ToLower().Contains(query.ToLower())).ToList();
+        return db.TorteVanAdmin.Where(f => f.FitNom.ToLower().Contains(query.ToLower())).ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetFichesComposantByQuery(string query)
     {
-        return gj.TorteVanAdmin.Where(f => f.FitNom.ToLower().Contains(query.ToLower()) && f.FitFood == "OUI" && f.FitComposant == "OUI").ToList();
+        return db.TorteVanAdmin.Where(f => f.FitNom.ToLower().Contains(query.ToLower()) && f.FitFood == "OUI" && f.FitComposant == "OUI").ToList();
     }
 
     public IEnumerable<TorteVanAdmin> GetByNumeroPlu(string query)
     {
-        return gj.TorteVanAdmin.Where(f => f.FitNumeroPlu.ToLower().Contains(query.ToLower())).ToList();
+        return db.TorteVanAdmin.Where(f => f.FitNumeroPlu.ToLower().Contains(query.ToLower())).ToList();
     }
 
     public TorteVanAdmin GetById(int id)
     {
-        return gj.TorteVanAdmin.Include(t => t.FitIdTvaNavigation).FirstOrDefault(ft => ft.FitId == id);
+        return db.TorteVanAdmin.Include(t => t.FitIdTvaNavigation).FirstOrDefault(ft => ft.FitId == id);
     }
     /// <summary>
     /// Projects into a new TorteVanAdmin with only three fields; the rest keep default values, so
@@ -118,7 +118,7 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
     /// </summary>
     public TorteVanAdmin GetEtiquetteById(int id)
     {
-        return gj.TorteVanAdmin
+        return db.TorteVanAdmin
             .Select(f => new TorteVanAdmin
             {
                 FitId = f.FitId,
@@ -133,7 +133,7 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
     /// </summary>
     public TorteVanAdmin GetPrixFinalById(int id)
     {
-        return gj.TorteVanAdmin
+        return db.TorteVanAdmin
             .Select(x => new TorteVanAdmin
             {
                 FitId = x.FitId,
@@ -153,8 +153,8 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
 
     public TorteVanAdmin Insert(TorteVanAdmin ficheTechnique)
     {
-        gj.TorteVanAdmin.Add(ficheTechnique);
-        gj.SaveChanges();
+        db.TorteVanAdmin.Add(ficheTechnique);
+        db.SaveChanges();
         return ficheTechnique;
     }
 
@@ -162,16 +162,16 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
     {
         // Update marks the whole graph as modified, so every column is written, including ones
         // left unset on the passed object.
-        gj.TorteVanAdmin.Update(ficheTechnique);
-        gj.SaveChanges();
+        db.TorteVanAdmin.Update(ficheTechnique);
+        db.SaveChanges();
         return ficheTechnique;
     }
 
     public void Delete(int id)
     {
         // No SaveChanges here either, and an unknown id silently does nothing.
-        var model = gj.TorteVanAdmin.FirstOrDefault(f => f.FitId == id);
-        if (model != null) gj.TorteVanAdmin.Remove(model);
+        var model = db.TorteVanAdmin.FirstOrDefault(f => f.FitId == id);
+        if (model != null) db.TorteVanAdmin.Remove(model);
     }
     /// <summary>
     /// Marks the dependent rows of a recipe for removal but never saves; the caller must call
@@ -183,11 +183,11 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
         {
             // Each RemoveRange runs its Where query at once to load the rows it tracks, so each
             // table costs one round trip before the save.
-            gj.DetailFtlogistic.RemoveRange(gj.DetailFtlogistic.Where(f => f.DetftlIdFicheTchnique == id));
-            gj.DetailFtingredients.RemoveRange(gj.DetailFtingredients.Where(f => f.DetftiIdFicheTchnique == id));
-            gj.DetailFtparametres.RemoveRange(gj.DetailFtparametres.Where(f => f.FitId == id));
-            gj.CommandesJournalieresArchive.RemoveRange(gj.CommandesJournalieresArchive.Where(f => f.ArchcomIdArticle == id));
-            gj.StockSitesCourant.RemoveRange(gj.StockSitesCourant.Where(f => f.SitstkIdArticle == id));
+            db.DetailFtlogistic.RemoveRange(db.DetailFtlogistic.Where(f => f.DetftlIdFicheTchnique == id));
+            db.DetailFtingredients.RemoveRange(db.DetailFtingredients.Where(f => f.DetftiIdFicheTchnique == id));
+            db.DetailFtparametres.RemoveRange(db.DetailFtparametres.Where(f => f.FitId == id));
+            db.CommandesJournalieresArchive.RemoveRange(db.CommandesJournalieresArchive.Where(f => f.ArchcomIdArticle == id));
+            db.StockSitesCourant.RemoveRange(db.StockSitesCourant.Where(f => f.SitstkIdArticle == id));
         }
         catch (Exception e)
         {

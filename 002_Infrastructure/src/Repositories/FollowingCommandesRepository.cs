@@ -20,39 +20,39 @@ namespace Infrastructure.Repositories
         /// </summary>
         public void DeleteAll()
         {
-            List<FolowingCommandes> followingASupprimer = this.gj.FolowingCommandes.ToList();
+            List<FolowingCommandes> followingASupprimer = this.db.FolowingCommandes.ToList();
 
-            this.gj.FolowingCommandes.RemoveRange(followingASupprimer);
-            this.gj.SaveChanges();
+            this.db.FolowingCommandes.RemoveRange(followingASupprimer);
+            this.db.SaveChanges();
         }
         public void DeleteFollowing(IEnumerable<FolowingCommandes> following)
         {
-            this.gj.FolowingCommandes.RemoveRange(following);
-            this.gj.SaveChanges();
+            this.db.FolowingCommandes.RemoveRange(following);
+            this.db.SaveChanges();
         }
         public void DeleteNonFood(IEnumerable<FolowingCommandesNonFood> following)
         {
-            this.gj.FolowingCommandesNonFood.RemoveRange(following);
-            this.gj.SaveChanges();
+            this.db.FolowingCommandesNonFood.RemoveRange(following);
+            this.db.SaveChanges();
         }
         public IEnumerable<FolowingCommandes> GetFollowingBySiteIdAndJour(int siteId, string jour)
         {
-            return this.gj.FolowingCommandes.Where(f => f.FlwIdSite == siteId && f.FlwJourCommande == jour).ToList();
+            return this.db.FolowingCommandes.Where(f => f.FlwIdSite == siteId && f.FlwJourCommande == jour).ToList();
         }
         public IEnumerable<FolowingCommandesNonFood> GetFollowingNonFoodBySiteIdAndJour(int siteId, string jour)
         {
-            return this.gj.FolowingCommandesNonFood.Where(f => f.FlwnfIdSite == siteId && f.FlwnfJourCommande == jour).ToList();
+            return this.db.FolowingCommandesNonFood.Where(f => f.FlwnfIdSite == siteId && f.FlwnfJourCommande == jour).ToList();
         }
         public int InsertFollowing(FolowingCommandes followingCommande)
         {
-            this.gj.FolowingCommandes.Add(followingCommande);
-            this.gj.SaveChanges();
+            this.db.FolowingCommandes.Add(followingCommande);
+            this.db.SaveChanges();
             return followingCommande.Id;
         }
         public int InsertFollowingNonFood(FolowingCommandesNonFood followingCommande)
         {
-            this.gj.FolowingCommandesNonFood.Add(followingCommande);
-            this.gj.SaveChanges();
+            this.db.FolowingCommandesNonFood.Add(followingCommande);
+            this.db.SaveChanges();
             return followingCommande.Id;
         }
         #endregion

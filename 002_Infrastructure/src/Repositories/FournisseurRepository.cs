@@ -16,26 +16,26 @@ namespace Infrastructure.Repositories
         #region "méthodes"
         public IEnumerable<Fournisseurs> GetAll()
         {
-            return this.gj.Fournisseurs.ToList();
+            return this.db.Fournisseurs.ToList();
         }
         /// <summary>
         /// Returns null when no supplier has this id.
         /// </summary>
         public Fournisseurs GetById(int id)
         {
-            return this.gj.Fournisseurs.FirstOrDefault(f => f.FourId == id);
+            return this.db.Fournisseurs.FirstOrDefault(f => f.FourId == id);
         }
         /// <summary>
         /// Suppliers whose name contains the text, sorted by name.
         /// </summary>
         public IEnumerable<Fournisseurs> GetFournisseurs(string chosenFournisseur)
         {
-            return this.gj.Fournisseurs.Where(f => f.FourNom.ToLower().Contains(chosenFournisseur.ToLower())).OrderBy(f => f.FourNom).ToList();
+            return this.db.Fournisseurs.Where(f => f.FourNom.ToLower().Contains(chosenFournisseur.ToLower())).OrderBy(f => f.FourNom).ToList();
         }
         public int Insert(Fournisseurs fournisseur)
         {
-            this.gj.Fournisseurs.Add(fournisseur);
-            this.gj.SaveChanges();
+            this.db.Fournisseurs.Add(fournisseur);
+            this.db.SaveChanges();
             return fournisseur.FourId;
         }
         #endregion

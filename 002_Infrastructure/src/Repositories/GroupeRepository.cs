@@ -9,7 +9,7 @@ public class GroupeRepository : BaseRepository, IGroupeRepository
 
     public IEnumerable<Groupes> GetAllGroupes()
     {
-        return gj.Groupes.ToList();
+        return db.Groupes.ToList();
     }
 
     /// <summary>
@@ -18,22 +18,22 @@ public class GroupeRepository : BaseRepository, IGroupeRepository
     /// </summary>
     public IEnumerable<Groupes> GetGroupesActifs()
     {
-        return gj.Groupes.Where(g => g.GrpActif == "OUI" && g.GrpStatistique == "OUI" && g.GrpLibelle != "").ToList();
+        return db.Groupes.Where(g => g.GrpActif == "OUI" && g.GrpStatistique == "OUI" && g.GrpLibelle != "").ToList();
     }
     
     public IEnumerable<GroupesNf> GetAllNonFood()
     {
-        return gj.GroupesNf.ToList();
+        return db.GroupesNf.ToList();
     }
 
     public GroupesNf GetNonFoodById(int id)
     {
-        return gj.GroupesNf.FirstOrDefault(g => g.GrpnfId == id) ?? null;
+        return db.GroupesNf.FirstOrDefault(g => g.GrpnfId == id) ?? null;
     }
     
     public Groupes? GetGroupeById(int id)
     {
-        return gj.Groupes.FirstOrDefault(g => g.GrpId == id) ?? null;
+        return db.Groupes.FirstOrDefault(g => g.GrpId == id) ?? null;
     }
 
     /// <summary>
@@ -42,22 +42,22 @@ public class GroupeRepository : BaseRepository, IGroupeRepository
     /// </summary>
     public int InsertNonFood(GroupesNf groupe)
     {
-        gj.GroupesNf.Add(groupe);
-        gj.SaveChanges();
+        db.GroupesNf.Add(groupe);
+        db.SaveChanges();
         return groupe.GrpnfId ;
     }
     
     public int InsertGroupe(Groupes groupe)
     {
-        gj.Groupes.Add(groupe);
-        gj.SaveChanges();
+        db.Groupes.Add(groupe);
+        db.SaveChanges();
         return groupe.GrpId ;
     }
 
     public void DeleteNonFood(int id)
     {
         var groupeToDelete = this.GetNonFoodById(id);
-        gj.GroupesNf.Remove(groupeToDelete!);
-        gj.SaveChanges();
+        db.GroupesNf.Remove(groupeToDelete!);
+        db.SaveChanges();
     }
 }

@@ -9,7 +9,7 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
 
     public IEnumerable<Inventaires>? GetByArticleId(int articleId)
     {
-        var result = gj.Inventaires.Where(i => i.InvIdArticle == articleId).ToList();
+        var result = db.Inventaires.Where(i => i.InvIdArticle == articleId).ToList();
         return result;
     }
 
@@ -18,7 +18,7 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     /// </summary>
     public IEnumerable<Inventaires>? GetBySiteIdAndDates(int siteId, DateTime startDate, DateTime endDate)
     {
-        var result = gj.Inventaires.Where(i => i.InvDate >= startDate && i.InvDate <= endDate && i.InvIdSite == siteId)
+        var result = db.Inventaires.Where(i => i.InvDate >= startDate && i.InvDate <= endDate && i.InvIdSite == siteId)
             .ToList();
         return result;
     }
@@ -28,7 +28,7 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     /// </summary>
     public IEnumerable<Inventaires> GetBySiteIdAndDate(int siteId, DateTime date)
     {
-        var result = gj.Inventaires.Where(i => i.InvDate == date.Date && i.InvIdSite == siteId).ToList();
+        var result = db.Inventaires.Where(i => i.InvDate == date.Date && i.InvIdSite == siteId).ToList();
         return result;
     }
 
@@ -38,15 +38,15 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     /// </summary>
     public IEnumerable<Inventaires> GetToBeDeleted(int siteId, DateTime date)
     {
-        var result = gj.Inventaires.Where(i => i.InvDate == date.Date && i.InvIdSite == siteId && i.InvToBeDeleted == true)
+        var result = db.Inventaires.Where(i => i.InvDate == date.Date && i.InvIdSite == siteId && i.InvToBeDeleted == true)
             .ToList();
         return result;
     }
 
     public void Insert(Inventaires inventaire)
     {
-        gj.Inventaires.Add(inventaire);
-        gj.SaveChanges();
+        db.Inventaires.Add(inventaire);
+        db.SaveChanges();
     }
 
     /// <summary>
@@ -54,8 +54,8 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     /// </summary>
     public void Delete(IEnumerable<Inventaires>? inventaires)
     {
-        gj.Inventaires.RemoveRange(inventaires);
-        gj.SaveChanges();
+        db.Inventaires.RemoveRange(inventaires);
+        db.SaveChanges();
     }
 
     /// <summary>
@@ -63,14 +63,14 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     /// </summary>
     public IEnumerable<InventairesNf> GetNonFoodBySiteIdAndDates(int siteId, DateTime startDate, DateTime endDate)
     {
-        var result = gj.InventairesNf.Where(i => i.InvnfDate >= startDate && i.InvnfDate <= endDate && i.InvnfIdSite == siteId)
+        var result = db.InventairesNf.Where(i => i.InvnfDate >= startDate && i.InvnfDate <= endDate && i.InvnfIdSite == siteId)
             .ToList();
         return result;
     }
 
     public IEnumerable<InventairesNf> GetNonFoodBySiteIdAndDate(int siteId, DateTime date)
     {
-        var result = gj.InventairesNf.Where(i => i.InvnfDate == date.Date && i.InvnfIdSite == siteId).ToList();
+        var result = db.InventairesNf.Where(i => i.InvnfDate == date.Date && i.InvnfIdSite == siteId).ToList();
         return result;
     }
 
@@ -79,20 +79,20 @@ public class InventaireRepository : BaseRepository, IInventaireRepository
     /// </summary>
     public IEnumerable<InventairesNf> GetNonFoodToBeDeleted(int siteId, DateTime date)
     {
-        var result = gj.InventairesNf.Where(i => i.InvnfDate == date.Date && i.InvnfIdSite == siteId && i.InvnfToBeDeleted == true)
+        var result = db.InventairesNf.Where(i => i.InvnfDate == date.Date && i.InvnfIdSite == siteId && i.InvnfToBeDeleted == true)
             .ToList();
         return result;
     }
 
     public void InsertNonFood(InventairesNf inventaire)
     {
-        gj.InventairesNf.Add(inventaire);
-        gj.SaveChanges();
+        db.InventairesNf.Add(inventaire);
+        db.SaveChanges();
     }
 
     public void DeleteNonFood(IEnumerable<InventairesNf>? inventaires)
     {
-        gj.InventairesNf.RemoveRange(inventaires);
-        gj.SaveChanges();
+        db.InventairesNf.RemoveRange(inventaires);
+        db.SaveChanges();
     }
 }

@@ -13,17 +13,17 @@ public class LevelRepository : BaseRepository, ILevelRepository
     /// </summary>
     public Level? GetByModule(string moduleName)
     {
-        return gj.Level.FirstOrDefault(l => l.LevModuleName == moduleName);
+        return db.Level.FirstOrDefault(l => l.LevModuleName == moduleName);
     }
 
     public Level? GetById(int id)
     {
-        return gj.Level.FirstOrDefault(l => l.LevId == id);
+        return db.Level.FirstOrDefault(l => l.LevId == id);
     }
 
     public IEnumerable<Level> GetAll()
     {
-        return gj.Level.ToList();
+        return db.Level.ToList();
     }
 
     /// <summary>
@@ -32,6 +32,6 @@ public class LevelRepository : BaseRepository, ILevelRepository
     /// </summary>
     public void Update(Level level)
     {
-        gj.Level.Update(level);
+        db.Level.Update(level);
     }
 }

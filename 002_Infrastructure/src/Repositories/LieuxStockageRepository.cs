@@ -9,7 +9,7 @@ public class LieuxStockageRepository : BaseRepository, ILieuxStockageRepository
 
     public IEnumerable<LieuxStockage> GetAll()
     {
-        return gj.LieuxStockage.ToList();
+        return db.LieuxStockage.ToList();
     }
 
     /// <summary>
@@ -17,7 +17,7 @@ public class LieuxStockageRepository : BaseRepository, ILieuxStockageRepository
     /// </summary>
     public LieuxStockage GetById(int id)
     {
-        return gj.LieuxStockage.FirstOrDefault(l => l.ListId == id);
+        return db.LieuxStockage.FirstOrDefault(l => l.ListId == id);
     }
 
     /// <summary>
@@ -25,8 +25,8 @@ public class LieuxStockageRepository : BaseRepository, ILieuxStockageRepository
     /// </summary>
     public int Insert(LieuxStockage lieuStockage)
     {
-        gj.LieuxStockage.Add(lieuStockage);
-        gj.SaveChanges();
+        db.LieuxStockage.Add(lieuStockage);
+        db.SaveChanges();
         return lieuStockage.ListId;
     }
 }

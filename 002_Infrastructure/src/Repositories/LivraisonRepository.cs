@@ -17,13 +17,13 @@ public class LivraisonRepository : BaseRepository, ILivraisonRepository
     /// </summary>
     public IEnumerable<Livraisons> GetBySiteAndDateLivraison(int siteId, DateTime dateLivraison)
     {
-        var result = gj.Livraisons.Where(l => l.LivDateLivraison == dateLivraison && l.LivIdSite == siteId).ToList();
+        var result = db.Livraisons.Where(l => l.LivDateLivraison == dateLivraison && l.LivIdSite == siteId).ToList();
         return result;
     }
 
     public IEnumerable<Livraisons> GetBySiteDateLivraisonAndDateCommande(int siteId, DateTime dateLivraison, DateTime dateCommande)
     {
-        var result = gj.Livraisons.Where(l => l.LivDateLivraison == dateLivraison && l.LivDateCommandeShop == dateCommande && l.LivIdSite == siteId).ToList();
+        var result = db.Livraisons.Where(l => l.LivDateLivraison == dateLivraison && l.LivDateCommandeShop == dateCommande && l.LivIdSite == siteId).ToList();
         return result;
     }
     
@@ -33,7 +33,7 @@ public class LivraisonRepository : BaseRepository, ILivraisonRepository
     /// </summary>
     public IEnumerable<Livraisons> GetByDatesAndSiteId(DateTime dateDebut, DateTime dateFin, int siteId)
     {
-        var result =  gj.Livraisons.Include(g => g.LivIdGroupNavigation).Where(l => l.LivDateLivraison >= dateDebut && l.LivDateLivraison <= dateFin && l.LivQuantiteLivre > 0 && l.LivIdSite == siteId).ToList();
+        var result =  db.Livraisons.Include(g => g.LivIdGroupNavigation).Where(l => l.LivDateLivraison >= dateDebut && l.LivDateLivraison <= dateFin && l.LivQuantiteLivre > 0 && l.LivIdSite == siteId).ToList();
         return result;
     }
 
@@ -43,15 +43,15 @@ public class LivraisonRepository : BaseRepository, ILivraisonRepository
     /// </summary>
     public IEnumerable<Livraisons> GetByDate(DateTime dateDebut, DateTime dateFin, int numeroPlu)
     {
-        var result =  gj.Livraisons.Include(g => g.LivIdGroupNavigation).Where(l => l.LivDateLivraison >= dateDebut && l.LivDateLivraison <= dateFin && l.LivQuantiteLivre > 0 &&  l.LivPlu == numeroPlu).ToList();
+        var result =  db.Livraisons.Include(g => g.LivIdGroupNavigation).Where(l => l.LivDateLivraison >= dateDebut && l.LivDateLivraison <= dateFin && l.LivQuantiteLivre > 0 &&  l.LivPlu == numeroPlu).ToList();
         return result;
     }
     
 
     public void Insert(Livraisons livraison)
     {
-        gj.Livraisons.Add(livraison);
-        gj.SaveChanges();
+        db.Livraisons.Add(livraison);
+        db.SaveChanges();
     }
 
     /// <summary>
@@ -60,7 +60,7 @@ public class LivraisonRepository : BaseRepository, ILivraisonRepository
     /// </summary>
     public void Update()
     {
-        gj.SaveChanges();
+        db.SaveChanges();
     }
     /// <summary>
     /// UpdateRange marks every column of each delivery modified, attaching untracked ones, before a
@@ -68,8 +68,8 @@ public class LivraisonRepository : BaseRepository, ILivraisonRepository
     /// </summary>
     public void Update(IEnumerable<Livraisons> livraisons)
     {
-        gj.Livraisons.UpdateRange(livraisons);
-        gj.SaveChanges();
+        db.Livraisons.UpdateRange(livraisons);
+        db.SaveChanges();
     }
 
     /// <summary>
@@ -78,13 +78,13 @@ public class LivraisonRepository : BaseRepository, ILivraisonRepository
     /// </summary>
     public IEnumerable<Livraisons> GetToBeDeleted(int siteId, DateTime dateLivraison, DateTime dateCommande)
     {
-        var result = gj.Livraisons.Where(l => l.LivDateLivraison == dateLivraison && l.LivDateCommandeShop == dateCommande && l.LivIdSite == siteId && l.LivToBeDeleted == true);
+        var result = db.Livraisons.Where(l => l.LivDateLivraison == dateLivraison && l.LivDateCommandeShop == dateCommande && l.LivIdSite == siteId && l.LivToBeDeleted == true);
         return result;
     }
 
     public void Delete(IEnumerable<Livraisons> livraisons)
     {
-        gj.Livraisons.RemoveRange(livraisons);
-        gj.SaveChanges();
+        db.Livraisons.RemoveRange(livraisons);
+        db.SaveChanges();
     }
 }

@@ -9,7 +9,7 @@ public class MarquesRepository : BaseRepository, IMarquesRepository
 
     public IEnumerable<Marques> GetAll()
     {
-        return gj.Marques.ToList();
+        return db.Marques.ToList();
     }
 
     /// <summary>
@@ -17,19 +17,19 @@ public class MarquesRepository : BaseRepository, IMarquesRepository
     /// </summary>
     public Marques GetById(int id)
     {
-        return gj.Marques.FirstOrDefault(x => x.MarId == id);
+        return db.Marques.FirstOrDefault(x => x.MarId == id);
     }
 
     public IEnumerable<Marques> GetFromQuery(string query)
     {
         // Both sides in lower case, so the match ignores case whatever the database collation;
         // results come sorted by name.
-        return gj.Marques.Where(m => m.MarNom.ToLower().Contains(query.ToLower())).OrderBy(m => m.MarNom).ToList();
+        return db.Marques.Where(m => m.MarNom.ToLower().Contains(query.ToLower())).OrderBy(m => m.MarNom).ToList();
     }
 
     public void Insert(Marques marque)
     {
-        gj.Marques.Add(marque);
-        gj.SaveChanges();
+        db.Marques.Add(marque);
+        db.SaveChanges();
     }
 }

@@ -9,14 +9,14 @@ namespace Infrastructure.Repositories
         {
             // Only the first settings row is read; with no row the result is null rather than an
             // exception.
-            return gj.ParamGen.FirstOrDefault();
+            return db.ParamGen.FirstOrDefault();
         }
 
         public string? GetKeyFile()
         {
             // Projects just the key file column, so null comes back both when there is no settings
             // row and when that column is null.
-            return gj.ParamGen.Select(p => p.PargKeyFile).FirstOrDefault();
+            return db.ParamGen.Select(p => p.PargKeyFile).FirstOrDefault();
         }
     }
 }

@@ -14,18 +14,18 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Pictogram> GetAll()
         {
-            return this.gj.Pictogram.ToList();
+            return this.db.Pictogram.ToList();
         }
 
         public Pictogram GetById(int id)
         {
-            return this.gj.Pictogram.FirstOrDefault(p => p.PicId == id);
+            return this.db.Pictogram.FirstOrDefault(p => p.PicId == id);
         }
 
         public short Insert(Pictogram pictogram)
         {
-            this.gj.Pictogram.Add(pictogram);
-            this.gj.SaveChanges();
+            this.db.Pictogram.Add(pictogram);
+            this.db.SaveChanges();
             return pictogram.PicId;
         }
     }

@@ -16,28 +16,28 @@ namespace Infrastructure.Repositories
         #region "méthodes"
         public IEnumerable<Sites> GetAll()
         {
-            return this.gj.Sites.ToList();
+            return this.db.Sites.ToList();
         }
         public IEnumerable<Sites> GetAllActive()
         {
-            return this.gj.Sites.Where(s => s.SiteActif == true).ToList();
+            return this.db.Sites.Where(s => s.SiteActif == true).ToList();
         }
         public IEnumerable<Sites> GetAllActiveAndVisible()
         {
-            return this.gj.Sites.Where(s => s.SiteActif == true && s.SiteVisibleDansGestionCommandeInterne == true).ToList();
+            return this.db.Sites.Where(s => s.SiteActif == true && s.SiteVisibleDansGestionCommandeInterne == true).ToList();
         }
         public IEnumerable<Sites> GetAllActiveAndGestionNonFoodAutorisee()
         {
-            return this.gj.Sites.Where(s => s.SiteActif == true && s.SiteCommandesNonFoodAutorisees == true).OrderBy(s => s.SiteOrdreAffichage).ToList();
+            return this.db.Sites.Where(s => s.SiteActif == true && s.SiteCommandesNonFoodAutorisees == true).OrderBy(s => s.SiteOrdreAffichage).ToList();
         }
         public Sites GetById(int id)
         {
-            return this.gj.Sites.FirstOrDefault(s => s.SiteId == id);
+            return this.db.Sites.FirstOrDefault(s => s.SiteId == id);
         }
         public int Insert(Sites site)
         {
-            this.gj.Sites.Add(site);
-            this.gj.SaveChanges();
+            this.db.Sites.Add(site);
+            this.db.SaveChanges();
             return site.SiteId;
         }
         #endregion

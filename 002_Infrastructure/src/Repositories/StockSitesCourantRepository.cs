@@ -17,7 +17,7 @@ namespace Infrastructure.Repositories
         #region "méthodes"
         public IEnumerable<StockSitesCourant> GetBySiteId(int siteId)
         {
-            return this.gj.StockSitesCourant
+            return this.db.StockSitesCourant
                 .Include(s => s.SitstkIdArticleNavigation)
                 .ThenInclude(g => g.FitIdGroupeNavigation)
                 .Where(s => s.SitstkIdSite == siteId && s.SitstkIdArticleNavigation.FitCommandeSiteAutorisee == "OUI" && s.SitstkIdArticleNavigation.FitRupture == "NON")
@@ -25,24 +25,24 @@ namespace Infrastructure.Repositories
         }
         public IEnumerable<StockSitesCourant> GetForUpdate(int siteId)
         {
-            return this.gj.StockSitesCourant.Where(s => s.SitstkIdSite == siteId).ToList();
+            return this.db.StockSitesCourant.Where(s => s.SitstkIdSite == siteId).ToList();
         }
 
         public IEnumerable<StockSitesCourant> GetToBeDeleted(int idSite)
         {
-            return this.gj.StockSitesCourant.Where(x => x.SitstkIdSite == idSite && x.SitstkToBeDeleted == true).ToList();
+            return this.db.StockSitesCourant.Where(x => x.SitstkIdSite == idSite && x.SitstkToBeDeleted == true).ToList();
         }
 
         public int Insert(StockSitesCourant stockSiteCourant)
         {
-            this.gj.StockSitesCourant.Add(stockSiteCourant);
-            this.gj.SaveChanges();
+            this.db.StockSitesCourant.Add(stockSiteCourant);
+            this.db.SaveChanges();
             return stockSiteCourant.SitstkId;
         }
         public void Delete(IEnumerable<StockSitesCourant> stocks)
         {
-            this.gj.StockSitesCourant.RemoveRange(stocks);
-            this.gj.SaveChanges();
+            this.db.StockSitesCourant.RemoveRange(stocks);
+            this.db.SaveChanges();
         }
         #endregion
     }

@@ -14,22 +14,22 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<TracInDetail> GetTracabiliteDetailByAdminId(int adminId)
         {
-            return this.gj.TracInDetail.Where(e => e.TracindetIdAdmin == adminId).ToList();
+            return this.db.TracInDetail.Where(e => e.TracindetIdAdmin == adminId).ToList();
         }
 
         public IEnumerable<TracInDetail> GetTracToDelete(int adminId)
         {
-            return this.gj.TracInDetail.Where(e => e.TracindetIdAdmin == adminId && e.TracindetToBeDeleted == true).ToList();
+            return this.db.TracInDetail.Where(e => e.TracindetIdAdmin == adminId && e.TracindetToBeDeleted == true).ToList();
         }
         public void Delete(IEnumerable<TracInDetail> details)
         {
-            this.gj.TracInDetail.RemoveRange(details);
-            this.gj.SaveChanges();
+            this.db.TracInDetail.RemoveRange(details);
+            this.db.SaveChanges();
         }
         public void Insert(TracInDetail detail)
         {
-            this.gj.TracInDetail.Add(detail);
-            this.gj.SaveChanges();
+            this.db.TracInDetail.Add(detail);
+            this.db.SaveChanges();
         }
     }
 }

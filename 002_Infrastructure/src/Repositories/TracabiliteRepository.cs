@@ -13,18 +13,18 @@ namespace Infrastructure.Repositories
 
         public TracInAdmin GetById(int id)
         {
-            return this.gj.TracInAdmin.FirstOrDefault(t => t.TracinId == id);
+            return this.db.TracInAdmin.FirstOrDefault(t => t.TracinId == id);
         }
 
         public TracInAdmin GetByNumeroAndFournisseur(string numero, int idFournisseur)
         {
-            return this.gj.TracInAdmin.FirstOrDefault(t => t.TracinIdFournisseur == idFournisseur && t.TracinNumeroDocument == numero);
+            return this.db.TracInAdmin.FirstOrDefault(t => t.TracinIdFournisseur == idFournisseur && t.TracinNumeroDocument == numero);
         }
 
         public int Insert(TracInAdmin tracabilite)
         {
-            this.gj.TracInAdmin.Add(tracabilite);
-            this.gj.SaveChanges();
+            this.db.TracInAdmin.Add(tracabilite);
+            this.db.SaveChanges();
             return tracabilite.TracinId;
         }
     }

@@ -14,18 +14,18 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<TypeTraitements> GetAll()
         {
-            return this.gj.TypeTraitements.ToList();
+            return this.db.TypeTraitements.ToList();
         }
 
         public TypeTraitements GetById(int id)
         {
-            return this.gj.TypeTraitements.FirstOrDefault(t => t.TyptrId == id);
+            return this.db.TypeTraitements.FirstOrDefault(t => t.TyptrId == id);
         }
 
         public void Insert(TypeTraitements typeTraitements)
         {
-            this.gj.TypeTraitements.Add(typeTraitements);
-            this.gj.SaveChanges();
+            this.db.TypeTraitements.Add(typeTraitements);
+            this.db.SaveChanges();
         }
     }
 }

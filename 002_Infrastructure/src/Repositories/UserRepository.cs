@@ -14,18 +14,18 @@ namespace Infrastructure.Repositories
 
         public IEnumerable<Users> GetAll()
         {
-            return this.gj.Users.ToList();
+            return this.db.Users.ToList();
         }
 
         public Users GetById(int id)
         {
-            return this.gj.Users.FirstOrDefault(x => x.UsrId == id);
+            return this.db.Users.FirstOrDefault(x => x.UsrId == id);
         }
 
         public int Insert(Users user)
         {
-            this.gj.Users.Add(user);
-            this.gj.SaveChanges();
+            this.db.Users.Add(user);
+            this.db.SaveChanges();
             return user.UsrId;
         }
     }
