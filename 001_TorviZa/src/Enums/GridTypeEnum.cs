@@ -6,14 +6,5 @@ namespace TorviZa.Enums;
 public enum GridTypeEnum
 {
     Recettes = 1,
-    Ingredients = 2,
-
-    // Other names of the two grids, as the list and mass-edit services name them.
-    FichesTechniques = Recettes,
-    FicheTechnique = Recettes,
-    ficheTechnique = Recettes,
-    Composants = Ingredients,
-    Ingredient = Ingredients,
-    IngredientMain = Ingredients,
-    MassEditIngredient = Ingredients
+    Ingredients = 2
 }

@@ -240,21 +240,21 @@ namespace ZENVETO.Frames
             // Choix du type d'impression
             switch (((Impression)CbChoixDocumentImpression.SelectedItem).TypeImpression)
             {
-                case TypeImpression.FicheTk:
+                case TypeImpression.PdfFicheTechnique:
                     doc = PdFicheTechnique;
                     break;
-                case TypeImpression.FicheFab:
+                case TypeImpression.PdfFicheFabricationUnitaire:
                     _quantiteAFabriquer = 1;
                     doc = PdFicheFabricationUnitaire;
                     break;
-                case TypeImpression.FicheProd:
+                case TypeImpression.PdfFicheProductionUnitaire:
                     _quantiteAFabriquer = 1;
                     // Reset so the first page of a new print job draws the header and recipe
                     // again.
                     _recetteImprimee = false;
                     doc = PdFicheProductionUnitaire;
                     break;
-                case TypeImpression.FicheProdMult:
+                case TypeImpression.PdFicheProductionMultiple:
                     InputBox inputDialog = new();
                     // The quantity typed here is used in the multiple-production header and in the
                     // recipe quantities.

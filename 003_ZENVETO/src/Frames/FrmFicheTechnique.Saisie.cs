@@ -671,10 +671,10 @@ public partial class FrmFicheTechnique : Form
         var allowRecipe = GlobalVar.ACCES_ImpFichesProdEtFabric;
         var listToBind = new List<Impression>
         {
-            new() { TypeImpression = TypeImpression.FicheProduit,      Name = @"Fiche produit",         IsVisible = true },
-            new() { TypeImpression = TypeImpression.FicheDeCout,       Name = @"Fiche de coût",         IsVisible = GlobalVar.ACCES_FicheCout },
-            new() { TypeImpression = TypeImpression.FicheRecette,      Name = @"Fiche recette",         IsVisible = allowRecipe },
-            new() { TypeImpression = TypeImpression.FicheRecetteMultiple, Name = @"Fiche recette multiple", IsVisible = allowRecipe }
+            new() { TypeImpression = TypeImpression.PdfFicheTechnique,      Name = @"Fiche produit",         IsVisible = true },
+            new() { TypeImpression = TypeImpression.PdfFicheFabricationUnitaire,       Name = @"Fiche de coût",         IsVisible = GlobalVar.ACCES_FicheCout },
+            new() { TypeImpression = TypeImpression.PdfFicheProductionUnitaire,      Name = @"Fiche recette",         IsVisible = allowRecipe },
+            new() { TypeImpression = TypeImpression.PdFicheProductionMultiple, Name = @"Fiche recette multiple", IsVisible = allowRecipe }
         };
 
         // Only the documents the user's rights allow are offered; the product sheet is always

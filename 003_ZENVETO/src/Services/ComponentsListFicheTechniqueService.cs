@@ -229,7 +229,7 @@ namespace ZENVETO.Services
             else
             {
                 dataGrid.DataSource = _fichesTechniques;
-                _columnConfigurationService.Get(GridTypeEnum.Ingredient);
+                _columnConfigurationService.Get(GridTypeEnum.Ingredients);
             }
         }
 
@@ -347,7 +347,7 @@ namespace ZENVETO.Services
 
         public void UpsertFavorite(List<ColumnModel> columns)
         {
-            _columnConfigurationService.Upsert(GridTypeEnum.FicheTechnique, columns);
+            _columnConfigurationService.Upsert(GridTypeEnum.Recettes, columns);
         }
 
         public string GetFormType()
@@ -368,7 +368,7 @@ namespace ZENVETO.Services
 
         public bool HasFavorites()
         {
-            return _columnConfigurationService.HasFavorites(GridTypeEnum.FicheTechnique);
+            return _columnConfigurationService.HasFavorites(GridTypeEnum.Recettes);
         }
 
         public void ClearSelection()

@@ -196,7 +196,7 @@ internal class ComponentsListIngredientService : IComponentsListService
         else
         {
             dataGrid.DataSource = _composants;
-            _columnConfigurationService.Get(TorviZa.Enums.GridTypeEnum.IngredientMain);
+            _columnConfigurationService.Get(TorviZa.Enums.GridTypeEnum.Ingredients);
         }
     }
 
@@ -335,7 +335,7 @@ internal class ComponentsListIngredientService : IComponentsListService
 
     public void UpsertFavorite(System.Collections.Generic.List<ZENVETO.Models.ColumnModel> columns)
     {
-        _columnConfigurationService.Upsert(TorviZa.Enums.GridTypeEnum.IngredientMain, columns);
+        _columnConfigurationService.Upsert(TorviZa.Enums.GridTypeEnum.Ingredients, columns);
     }
 
     public string GetPanelWindowName()
@@ -353,7 +353,7 @@ internal class ComponentsListIngredientService : IComponentsListService
 
     public bool HasFavorites()
     {
-        return _columnConfigurationService.HasFavorites(TorviZa.Enums.GridTypeEnum.IngredientMain);
+        return _columnConfigurationService.HasFavorites(TorviZa.Enums.GridTypeEnum.Ingredients);
     }
 
     public void ClearSelection()

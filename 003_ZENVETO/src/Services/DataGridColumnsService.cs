@@ -1093,7 +1093,7 @@ namespace ZENVETO.Services
         /// </summary>
         public void SetDefaultOrFavoriteDataGridFichesTechniqueVisibility(AdvancedDataGridView dataGrid)
         {
-            IEnumerable<ConfigurationModel>? configurations = _columnConfigurationService.Get(GridTypeEnum.FichesTechniques);
+            IEnumerable<ConfigurationModel>? configurations = _columnConfigurationService.Get(GridTypeEnum.Recettes);
             // A null result and an empty sequence both fall back to the built-in defaults. The
             // `?.` repeats the null test, so Count() only runs on a non-null sequence.
             if (configurations is not null && configurations?.Count() > 0)
@@ -1754,7 +1754,7 @@ namespace ZENVETO.Services
         /// </summary>
         public void SetDefaultOrFavoriteDataGridIngredientsVisibility(AdvancedDataGridView dataGrid)
         {
-            IEnumerable<ConfigurationModel>? configurations = _columnConfigurationService.Get(GridTypeEnum.Composants);
+            IEnumerable<ConfigurationModel>? configurations = _columnConfigurationService.Get(GridTypeEnum.Ingredients);
             // Null and empty both mean "no saved layout" and lead to the defaults below.
             if (configurations is not null && configurations?.Count() > 0)
             {

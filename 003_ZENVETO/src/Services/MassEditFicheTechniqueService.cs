@@ -542,7 +542,7 @@ namespace ZENVETO.Services
 
         public void UpsertFavorites(List<ColumnModel> columns)
         {
-            _columnConfigurationService.Upsert(GridTypeEnum.ficheTechnique, columns);
+            _columnConfigurationService.Upsert(GridTypeEnum.Recettes, columns);
         }
 
         /// <summary>
@@ -832,7 +832,7 @@ namespace ZENVETO.Services
         public bool HasFavorites()
         {
             // Checks only the fiche technique grid type.
-            return _columnConfigurationService.HasFavorites(GridTypeEnum.ficheTechnique);
+            return _columnConfigurationService.HasFavorites(GridTypeEnum.Recettes);
         }
 
         /// <summary>

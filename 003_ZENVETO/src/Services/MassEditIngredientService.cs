@@ -483,7 +483,7 @@ namespace ZENVETO.Services
 
         public void UpsertFavorites(List<ColumnModel> columns)
         {
-            _columnConfigurationService.Upsert(GridTypeEnum.MassEditIngredient, columns);
+            _columnConfigurationService.Upsert(GridTypeEnum.Ingredients, columns);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace ZENVETO.Services
 
         public bool HasFavorites()
         {
-            return _columnConfigurationService.HasFavorites(GridTypeEnum.MassEditIngredient);
+            return _columnConfigurationService.HasFavorites(GridTypeEnum.Ingredients);
         }
 
         /// <summary>
