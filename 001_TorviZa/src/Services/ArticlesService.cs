@@ -35,8 +35,6 @@ namespace TorviZa.Services
         }
         public IEnumerable<ArticleNonFoodModel> GetNonFoodByQuery(string query)
         {
-            _articlesRepository.GetNonFoodByQuery(query);
-
             return _mapper.Map<IEnumerable<ArticleNonFoodModel>>(_articlesRepository.GetNonFoodByQuery(query));
         }
 

@@ -32,7 +32,7 @@ public class FactureService : IFactureService
   {
     // The mapper comes from a static instance rather than injection, so its configuration must
     // exist before this service is built.
-    _mapper = ZenvetoAutoMapper.mapper!;
+    _mapper = ZenvetoAutoMapper.mapper;
     _factureRepository = factureRepository;
     _factureDetailRepository = factureDetailRepository;
     _livraisonRepository = livraisonRepository;

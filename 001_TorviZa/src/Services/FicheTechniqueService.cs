@@ -285,7 +285,7 @@ public partial class FicheTechniqueService : IFicheTechniqueService
             }
             else
             {
-                _detailIngredientService.Delete((int) detail.IdComposant);
+                _detailIngredientService.Delete(detail.IdComposant);
             }
         }
 

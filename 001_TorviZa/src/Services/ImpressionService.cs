@@ -60,7 +60,6 @@ namespace TorviZa.Services
 
         public IEnumerable<DetailIngredientForImpression> GetDetailForImpression(int idFiche)
         {
-            _detailFtIngredientRepository.GetByFicheTechniqueIdWithTraitement(idFiche);
             // Sort order: ingredients marked as first come first, then larger mix quantities, then
             // the print order field.
             return _mapper.Map<IEnumerable<DetailIngredientForImpression>>(_detailFtIngredientRepository.GetByFicheTechniqueIdWithTraitement(idFiche)).OrderByDescending(i => i.IngredientPremier).ThenByDescending(i => i.QuantiteMelange).ThenBy(i => i.OrdreImpression).ToList();

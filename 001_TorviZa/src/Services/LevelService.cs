@@ -25,7 +25,6 @@ namespace TorviZa.Services
 
         public IEnumerable<LevelModel> GetAll()
         {
-            _levelRepository.GetAll();
             return _mapper.Map<IEnumerable<LevelModel>>(_levelRepository.GetAll());
         }
 

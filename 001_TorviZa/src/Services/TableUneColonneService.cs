@@ -66,8 +66,6 @@ public class TableUneColonneService : ITableUneColonneService
 
     public IEnumerable<DataModel> GetMarques()
     {
-        // This call's result is discarded; the list is fetched again on the next line.
-        _marquesRepository.GetAll();
         return _mapper.Map<IEnumerable<DataModel>>(_marquesRepository.GetAll());
     }
 

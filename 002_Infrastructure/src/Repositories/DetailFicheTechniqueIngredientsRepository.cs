@@ -148,7 +148,7 @@ public class DetailFicheTechniqueIngredientsRepository : BaseRepository, IDetail
     {
         return db.DetailFtingredients
             .Where(ft => ft.DetftiIdComposant == idComposant && ft.DetftiFtcomposee == "OUI" == isSubRecipe)
-            .Include(f => f.TorteVanAdmin).ToList()!;
+            .Include(f => f.TorteVanAdmin).ToList();
     }
 
     public IEnumerable<DetailFtingredients> GetIngredientIncludeFicheTechnique(int idComposant, string isSubRecipe)

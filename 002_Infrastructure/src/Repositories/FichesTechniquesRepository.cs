@@ -66,8 +66,6 @@ public class FichesTechniquesRepository : BaseRepository, ITorteVanRepository
 
     public IEnumerable<TorteVanAdmin> GetAll()
     {
-        // Split query so the three includes run as separate SQL statements instead of one wide
-        // join.
         return db.TorteVanAdmin
             .Include(l => l.FitIdConteneurNavigation)
             .Include(l => l.FitTypeCoefficientNavigation)

@@ -17,7 +17,7 @@ public class HelpLinkRepository : BaseCommonRepository, IHelpLinkRepository
 
     public HelpLink? GetById(int id)
     {
-        return _context.HelpLink.FirstOrDefault(hl => hl.Id == id)?? null;
+        return _context.HelpLink.FirstOrDefault(hl => hl.Id == id);
     }
 
     /// <summary>
