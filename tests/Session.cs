@@ -30,7 +30,7 @@ public static class Session
         MyUser.Nom = "Administrateur";
         MyUser.Level = 100;
         MyUser.Email = "";
-        MyUser.SiteOlnly = false;
+        MyUser.SiteOnly = false;
         MyUser.Production = true;
         MyUser.AutoriseChangementBonLivraisonHorsDate = true;
         foreach (var access in typeof(GlobalVar).GetFields().Where(f => f.Name.StartsWith("ACCES_")))

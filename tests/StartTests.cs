@@ -68,7 +68,7 @@ public class StartTests
         Session.Find<Button>(login, "BtnOk").PerformClick();
         Session.Pump();
         Assert.True(login.IsDisposed);
-        Assert.Equal((1, "admin", 100, false), (MyUser.Id, MyUser.UserLogin, MyUser.Level, MyUser.SiteOlnly));
+        Assert.Equal((1, "admin", 100, false), (MyUser.Id, MyUser.UserLogin, MyUser.Level, MyUser.SiteOnly));
 
         // The next start proposes the last login.
         var next = Session.Show(Session.Open().GetRequiredService<FrmLogin>());
@@ -411,7 +411,7 @@ public class StartTests
         Touch(Session.Find<Button>(inventory, "BtnKey7"));
         Item<ToolStripButton>(inventory, "BtnSave").PerformClick();
 
-        var saved = provider.GetRequiredService<IGestionInventairesPertesNonFoodService>().GetIdArticle(shop.Id, DateTime.Today);
+        var saved = provider.GetRequiredService<IGestionInventairesPertesNonFoodService>().GetInventaireBySiteIdAndDate(shop.Id, DateTime.Today);
         Assert.Equal((sacs, 7), saved.Select(i => (i.IdArticle, i.Total)).Single());
         Assert.Contains("Sac kraft", Printed(() => Item<ToolStripButton>(inventory, "BtnPrint").PerformClick()));
         CloseShopMenu(menu);

@@ -564,7 +564,7 @@ namespace ZENVETO
 
             var ls_SqlCommand = new List<GestionInventairePerteModel>();
             if (NomTache == "InventairesNF")
-                ls_SqlCommand = _inventairesPertesService.GetIdArticle(IdSite, DtDate.Value).ToList();
+                ls_SqlCommand = _inventairesPertesService.GetInventaireBySiteIdAndDate(IdSite, DtDate.Value).ToList();
 
             // A loss entry always starts with blank values; saved totals are shown again only for
             // an inventory.

@@ -126,7 +126,7 @@ namespace ZENVETO
                         MyUser.Level = UserLevel[i];
                         MyUser.Id = IdUserName[i];
                         MyUser.Email = UserEMail[i];
-                        MyUser.SiteOlnly = UserSiteOnly[i];
+                        MyUser.SiteOnly = UserSiteOnly[i];
                         MyUser.Production = UserProduction[i];
                         MyUser.AutoriseChangementBonLivraisonHorsDate = AutoriseChangementBonLivraisonHorsDate[i];
                         return 0;

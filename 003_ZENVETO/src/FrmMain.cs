@@ -127,7 +127,7 @@ namespace ZENVETO
             frmLogin.Close();
             // The site-only path opens FrmMainSite modally. It skips the user-count check, the
             // session timer, the general parameters and InitPanels.
-            if (DirectSite | MyUser.SiteOlnly)
+            if (DirectSite | MyUser.SiteOnly)
             {
                 FrmMainSite OpenFrm = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmMainSite>();
                 OpenFrm.ShowDialog();

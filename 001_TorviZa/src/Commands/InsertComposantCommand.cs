@@ -15,7 +15,7 @@ public class InsertComposantCommand
     /// Name properties are nullable while the matching Id properties are not, so an unset Id
     /// arrives as 0.
     /// </summary>
-    public string? NomdMarque { get; set; }
+    public string? NomMarque { get; set; }
     public string? NomFamille { get; set; }
     public string? NomFournisseur { get; set; }
     public int? CompDlc { get; set; }

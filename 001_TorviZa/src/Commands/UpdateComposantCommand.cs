@@ -12,7 +12,7 @@ public class UpdateComposantCommand
     public int CompIdMarque { get; set; }
     public int CompIdFamille { get; set; }
     public int CompIdFournisseur { get; set; }
-    public string? NomdMarque { get; set; }
+    public string? NomMarque { get; set; }
     public string? NomFamille { get; set; }
     public string? NomFournisseur { get; set; }
     public int? CompDlc { get; set; }

@@ -10,10 +10,7 @@ public interface IGestionInventairesPertesNonFoodService
 {
     void Delete(int siteId, DateTime date);
     IEnumerable<ArticleGestionInventairePerte> GetArticles();
-    /// <summary>
-    /// Despite its name, it returns inventory models, not bare ids.
-    /// </summary>
-    IEnumerable<GestionInventairePerteModel> GetIdArticle(int siteId, DateTime date);
+    IEnumerable<GestionInventairePerteModel> GetInventaireBySiteIdAndDate(int siteId, DateTime date);
     IEnumerable<GestionInventairePerteModel> GetInventaireBySiteIdAndDates(int siteId, DateTime startTime,
         DateTime endTime);
     void InsertInventaires(InsertInventaireNonFoodCommand inventaire);

@@ -11,11 +11,7 @@ namespace TorviZa.Models
         public static string Nom = "";
         public static int Level = 0;
         public static string Email = "";
-        /// <summary>
-        /// Spelled SiteOlnly here, unlike SiteOnly on UserModel, so name-based mapping will not
-        /// link them.
-        /// </summary>
-        public static bool SiteOlnly = true;
+        public static bool SiteOnly = true;
         /// <summary>
         /// Defaults are true, false or zero until a login fills them in.
         /// </summary>

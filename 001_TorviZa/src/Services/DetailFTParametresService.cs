@@ -36,13 +36,13 @@ public class DetailFTParametresService : IDetailFTParametresService
     {
         foreach (var composantParam in composantParams)
         {
-            var detailFtParametris =
+            var detailFtParametres =
                 _detailFTParametresRepository.GetById(composantParam.FitId, composantParam.ComposantId, composantParam.IsSousRecette);
-            if (detailFtParametris == null)
+            if (detailFtParametres == null)
                 _detailFTParametresRepository.Create(_mapper.Map<DetailFtparametres>(composantParam));
             else
             {
-                detailFtParametris.PourcentageParametre = composantParam.PourcentageParametre;
+                detailFtParametres.PourcentageParametre = composantParam.PourcentageParametre;
                 _detailFTParametresRepository.SaveChanges();                
             }
         }

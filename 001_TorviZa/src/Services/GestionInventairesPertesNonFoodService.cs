@@ -26,7 +26,7 @@ namespace TorviZa.Services
             _articlesRepository = articlesRepository;
         }
 
-        public IEnumerable<GestionInventairePerteModel> GetIdArticle(int siteId, DateTime date)
+        public IEnumerable<GestionInventairePerteModel> GetInventaireBySiteIdAndDate(int siteId, DateTime date)
         {
             return _mapper.Map<IEnumerable<GestionInventairePerteModel>>(_inventaireRepository.GetNonFoodBySiteIdAndDate(siteId, date));
         }

@@ -34,8 +34,8 @@ namespace TorviZa.Services
         {
             // Maps onto the tracked entity so SaveChanges writes an update instead of inserting a
             // new row.
-            ParamGen pi = _paramGenRepository.Get();
-            _mapper.Map<ParamGenModel, ParamGen>(paramGens, pi);
+            ParamGen paramGen = _paramGenRepository.Get();
+            _mapper.Map<ParamGenModel, ParamGen>(paramGens, paramGen);
             _paramGenRepository.SaveChanges();
             // The cache takes the caller's model object, so later changes the caller makes to it
             // also show up in Get.

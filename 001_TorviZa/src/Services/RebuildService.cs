@@ -313,7 +313,7 @@ public class RebuildService : IRebuildService
         this.RebuildValeursNutritionnelles(recipe, ingredients);
 
         // 5. Calculer prix final
-        recipe.FitPrixFinalBrut = this.CaclulatePrixFinalBrut(recipe, quantiteTotale);
+        recipe.FitPrixFinalBrut = this.CalculatePrixFinalBrut(recipe, quantiteTotale);
     }
 
     private static void RecalculerPourcentagesQuantite(IEnumerable<DetailFtingredients> ingredients, decimal quantiteTotale)
@@ -345,9 +345,9 @@ public class RebuildService : IRebuildService
         // their results into rows that reference them.
         if (recipe.FitComposant == "OUI")
         {
-            foreach (var icf in ingredients)
+            foreach (var entry in ingredients)
             {
-                foreach (var ingredient in ingredients[icf.Key])
+                foreach (var ingredient in ingredients[entry.Key])
                 {
                     if (ingredient.DetftiFtcomposee == "OUI" && ingredient.DetftiIdComposant == recipe.FitId)
                     {
@@ -373,9 +373,9 @@ public class RebuildService : IRebuildService
 
             // The same rows can appear in both dictionaries; both are updated so that whichever
             // instance is read later carries the new values.
-            foreach (var icf in sousRecettesIngredients)
+            foreach (var entry in sousRecettesIngredients)
             {
-                foreach (var ingredient in sousRecettesIngredients[icf.Key])
+                foreach (var ingredient in sousRecettesIngredients[entry.Key])
                 {
                     if (ingredient.DetftiFtcomposee == "OUI" && ingredient.DetftiIdComposant == recipe.FitId)
                     {
@@ -401,7 +401,7 @@ public class RebuildService : IRebuildService
         }
     }
 
-    public decimal CaclulatePrixFinalBrut(TorteVanAdmin recipe, decimal quantiteIngredients)
+    public decimal CalculatePrixFinalBrut(TorteVanAdmin recipe, decimal quantiteIngredients)
     {
         var coefficient = 1m;
 

@@ -52,9 +52,9 @@ public class TracabiliteLotsInService : ITracabiliteLotsInService
     /// </summary>
     public void Update(int id, UpsertTacabiliteCommand tracabilite)
     {
-        var _tracabilite = _tracabiliteRepository.GetById(id);
+        var reception = _tracabiliteRepository.GetById(id);
 
-        _mapper.Map(tracabilite, _tracabilite);
+        _mapper.Map(tracabilite, reception);
         _tracabiliteRepository.SaveChanges();
     }
 

@@ -37,23 +37,23 @@ public class ValeurNutritionnelleService : IValeurNutritionnelleService
         {
             // The percentage is turned into a fraction before weighting, e.g. 25 % of an
             // ingredient at 400 kJ adds 100 kJ to the total.
-            var _pourcentage = ingredient.PourcentageQuantite / 100;
+            var pourcentage = ingredient.PourcentageQuantite / 100;
             // Each field is a weighted sum; nothing normalises the result if the percentages do
             // not add up to 100.
-            result.EnergieKj += ingredient.EnergieKj* _pourcentage;
-            result.EnergieKCal += ingredient.EnergieKCal * _pourcentage;
-            result.MatieresGrasses += ingredient.MatieresGrasses * _pourcentage;
-            result.MgAcidesGrasSature += ingredient.MgAcidesGrasSature * _pourcentage;
-            result.MgAcidesGrasMonoinsature += ingredient.MgAcidesGrasMonoinsature * _pourcentage;
-            result.MgAcidesGrasPolyinsature += ingredient.MgAcidesGrasPolyinsature * _pourcentage;
-            result.Glucide += ingredient.Glucide * _pourcentage;
-            result.GlucideSucre += ingredient.GlucideSucre * _pourcentage;
-            result.GlucidePolyols += ingredient.GlucidePolyols * _pourcentage;
-            result.GlucideAmidon += ingredient.GlucideAmidon * _pourcentage;
-            result.FibresAlimentaires += ingredient.FibresAlimentaires * _pourcentage;
-            result.Proteines += ingredient.Proteines * _pourcentage;
-            result.Sel += ingredient.Sel * _pourcentage;
-            result.VitamineSelMineraux += ingredient.VitamineSelMineraux * _pourcentage;
+            result.EnergieKj += ingredient.EnergieKj* pourcentage;
+            result.EnergieKCal += ingredient.EnergieKCal * pourcentage;
+            result.MatieresGrasses += ingredient.MatieresGrasses * pourcentage;
+            result.MgAcidesGrasSature += ingredient.MgAcidesGrasSature * pourcentage;
+            result.MgAcidesGrasMonoinsature += ingredient.MgAcidesGrasMonoinsature * pourcentage;
+            result.MgAcidesGrasPolyinsature += ingredient.MgAcidesGrasPolyinsature * pourcentage;
+            result.Glucide += ingredient.Glucide * pourcentage;
+            result.GlucideSucre += ingredient.GlucideSucre * pourcentage;
+            result.GlucidePolyols += ingredient.GlucidePolyols * pourcentage;
+            result.GlucideAmidon += ingredient.GlucideAmidon * pourcentage;
+            result.FibresAlimentaires += ingredient.FibresAlimentaires * pourcentage;
+            result.Proteines += ingredient.Proteines * pourcentage;
+            result.Sel += ingredient.Sel * pourcentage;
+            result.VitamineSelMineraux += ingredient.VitamineSelMineraux * pourcentage;
         }
 
         return result;
@@ -75,12 +75,11 @@ public class ValeurNutritionnelleService : IValeurNutritionnelleService
         // Reads every property whose name starts with "Vn" by reflection, so adding such a
         // property to ComposantFicheTechnique adds it to this check; a non-string Vn property
         // reads as null and never matches.
-        var hasData = typeof(ComposantFicheTechnique).GetProperties().Where(p=>p.Name.StartsWith("Vn")).Select(p => p.GetValue(ingredient) as string)
+        var hasEmptyValue = typeof(ComposantFicheTechnique).GetProperties().Where(p=>p.Name.StartsWith("Vn")).Select(p => p.GetValue(ingredient) as string)
             .Any(p => p == string.Empty);
 
-        // Despite its name, hasData is true when some Vn field is an empty string, and that
-        // ingredient is then rejected.
-        if (hasData) return null;
+        // An ingredient with an empty Vn field is rejected.
+        if (hasEmptyValue) return null;
 
         // Convert.ToDecimal on a string uses the current culture and throws on text that is not a
         // number; a null string gives 0.

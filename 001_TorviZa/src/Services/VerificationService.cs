@@ -62,10 +62,10 @@ public class VerificationService : IVerificationService
     {
         var pertes = _perteRepository.GetByArticleId(id);
 
-        foreach(var commande in pertes)
+        foreach(var perte in pertes)
         {
-            commande.PerNomArticle = command.NomArticle;
-            commande.PerIdGroupe = command.IdGroupe;
+            perte.PerNomArticle = command.NomArticle;
+            perte.PerIdGroupe = command.IdGroupe;
         }
         
     }
@@ -74,10 +74,10 @@ public class VerificationService : IVerificationService
     {
         var inventaires = _inventaireRepository.GetByArticleId(id);
 
-        foreach (var commande in inventaires)
+        foreach (var inventaire in inventaires)
         {
-            commande.InvNomArticle = command.NomArticle;
-            commande.InvIdGroupe = command.IdGroupe;
+            inventaire.InvNomArticle = command.NomArticle;
+            inventaire.InvIdGroupe = command.IdGroupe;
         }
     }
 

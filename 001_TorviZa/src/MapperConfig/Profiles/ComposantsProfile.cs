@@ -137,7 +137,7 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.Famille, opt => opt.MapFrom(c => c.NomFamille))
                 .ForMember(dest => dest.Date, opt => opt.MapFrom(c => c.CompDateCreation))
                 .ForMember(dest => dest.MarqueId, opt => opt.MapFrom(c => c.CompIdMarque))
-                .ForMember(dest => dest.Marque, opt => opt.MapFrom(c => c.NomdMarque))
+                .ForMember(dest => dest.Marque, opt => opt.MapFrom(c => c.NomMarque))
                 .ForMember(dest => dest.FournisseurId, opt => opt.MapFrom(c => c.CompIdFournisseur))
                 .ForMember(dest => dest.Fournisseur, opt => opt.MapFrom(c => c.NomFournisseur))
                 .ForMember(dest => dest.Aliment, opt => opt.MapFrom(c => c.CompFood))
@@ -176,7 +176,7 @@ namespace TorviZa.MapperConfig.Profiles
                 .ForMember(dest => dest.FamilleId, opt => opt.MapFrom(c => c.CompIdFamille))
                 .ForMember(dest => dest.Famille, opt => opt.MapFrom(c => c.NomFamille))
                 .ForMember(dest => dest.MarqueId, opt => opt.MapFrom(c => c.CompIdMarque))
-                .ForMember(dest => dest.Marque, opt => opt.MapFrom(c => c.NomdMarque))
+                .ForMember(dest => dest.Marque, opt => opt.MapFrom(c => c.NomMarque))
                 .ForMember(dest => dest.FournisseurId, opt => opt.MapFrom(c => c.CompIdFournisseur))
                 .ForMember(dest => dest.Fournisseur, opt => opt.MapFrom(c => c.NomFournisseur))
                 .ForMember(dest => dest.Aliment, opt => opt.MapFrom(c => c.CompFood))
@@ -222,7 +222,7 @@ namespace TorviZa.MapperConfig.Profiles
             // entity names and map by convention; CompId has no counterpart, so the copy gets a
             // new key on insert.
             CreateMap<Composants, InsertComposantCommand>()
-                .ForMember(dest => dest.NomdMarque, opt => opt.MapFrom(c => c.CompIdMarqueNavigation.MarNom))
+                .ForMember(dest => dest.NomMarque, opt => opt.MapFrom(c => c.CompIdMarqueNavigation.MarNom))
                 .ForMember(dest => dest.NomFamille, opt => opt.MapFrom(c => c.CompIdFamilleNavigation.FamNom))
                 .ForMember(dest => dest.NomFournisseur, opt => opt.MapFrom(c => c.CompIdFournisseurNavigation.FourNom))
                 .ForMember(dest => dest.NomCoefficient, opt => opt.MapFrom(c => c.CompTypeCoefficientNavigation.TyptrTypeTraitement));
