@@ -57,7 +57,6 @@ namespace ZENVETO
 
         private void FrmGestionInventairesPertes_Load(object sender, EventArgs e)
         {
-            CultureInfo TDK = new CultureInfo("fr-Fr");
             Text = "Gestion " + NomTache + GlobalVar.StringCompany;
 
             SpMain.SplitterDistance = 60;
@@ -399,8 +398,6 @@ namespace ZENVETO
 
         private int HeaderPage(int Ligne, string Titre)
         {
-            XPen MyPen = new(XColors.Black, 0.5);
-
             // The logo is re-encoded as PNG into memory because XImage is built from a stream, not
             // from the form's image object.
             var stream = new MemoryStream();

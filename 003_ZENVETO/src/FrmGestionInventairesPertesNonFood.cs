@@ -53,7 +53,6 @@ namespace ZENVETO
 
         private void FrmGestionInventairesPertes_Load(object sender, EventArgs e)
         {
-            var cinfo = new CultureInfo("fr-Fr");
             Text = "Gestion " + NomTache + GlobalVar.StringCompany;
             SpMain.SplitterDistance = 60;
             DgStockCourant.Dock = DockStyle.Fill;
@@ -371,7 +370,6 @@ namespace ZENVETO
         /// </summary>
         private int HeaderPage(int Ligne, string Titre)
         {
-            XPen white = new XPen(XColors.Black, 0.5);
             MemoryStream stream = new MemoryStream();
             // The logo goes through a PNG memory stream because XImage is built from a stream, not
             // from the System.Drawing image directly.

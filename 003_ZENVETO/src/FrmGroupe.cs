@@ -135,12 +135,12 @@ namespace ZENVETO
                         UserModification = TorviZa.Models.MyUser.Nom,
                         ComputerModification = Environment.MachineName
                     });
-                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME")!,
+                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME"),
                             "Save Record SUCCESS of " + DgGroupes.Rows[i].Cells["Id"].Value?.ToString() + " Groupes is " + DgGroupes.Rows[i].Cells["Groupe"].Value?.ToString(), Name);
                 }
                 catch (Exception ex)
                 {
-                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME")!,
+                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME"),
                            "Save Groupes FAULT of " + DgGroupes.Rows[i].Cells["Id"].Value?.ToString(), Name);
                     MessageBox.Show(ex.ToString());
                 }
@@ -280,12 +280,12 @@ namespace ZENVETO
                     UserModification = TorviZa.Models.MyUser.Nom,
                     ComputerModification = Environment.MachineName
                 });
-                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME")!, "Add Record SUCCESS Of TABLE GROUPES", Name);
+                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Add Record SUCCESS Of TABLE GROUPES", Name);
 
             }
             catch (Exception ex)
             {
-                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME")!, "Add Record FAULT Of TABLE GROUPES" + ex.ToString(), Name);
+                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Add Record FAULT Of TABLE GROUPES" + ex.ToString(), Name);
                 MessageBox.Show(ex.ToString());
             }
             // Reloads even after a failed insert, so the grid matches what the service returns.

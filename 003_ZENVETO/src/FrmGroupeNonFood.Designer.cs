@@ -138,9 +138,9 @@ namespace ZENVETO
             DgGroupes.SelectionMode = DataGridViewSelectionMode.CellSelect;
             DgGroupes.Size = new Size(775, 768);
             DgGroupes.TabIndex = 7;
-            DgGroupes.CellDoubleClick += DgLevel_CellDoubleClick;
-            DgGroupes.CellEnter += DgLevel_CellEnter;
-            DgGroupes.EditingControlShowing += DgLevel_EditingControlShowing;
+            DgGroupes.CellDoubleClick += DgGroupes_CellDoubleClick;
+            DgGroupes.CellEnter += DgGroupes_CellEnter;
+            DgGroupes.EditingControlShowing += DgGroupes_EditingControlShowing;
             DgGroupes.KeyDown += DgGroupes_KeyDown;
             // 
             // CDColor
@@ -162,9 +162,9 @@ namespace ZENVETO
             Name = "FrmGroupeNonFood";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "FrmGroupe";
-            Activated += FrmGroupe_Activated;
-            Load += FrmLevelAccess_Load;
-            Resize += FrmGroupe_Resize;
+            Activated += FrmGroupeNonFood_Activated;
+            Load += FrmGroupeNonFood_Load;
+            Resize += FrmGroupeNonFood_Resize;
             statusStrip1.ResumeLayout(false);
             statusStrip1.PerformLayout();
             toolStrip1.ResumeLayout(false);

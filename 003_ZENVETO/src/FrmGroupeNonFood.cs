@@ -19,7 +19,7 @@ namespace ZENVETO
             // current culture.
             LblDateTime.Text = DateTime.Now.ToString("F");
         }
-        private void FrmLevelAccess_Load(object sender, EventArgs e)
+        private void FrmGroupeNonFood_Load(object sender, EventArgs e)
         {
             LblUserProgramme.Text = TorviZa.Models.MyUser.Nom + " (" + TorviZa.Models.MyUser.Level.ToString() + ")";
             LblDataBaseName.Text = TorviZa.GlobalVar.SqlDataBaseName;
@@ -101,19 +101,19 @@ namespace ZENVETO
                         UserModification = TorviZa.Models.MyUser.Nom,
                         ComputerModification = Environment.MachineName
                     });
-                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME")!,
+                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME"),
                             "Save Record SUCCESS of " + DgGroupes.Rows[i].Cells["Id"].Value?.ToString() + " Groupes non food is " + DgGroupes.Rows[i].Cells["Groupe"].Value?.ToString(),Name);
                 }
                 catch (Exception ex)
                 {
-                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME")!,
+                    _readWriteData.WriteJnl(LblUserProgramme.Text, Environment.GetEnvironmentVariable("COMPUTERNAME"),
                            "Save Groupes non food FAULT of " + DgGroupes.Rows[i].Cells["Id"].Value?.ToString(),Name);
                     MessageBox.Show(ex.ToString());
                 }
             }
             _FrmMessage.Close();
         }
-        private void DgLevel_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        private void DgGroupes_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             // The handler is removed first because the grid reuses one editing TextBox for all
             // text cells. Without this, handlers would stack up, and the digit filter would stay
@@ -146,7 +146,7 @@ namespace ZENVETO
         /// The maximum lengths are set again on each cell change. The catch covers columns that are
         /// not text columns, or a grid not built yet.
         /// </summary>
-        private void DgLevel_CellEnter(object sender, DataGridViewCellEventArgs e)//quand on passe de cell en cell
+        private void DgGroupes_CellEnter(object sender, DataGridViewCellEventArgs e)//quand on passe de cell en cell
         {
             try
             {
@@ -159,7 +159,7 @@ namespace ZENVETO
             }
         }
 
-        private void DgLevel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void DgGroupes_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             CDColor.ShowDialog();
             // The dialog result is not checked, so Cancel applies whatever colour the dialog last
@@ -169,7 +169,7 @@ namespace ZENVETO
             // offsets 0, 3 and 6; RGB(5,40,200) becomes "005040200".
             DgGroupes.Rows[DgGroupes.CurrentCell.RowIndex].Cells["Couleur"].Value = CDColor.Color.R.ToString("000") + CDColor.Color.G.ToString("000") + CDColor.Color.B.ToString("000");
         }
-        private void FrmGroupe_Resize(object sender, EventArgs e)
+        private void FrmGroupeNonFood_Resize(object sender, EventArgs e)
         {
             try
             {
@@ -228,7 +228,7 @@ namespace ZENVETO
                 }
             }
         }
-        private void FrmGroupe_Activated(object sender, EventArgs e)
+        private void FrmGroupeNonFood_Activated(object sender, EventArgs e)
         {
             // Runs on every activation, not only the first time the form opens.
             _userSession.RecordModuleInUse(TorviZa.GlobalVar.IdCustomer, this.ProductName, this.Name);
@@ -259,12 +259,12 @@ namespace ZENVETO
                     UserModification = TorviZa.Models.MyUser.Nom,
                     ComputerModification = Environment.MachineName
                 });
-                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME")!, "Add Record SUCCESS Of TABLE GROUPES NON FOOD", Name);
+                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Add Record SUCCESS Of TABLE GROUPES NON FOOD", Name);
 
             }
             catch (Exception ex)
             {
-                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME")!, "Add Record FAULT Of TABLE GROUPES NON FOOD" + ex.ToString(), Name);
+                _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Add Record FAULT Of TABLE GROUPES NON FOOD" + ex.ToString(), Name);
                 MessageBox.Show(ex.ToString());
             }
             // Reloads even after a failed insert, so the grid matches what the service returns.

@@ -67,8 +67,6 @@ namespace ZENVETO
 
         private void FrmInventairePertesTactil_Load(object sender, EventArgs e)
         {
-            CultureInfo culture = new CultureInfo("fr-Fr");
-
             // When access is refused, the form closes before any control or event is set up.
             bool access = _readWriteData.CheckLevelAcces("PertesInventairesNonFood", MyUser.Level);
             if (access == false)
@@ -562,27 +560,27 @@ namespace ZENVETO
         {
             InitDataGrid();
 
-            var ls_SqlCommand = new List<GestionInventairePerteModel>();
+            var inventaire = new List<GestionInventairePerteModel>();
             if (NomTache == "InventairesNF")
-                ls_SqlCommand = _inventairesPertesService.GetInventaireBySiteIdAndDate(IdSite, DtDate.Value).ToList();
+                inventaire = _inventairesPertesService.GetInventaireBySiteIdAndDate(IdSite, DtDate.Value).ToList();
 
             // A loss entry always starts with blank values; saved totals are shown again only for
             // an inventory.
             if (NomTache == "PertesNf")
                 return;
 
-            if (ls_SqlCommand.Count == 0)
+            if (inventaire.Count == 0)
                 return;
 
             for (int i = 0; i < DgData.Rows.Count; i++)
             {
-                for (int j = 0; j < ls_SqlCommand.Count; j++)
+                for (int j = 0; j < inventaire.Count; j++)
                 {
                     // Every saved entry is compared with every row. If an article appears twice,
                     // the later Total wins.
-                    if (Convert.ToInt32(DgData.Rows[i].Cells["IdArticleNF"].Value) == ls_SqlCommand[j].IdArticle)
+                    if (Convert.ToInt32(DgData.Rows[i].Cells["IdArticleNF"].Value) == inventaire[j].IdArticle)
                     {
-                        DgData.Rows[i].Cells["Valeur"].Value = ls_SqlCommand[j].Total;
+                        DgData.Rows[i].Cells["Valeur"].Value = inventaire[j].Total;
                     }
                 }
             }

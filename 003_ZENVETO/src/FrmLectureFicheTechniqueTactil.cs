@@ -99,11 +99,11 @@ namespace ZENVETO
             // The allergen string is a comma-separated list of ids. Empty entries are skipped, so
             // "1,,7" lists allergens 1 and 7. A non-numeric entry makes Convert.ToInt32 throw.
             string[] MyChaineAllergenes = LblChaineAllergenes.ToString().Split(',');
-            for (int FormatCode = 0; FormatCode < MyChaineAllergenes.Length; FormatCode++)
+            for (int i = 0; i < MyChaineAllergenes.Length; i++)
             {
-                if (MyChaineAllergenes[FormatCode].ToString() != "")
+                if (MyChaineAllergenes[i].ToString() != "")
                 {
-                    AllergenLectureModel? allergenLectureModel = _ficheTechniqueService.GetAllergenById(Convert.ToInt32(MyChaineAllergenes[FormatCode]));
+                    AllergenLectureModel? allergenLectureModel = _ficheTechniqueService.GetAllergenById(Convert.ToInt32(MyChaineAllergenes[i]));
                     // An id with no matching allergen is left out of the list without notice.
                     if (allergenLectureModel is not null)
                     {

@@ -79,7 +79,7 @@ namespace ZENVETO
             }
             catch (Exception ex)
             {
-                _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME")!, "Load ListeComposants FAULT " + ex.Message, Name);
+                _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Load ListeComposants FAULT " + ex.Message, Name);
                 MessageBox.Show("Impossible de charger la liste des composants.\r\n\r\n" + ex.Message);
                 return;
             }

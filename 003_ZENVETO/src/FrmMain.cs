@@ -692,11 +692,11 @@ namespace ZENVETO
             }
 
             MarqueTableUneColonneService marqueTableUneColonneService = ActivatorUtilities.CreateInstance<MarqueTableUneColonneService>(SingleInstanceManagerWinForm.ServiceProvider);
-            FrmGestionTablesUneColonnes frmFamillesMarques = ActivatorUtilities.CreateInstance<FrmGestionTablesUneColonnes>(SingleInstanceManagerWinForm.ServiceProvider, marqueTableUneColonneService);
-            frmFamillesMarques.Name = "FrmGestionTablesUneColonnes_Marques";
-            frmFamillesMarques._NomTable = "Marques";
-            frmFamillesMarques._LongueurMaximum = 50;
-            frmFamillesMarques.Show();
+            FrmGestionTablesUneColonnes frmMarques = ActivatorUtilities.CreateInstance<FrmGestionTablesUneColonnes>(SingleInstanceManagerWinForm.ServiceProvider, marqueTableUneColonneService);
+            frmMarques.Name = "FrmGestionTablesUneColonnes_Marques";
+            frmMarques._NomTable = "Marques";
+            frmMarques._LongueurMaximum = 50;
+            frmMarques.Show();
         }
 
         private void HLFournisseurs_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -732,11 +732,11 @@ namespace ZENVETO
             }
 
             EtiquetteTableUneColonneService etiquetteTableUneColonneService = ActivatorUtilities.CreateInstance<EtiquetteTableUneColonneService>(SingleInstanceManagerWinForm.ServiceProvider);
-            FrmGestionTablesUneColonnes frmEtiquettesConteneurs = ActivatorUtilities.CreateInstance<FrmGestionTablesUneColonnes>(SingleInstanceManagerWinForm.ServiceProvider, etiquetteTableUneColonneService);
-            frmEtiquettesConteneurs.Name = "FrmGestionTablesUneColonnes_Etiquettes";
-            frmEtiquettesConteneurs._NomTable = "Etiquettes";
-            frmEtiquettesConteneurs._LongueurMaximum = 35;
-            frmEtiquettesConteneurs.Show();
+            FrmGestionTablesUneColonnes frmEtiquettes = ActivatorUtilities.CreateInstance<FrmGestionTablesUneColonnes>(SingleInstanceManagerWinForm.ServiceProvider, etiquetteTableUneColonneService);
+            frmEtiquettes.Name = "FrmGestionTablesUneColonnes_Etiquettes";
+            frmEtiquettes._NomTable = "Etiquettes";
+            frmEtiquettes._LongueurMaximum = 35;
+            frmEtiquettes.Show();
         }
 
         private void HLEntreprise_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -806,14 +806,14 @@ namespace ZENVETO
         #region Click Links PnlParamatres
         private void HLParametresGeneraux_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmParametreGeneraux frmLocaux = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmParametreGeneraux>();
-            frmLocaux.Show();
+            FrmParametreGeneraux frmGeneraux = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmParametreGeneraux>();
+            frmGeneraux.Show();
         }
 
         private void HLParametresLocaux_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmParametresLocaux frmGeneraux = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmParametresLocaux>();
-            frmGeneraux.Show();
+            FrmParametresLocaux frmLocaux = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmParametresLocaux>();
+            frmLocaux.Show();
         }
 
         private void HLGestionAcces_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1005,8 +1005,8 @@ namespace ZENVETO
 
         private void HLEditionMultipleRecettes_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmImpressionFichesMultiples frmC = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmImpressionFichesMultiples>();
-            frmC.Show();
+            FrmImpressionFichesMultiples frmImpressionFichesMultiples = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmImpressionFichesMultiples>();
+            frmImpressionFichesMultiples.Show();
         }
 
         private void HLStatParFamille_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1023,14 +1023,14 @@ namespace ZENVETO
 
         private void HLFactures_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmFactures frmLiv = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmFactures>();
-            frmLiv.Show();
+            FrmFactures frmFactures = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmFactures>();
+            frmFactures.Show();
         }
 
         private void HLUtilitaires_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmUtilitaires frmConvert = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmUtilitaires>();
-            frmConvert.Show();
+            FrmUtilitaires frmUtilitaires = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmUtilitaires>();
+            frmUtilitaires.Show();
         }
 
         private void LnkArticlesNonFood_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -163,7 +163,7 @@ public class FrmMaintenanceSheet : Form
         InitDataGrid();
         label1.Text = "Ingrédients...";
         label1.Refresh();
-        var scopeNomTerminee = false;
+        var reconstructionTerminee = false;
         try
         {
             // One scope covers both passes, so both run on the same rebuild service instance and
@@ -181,7 +181,7 @@ public class FrmMaintenanceSheet : Form
 
             // Set only when both passes finished, so the completion message is skipped after a
             // failure while the buttons and waiting window are still restored in finally.
-            scopeNomTerminee = true;
+            reconstructionTerminee = true;
         }
         catch (Exception ex)
         {
@@ -197,7 +197,7 @@ public class FrmMaintenanceSheet : Form
             BtnQuitter.Enabled = true;
         }
 
-        if (scopeNomTerminee)
+        if (reconstructionTerminee)
         {
             label1.Text = $"Terminé — {_lignesParFiche!.Count} fiche(s) traitée(s).";
             label1.Refresh();

@@ -84,7 +84,7 @@ public partial class FrmMassEdit : Form
         }
         if (e.Control is DataGridViewTextBoxEditingControl tb)
         {
-            tb.KeyUp += dataGridViewTextBox_KeyPress;
+            tb.KeyUp += dataGridViewTextBox_KeyUp;
             // The text box editing control is shared by every text column. The digit-only handlers
             // are removed here and put back only when the current cell is NumeroArticle, so other
             // columns accept any text.
@@ -164,7 +164,7 @@ public partial class FrmMassEdit : Form
     /// Méthode lorsqu'on appuie les touches du clavier lors de l'édition d'un champ
     /// par exemple pour changer les "." en des "," lorsqu'il s'agit d'un nombre
     /// </summary>
-    private void dataGridViewTextBox_KeyPress(object sender, KeyEventArgs e)
+    private void dataGridViewTextBox_KeyUp(object sender, KeyEventArgs e)
     {
         DataGridViewTextBoxEditingControl TbCell = (DataGridViewTextBoxEditingControl)sender;
 

@@ -271,9 +271,7 @@ namespace ZENVETO
             // an empty string.
             if (LblColorStatChiffre.Text == "")
             {
-                // The fallback is written as one number, 128128128, rather than as separate
-                // values.
-                LblColorStatChiffre.Text = 128128128.ToString();
+                LblColorStatChiffre.Text = "128128128";
             }
 
 

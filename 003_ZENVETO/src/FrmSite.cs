@@ -51,7 +51,7 @@ namespace ZENVETO
             LoadDataTodataGrid();
             // The field panel is filled by hand once here, because the SelectionChanged events
             // raised during binding were skipped while ProgramLoaded was false.
-            LoadDataToDatagridview();
+            LoadFieldsFromCurrentRow();
 
             ProgramLoaded = true;
 
@@ -206,7 +206,7 @@ namespace ZENVETO
             LblColorSite.BackColor = CDColor.Color;
             // The colour is stored as three zero-padded 3-digit components, so the string is
             // always 9 characters long; for example, R=255, G=8, B=64 gives "255008064".
-            // LoadDataToDatagridview depends on these fixed positions to read it back.
+            // LoadFieldsFromCurrentRow depends on these fixed positions to read it back.
             LblColorSite1.Text = CDColor.Color.R.ToString("000") + CDColor.Color.G.ToString("000") + CDColor.Color.B.ToString("000");
         }
         private void BtnSave_Click(System.Object sender, System.EventArgs e)
@@ -307,13 +307,13 @@ namespace ZENVETO
             // SelectionChanged fires while FrmLoad binds the grid. This guard stops the field
             // refresh until FrmLoad has finished.
             if (ProgramLoaded)
-                LoadDataToDatagridview();
+                LoadFieldsFromCurrentRow();
         }
         private void BtnNew_Click(System.Object sender, System.EventArgs e)
         {
             CreateNewRecord();
         }
-        private void LoadDataToDatagridview()
+        private void LoadFieldsFromCurrentRow()
         {
             // Picking a row always leaves new-record mode, so a later save becomes an update of
             // the selected Id.

@@ -110,7 +110,7 @@ namespace ZENVETO
 
             // Both pickers are capped at the latest archived order date, so no range can go past
             // the data that exists.
-            DateTime maxDate = (DateTime)commande.ArchcomDateCommande;
+            DateTime maxDate = commande.ArchcomDateCommande;
 
             DtDateFin.MaxDate = maxDate;
             DtDateDebut.MaxDate = maxDate;

@@ -80,18 +80,18 @@ namespace ZENVETO
         /// </summary>
         private void QueryFournisseur(int IdFournisseur)
         {
-            Fournisseurs sta = ActivatorUtilities.CreateInstance<Fournisseurs>(SingleInstanceManagerWinForm.ServiceProvider);
+            Fournisseurs fournisseur = ActivatorUtilities.CreateInstance<Fournisseurs>(SingleInstanceManagerWinForm.ServiceProvider);
 
             if (IdFournisseur == 0)
             {
                 // An empty search field leaves the supplier fields as they are.
                 if (TxtQueryFournisseur.Text.Length == 0) { return; }
-                sta = sta.QueryFournisseur(TxtQueryFournisseur.Text.Trim());
+                fournisseur = fournisseur.QueryFournisseur(TxtQueryFournisseur.Text.Trim());
 
                 // When no supplier is found, focus goes back to the search box. The fields below
                 // are still filled from the empty result, so LblIdFournisseur becomes "0" and the
                 // save is blocked.
-                if (sta._Id == 0)
+                if (fournisseur._Id == 0)
                 {
                     TxtQueryFournisseur.Select();
                 }
@@ -101,17 +101,17 @@ namespace ZENVETO
 
             if (IdFournisseur > 0)
             {
-                sta = sta.ReadDataFromId(IdFournisseur);
+                fournisseur = fournisseur.ReadDataFromId(IdFournisseur);
             }
 
             // The reception group unlocks only once a supplier search or read has run.
             GpReception.Enabled = true;
-            TxtQueryFournisseur.Text = sta._Nom;
-            LblAdresse.Text = sta._Adresse;
-            LblCpVille.Text = sta._Cp + " - " + sta._Ville;
-            LblTel.Text = sta._Tel;
-            LblGsm.Text = sta._Gsm;
-            LblIdFournisseur.Text = sta._Id.ToString();
+            TxtQueryFournisseur.Text = fournisseur._Nom;
+            LblAdresse.Text = fournisseur._Adresse;
+            LblCpVille.Text = fournisseur._Cp + " - " + fournisseur._Ville;
+            LblTel.Text = fournisseur._Tel;
+            LblGsm.Text = fournisseur._Gsm;
+            LblIdFournisseur.Text = fournisseur._Id.ToString();
         }
 
         private void BuildDgReception()
@@ -243,7 +243,7 @@ namespace ZENVETO
                 }
                 else
                 {
-                    DgDetailReceptionDetail.CurrentCell = DgDetailReceptionDetail[DgDetailReceptionDetail.CurrentRow.Cells["NumeroProduit"].ColumnIndex, (int)DgDetailReceptionDetail.CurrentRow.Index + 1];
+                    DgDetailReceptionDetail.CurrentCell = DgDetailReceptionDetail[DgDetailReceptionDetail.CurrentRow.Cells["NumeroProduit"].ColumnIndex, DgDetailReceptionDetail.CurrentRow.Index + 1];
                 }
 
                 // Marks Enter as handled so the grid does not also move down a row.
@@ -286,10 +286,10 @@ namespace ZENVETO
             TextBox Tbx = e.Control as TextBox;
 
             // Récupère le nom de colonne, en utilisant le collection des colonnes.
-            var Color = DgDetailReceptionDetail.Columns[DgDetailReceptionDetail.CurrentCell.ColumnIndex].Name;
+            var nomColonne = DgDetailReceptionDetail.Columns[DgDetailReceptionDetail.CurrentCell.ColumnIndex].Name;
 
             // Only Quantite and Temperature get the comma-to-decimal key handling.
-            switch (Color)
+            switch (nomColonne)
             {
                 case "Quantite":
                 case "Temperature":
@@ -378,10 +378,10 @@ namespace ZENVETO
 
             // The save runs on the UI thread, so the wait window is refreshed by hand to be drawn
             // before the work starts.
-            Form FrmMessageCare = new FrmMessage();
+            Form frmMessage = new FrmMessage();
             FrmMessage._Message = "Sauvegarde en cours...,\r\n Veuillez patienter quelques instants";
-            FrmMessageCare.Show();
-            FrmMessageCare.Refresh();
+            frmMessage.Show();
+            frmMessage.Refresh();
 
             try
             {
@@ -459,7 +459,7 @@ namespace ZENVETO
 
             // Reached after success and after a caught error alike, so the wait window always
             // closes.
-            FrmMessageCare.Close();
+            frmMessage.Close();
         }
 
         private int SaveDataDetail()
@@ -507,11 +507,11 @@ namespace ZENVETO
                             NumeroOrdreLigne = Convert.ToInt32(DgDetailReceptionDetail.Rows[i].Cells["OrdreLigne"].Value),
                             ToBeDeleted = false
                         });
-                        _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME")!, "Save SUCCESS TRACEINDET - User: " + MyUser.Nom, Name);
+                        _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Save SUCCESS TRACEINDET - User: " + MyUser.Nom, Name);
                     }
                     catch (Exception ex)
                     {
-                        _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME")!, "Save TRACEINDET FAULT - User: " + MyUser.Nom, Name);
+                        _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Save TRACEINDET FAULT - User: " + MyUser.Nom, Name);
                         MessageBox.Show(ex.ToString());
                         return -1;
                     }

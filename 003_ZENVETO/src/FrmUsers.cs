@@ -134,9 +134,9 @@ public partial class FrmUsers : Form
     /// </summary>
     private void LoadDataTodataGrid()
     {
-        List<UserModel> activitiesList = _usersService.GetAll();
+        List<UserModel> users = _usersService.GetAll();
 
-        DgUsers.DataSource = activitiesList;
+        DgUsers.DataSource = users;
 
         DgUsers.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         DgUsers.ScrollBars = ScrollBars.Vertical;

@@ -10,7 +10,7 @@ namespace ZENVETO
     /// </summary>
     public partial class UCWriterX : UserControl
     {
-        private int _checkPrint;
+        private int _prochainCaractere;
 
         private string StringBasDePage;
 
@@ -233,7 +233,7 @@ namespace ZENVETO
             // The form comes from the dependency container, and its outcome is read from static
             // members: "NoPrint" cancels, "Preview" opens the preview, and any other value is
             // taken as a printer name.
-            Form FrmPrinterChoiceForm = SingleInstanceManagerWinForm.ServiceProvider!.GetRequiredService<FrmPrinterChoice>(); ;
+            Form FrmPrinterChoiceForm = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmPrinterChoice>();
             FrmPrinterChoice._AddPreview = true;
             FrmPrinterChoiceForm.ShowDialog();
             if(FrmPrinterChoice._PrinterChoice == "NoPrint") { return; }
@@ -260,8 +260,7 @@ namespace ZENVETO
         {
             // 3.7795238 is 96 / 25.4, the pixels per millimetre at 96 DPI. Example: 210 mm gives
             // 793.7, rounded to 794; 290 mm gives 1096.
-            double res = FromMm * 3.7795238;
-            return Convert.ToInt32(res);
+            return Convert.ToInt32(FromMm * 3.7795238);
         }
         private void MyDocumentToPrint_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -269,14 +268,14 @@ namespace ZENVETO
             Rectangle rect = new Rectangle();
             Font font = new Font("Arial", 8, FontStyle.Regular);
 
-            // Print renders from character _checkPrint up to the end of the text and returns the
+            // Print renders from character _prochainCaractere up to the end of the text and returns the
             // index of the first character that did not fit, so each page resumes where the last
             // one stopped.
-            this._checkPrint = this.TxtMainText.Print(this._checkPrint, TxtMainText.TextLength, e);
+            this._prochainCaractere = this.TxtMainText.Print(this._prochainCaractere, TxtMainText.TextLength, e);
 
             // Footer, page number and HasMorePages are set only while text remains; leaving
             // HasMorePages false ends the job.
-            if (this._checkPrint < this.TxtMainText.TextLength)
+            if (this._prochainCaractere < this.TxtMainText.TextLength)
             {
                 fmt.Alignment = StringAlignment.Center;
                 // Positions are in hundredths of an inch computed from millimetres: the footer
@@ -295,7 +294,7 @@ namespace ZENVETO
         {
             // Reset the resume index and page number at the start of every print job, or a second
             // preview or print would begin part-way through the text.
-            this._checkPrint = 0;
+            this._prochainCaractere = 0;
             this.Page = 1;
         }
 
