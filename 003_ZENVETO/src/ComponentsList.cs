@@ -17,7 +17,7 @@ public partial class ComponentsList : Form
     private readonly IFormsService _formService;
     private readonly IJnxService _jnxService;
     public event FrmPanel.ShowComponentDetailEvent ShowComponent;
-    public event FrmPanel.ShowComponent AddComponent;
+    public event FrmPanel.AddComponentEvent AddComponent;
     public event FrmPanel.SearchEvent SearchDetail;
     public event FrmPanel.SortEvent SortColumn;
     private List<ColumnModel> _columnsList = new();
@@ -459,7 +459,7 @@ public partial class ComponentsList : Form
         var rowsCount = dataGrid.Rows.Count;
         var nextRowIndex = dataGrid.CurrentRow.Index + 1;
 
-        if (e.KeyCode == Keys.Enter && e.Modifiers != Keys.Control && columnIndex > 3 && _formService.CheckIfDeleteFormOpened())
+        if (e.KeyCode == Keys.Enter && e.Modifiers != Keys.Control && columnIndex > 3 && _formService.IsDeleteFormClosed())
         {
             if (Focused || dataGrid.Focused || searchBox.Focused)
             {

@@ -510,10 +510,10 @@ namespace ZENVETO
                 _siteService.UpdateIsDefinitive(IdSite, false);
 
             // Fenêtre de sauvegarde en cours
-            Form fne = new FrmMessage();
+            Form frmMessage = new FrmMessage();
             FrmMessage._Message = "Sauvegarde en cours.\r\n Veuillez patienter quelques instants";
-            fne.Show();
-            fne.Refresh();
+            frmMessage.Show();
+            frmMessage.Refresh();
 
             // Commits the cell being typed in, so its value is read by the loop below.
             DgArticles.EndEdit();
@@ -561,10 +561,10 @@ namespace ZENVETO
                         ToBeDeleted = false
                     });
                 }
-                catch (Exception exep)
+                catch (Exception ex)
                 {
                     _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom + " (" + TorviZa.Models.MyUser.Level.ToString() + ")", System.Environment.GetEnvironmentVariable("COMPUTERNAME"), "Save commande non food FAULT IdSite: " + IdSite.ToString() + " User: " + TorviZa.Models.MyUser.Nom + " (" + TorviZa.Models.MyUser.Level.ToString() + ") - Jour commande: " + CbJour.Text, Name);
-                    MessageBox.Show(exep.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
             }
             
@@ -575,7 +575,7 @@ namespace ZENVETO
             // Log
             _readWriteData.WriteJnl(TorviZa.Models.MyUser.Nom + " (" + TorviZa.Models.MyUser.Level.ToString() + ")", System.Environment.GetEnvironmentVariable("COMPUTERNAME"), "Save commande non food SUCCESS IdSite: " + IdSite.ToString() + " User: " + TorviZa.Models.MyUser.Nom + " (" + TorviZa.Models.MyUser.Level.ToString() + ") - Jour commande: " + CbJour.Text, Name);
 
-            fne.Close();
+            frmMessage.Close();
 
             if (_ValInfToZero)
             {
@@ -619,11 +619,11 @@ namespace ZENVETO
         private void PrintReportPDF()
         {
             // The factory record supplies the logo printed in each page header.
-            var fserv = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmFactory>();
-            fserv = fserv.ReadDataFactoryFromSql();
+            var frmFactory = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmFactory>();
+            frmFactory = frmFactory.ReadDataFactoryFromSql();
 
             CreatePage();
-            _pdfGenerator.HeaderPage(0, mPage, Gfx, fserv._Logo, "Comm. non food du " + DateTime.Now.ToString("dd-MM-yyyy") + " pour " + CbJour.Text + " - Site: " + NomSite);
+            _pdfGenerator.HeaderPage(0, mPage, Gfx, frmFactory._Logo, "Comm. non food du " + DateTime.Now.ToString("dd-MM-yyyy") + " pour " + CbJour.Text + " - Site: " + NomSite);
             // Ligne is a vertical offset in millimetres below the top margin, and each row takes 5
             // mm. Rows start at 50 after the 5 mm header, so the first page holds 43 rows (50 to
             // 260) before a break.
@@ -652,7 +652,7 @@ namespace ZENVETO
                     Ligne = 0;
                     _pdfGenerator.PageBas(mPage, Gfx, Page, "INT");
                     CreatePage();
-                    _pdfGenerator.HeaderPage(0, mPage, Gfx, fserv._Logo, "Commande du " + DateTime.Now.ToString("dd-MM-yyyy") + " pour " + CbJour.Text + " - Site: " + NomSite);
+                    _pdfGenerator.HeaderPage(0, mPage, Gfx, frmFactory._Logo, "Commande du " + DateTime.Now.ToString("dd-MM-yyyy") + " pour " + CbJour.Text + " - Site: " + NomSite);
                     Ligne = 45;
                     //Ecriture de la ligne d'entete des données
                     Gfx.DrawString("Groupe", PrinterFont.xPFf10BoldU, XBrushes.Black, new XRect(_readWriteData.MmToPixel(TorviZa.GlobalVar.MargeGaucheA4 + 5), _readWriteData.MmToPixel(TorviZa.GlobalVar.MargeHautA4 + Ligne), _readWriteData.MmToPixel(50), _readWriteData.MmToPixel(5)), XStringFormats.CenterLeft);

@@ -130,7 +130,7 @@ public partial class FrmFactures : Form
         return 1;
     }
 
-    private List<TorviZa.Models.FactureLivraisonModel> FrmRecherchesDansArchivesCommandes()
+    private List<TorviZa.Models.FactureLivraisonModel> RechercheLivraisons()
     {
         var recordsource = _factureService.GetLivraisons(
             DtpDebutRechercheCommandes.Value,
@@ -150,7 +150,7 @@ public partial class FrmFactures : Form
     /// </summary>
     private int AfficheLesDonnees()
     {
-        var recordsource = FrmRecherchesDansArchivesCommandes();
+        var recordsource = RechercheLivraisons();
         if (recordsource.Count == 0)
             return 0;
 

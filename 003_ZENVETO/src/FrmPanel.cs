@@ -25,7 +25,7 @@ namespace ZENVETO
 		public delegate void SearchEvent(string searchString);
 		public delegate void SortEvent(string columnName, ListSortDirection sortDirection);
 		public delegate Form ShowComponentDetailEvent(int id);
-		public delegate void ShowComponent();
+		public delegate void AddComponentEvent();
 		public delegate void GoBackToListEvent();
 
 		#endregion

@@ -213,8 +213,8 @@ public partial class FrmFicheTechnique : Form
         // component list and the detail parameters are updated from that saved line.
         if (updatedIngredient != null)
         {
-            FicheTechniqueComposants = _formService.UpdateIngredientAfterSave(updatedIngredient, FicheTechniqueComposants, compId);
-            DetailParametres = _formService.UpdateParametres(updatedIngredient, DetailParametres);
+            FicheTechniqueComposants = _manageIngredientListService.UpdateIngredientAfterSave(updatedIngredient, FicheTechniqueComposants, compId);
+            DetailParametres = _manageIngredientListService.UpdateParametres(updatedIngredient, DetailParametres);
         }
         else
         {
@@ -229,8 +229,8 @@ public partial class FrmFicheTechnique : Form
             // is not saved yet.
             if (FicheTechniqueComposants.Any(c => c.IdComposant == ing.Id && !c.IsSousRecette))
             {
-                FicheTechniqueComposants = _formService.UpdateUnsavedIngredientAfterSave(ing, FicheTechniqueComposants, compId);
-                DetailParametres = _formService.UpdateParametres(ing, DetailParametres);
+                FicheTechniqueComposants = _manageIngredientListService.UpdateUnsavedIngredientAfterSave(ing, FicheTechniqueComposants, compId);
+                DetailParametres = _manageIngredientListService.UpdateParametres(ing, DetailParametres);
             }
             else
             {

@@ -480,13 +480,13 @@ public partial class FrmFicheTechnique : Form
             }
 
             //applique la fusion dans un liste temporaire pour les ingrédients simples
-            var fusionIngredients = _formService.FusionIngredients(returns.Where(d => !d.IsSousRecette).ToList(), _parametresGeneraux.Bio);
+            var fusionIngredients = _manageIngredientListService.FusionIngredients(returns.Where(d => !d.IsSousRecette).ToList(), _parametresGeneraux.Bio);
 
             //applique la fusion si besoin dans cette liste temporaire pour les sous recettes
             var fusionSousRecette = returns.Where(d => d.IsSousRecette).ToList();
             if (isFusion)
             {
-                fusionSousRecette = _formService.FusionIngredients(fusionSousRecette, _parametresGeneraux.Bio);
+                fusionSousRecette = _manageIngredientListService.FusionIngredients(fusionSousRecette, _parametresGeneraux.Bio);
             }
 
             // on réinitialise la liste définitive avec la fusion des 2 listes précédemment fusionnées
@@ -640,20 +640,20 @@ public partial class FrmFicheTechnique : Form
         // Lists each incomplete component's name, joined with commas.
         if (MyUcComposants._composantsIncomplets.Any())
         {
-            var sred = "";
+            var composantsIncomplets = "";
             LblVnIngredients.Visible = true;
             foreach (var item in MyUcComposants._composantsIncomplets)
             {
-                if (sred == string.Empty)
+                if (composantsIncomplets == string.Empty)
                 {
-                    sred += item.ComponantName.Trim();
+                    composantsIncomplets += item.ComponantName.Trim();
                 }
                 else
                 {
-                    sred = (sred + ", " + item.ComponantName.Trim());
+                    composantsIncomplets = (composantsIncomplets + ", " + item.ComponantName.Trim());
                 }
             }
-            LblVnIngredients.Text = @"Composants incomplets : " + sred;
+            LblVnIngredients.Text = @"Composants incomplets : " + composantsIncomplets;
         }
         else
         {

@@ -76,7 +76,7 @@ namespace ZENVETO.Frames
         private readonly IEventService _eventService;
         private readonly IComposantService _composantService;
         private readonly IRebuildService _rebuildService;
-        private readonly IManageIngredientListService _formService;
+        private readonly IManageIngredientListService _manageIngredientListService;
         private readonly ICalculBioService _bioService;
         private readonly IValeurNutritionnelleService _valeurNutritionnelleService;
 
@@ -344,7 +344,7 @@ namespace ZENVETO.Frames
             IEventService eventService,
             IComposantService composantService, 
             IRebuildService rebuildService, 
-            IManageIngredientListService formService,
+            IManageIngredientListService manageIngredientListService,
             ICalculBioService bioService,
             IValeurNutritionnelleService nutritionnelleService,
             IEtiquetteLabelService etiquetteService,
@@ -372,7 +372,7 @@ namespace ZENVETO.Frames
             _parametresGeneraux = _parametreGenerauxService.Get();
             _composantService = composantService;
             _rebuildService = rebuildService;
-            _formService = formService;
+            _manageIngredientListService = manageIngredientListService;
             _bioService = bioService;
             _valeurNutritionnelleService = nutritionnelleService;
             // InitializeComponent runs after every service is assigned, so designer-wired handlers

@@ -3,7 +3,7 @@ namespace ZENVETO.Interfaces;
 public interface IFormsService
 {
     bool CheckOpenedForms(string type);
-    bool CheckIfDeleteFormOpened();
+    bool IsDeleteFormClosed();
     /// <summary>
     /// Forms are matched by a type string plus an optional id.
     /// </summary>

@@ -17,18 +17,18 @@ namespace ZENVETO.Services
     {
         private readonly IComboBoxService _comboBoxService;
         private readonly IColumnConfigurationService _columnConfigurationService;
-        private readonly IParametreGenerauxService _parametresGeneraux;
+        private readonly IParametreGenerauxService _parametresGenerauxService;
         /// <summary>
         /// Snapshot of storage places with their temperatures, filled once in the constructor and
         /// shared by several pick lists.
         /// </summary>
         private readonly List<ComboBoxLieuxStockageWithTemperatureModel> lieuxStockage;
 
-        public DataGridColumnsService(IComboBoxService comboBoxService, IColumnConfigurationService columnConfigurationService, IParametreGenerauxService parametresGeneraux)
+        public DataGridColumnsService(IComboBoxService comboBoxService, IColumnConfigurationService columnConfigurationService, IParametreGenerauxService parametresGenerauxService)
         {
             _comboBoxService = comboBoxService;
             _columnConfigurationService = columnConfigurationService;
-            _parametresGeneraux = parametresGeneraux;
+            _parametresGenerauxService = parametresGenerauxService;
 
             // The storage places are read once and kept for the lifetime of this service. Both the
             // TemperatureStockage and Stockage pick lists and GetDefaultTemperature use this same
@@ -49,7 +49,7 @@ namespace ZENVETO.Services
         {
             // Fetched once and shared by the Createur and Approbateur pick lists. Each of those
             // columns still gets its own array copy through ToArray.
-            var dataGridViewComboBoxColumnTechnicians = _comboBoxService.GetAllUsers();
+            var users = _comboBoxService.GetAllUsers();
 
             // Id, Nom and NomCommercial are frozen. WinForms keeps frozen columns as a block on
             // the left, so they are added first and any new frozen column must be added before the
@@ -151,7 +151,7 @@ namespace ZENVETO.Services
                 {
                     Name = "Createur",
                     HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Createur),
-                    DataSource = dataGridViewComboBoxColumnTechnicians.ToArray(),
+                    DataSource = users.ToArray(),
                     DataPropertyName = "Createur",
                     ValueMember = "Nom",
                     FlatStyle = FlatStyle.Popup
@@ -179,7 +179,7 @@ namespace ZENVETO.Services
                 {
                     Name = "Approbateur",
                     HeaderText = EnumHelper.GetEnumDescription(RecetteFieldsEnum.Approbateur),
-                    DataSource = dataGridViewComboBoxColumnTechnicians.ToArray(),
+                    DataSource = users.ToArray(),
                     DataPropertyName = "Approbateur",
                     ValueMember = "Nom",
                     FlatStyle = FlatStyle.Popup
@@ -959,7 +959,7 @@ namespace ZENVETO.Services
 
             // The labels are read when the columns are built. Later changes to the general
             // parameters only appear after SetFicheTechniqueColumnsHeader runs again.
-            var parametres = _parametresGeneraux.Get();
+            var parametres = _parametresGenerauxService.Get();
 
             // The TexteLogistique numbering does not follow the label names: 01–04 take
             // TexteLabel00–03, 05 takes TexteLabelTitre1, 06 takes TexteLabel11, and 07–08 take
@@ -1259,7 +1259,7 @@ namespace ZENVETO.Services
 
             // The general parameters are read again, so label changes made since the columns were
             // built appear here.
-            var parametres = _parametresGeneraux.Get();
+            var parametres = _parametresGenerauxService.Get();
 
             dataGrid.Columns["TexteLogistique01"].HeaderText = parametres.TexteLabel00;
             dataGrid.Columns["TexteLogistique02"].HeaderText = parametres.TexteLabel01;

@@ -7,26 +7,25 @@ using ZENVETO.Interfaces;
 namespace ZENVETO.Services
 {
     /// <summary>
-    /// Adapts the shared single-column service to the family table; the field name does not match,
-    /// but every call goes to the family methods.
+    /// Adapts the shared single-column service to the family table.
     /// </summary>
     internal class FamilleTableUneColonneService : IGestionTableUneColonne
     {
-        private readonly ITableUneColonneService _typeTraitementService;
+        private readonly ITableUneColonneService _familleService;
 
-        public FamilleTableUneColonneService(ITableUneColonneService typeTraitementService)
+        public FamilleTableUneColonneService(ITableUneColonneService familleService)
         {
-            _typeTraitementService = typeTraitementService;
+            _familleService = familleService;
         }
 
         public IEnumerable<DataModel> GetAll()
         {
-            return _typeTraitementService.GetFamilles();
+            return _familleService.GetFamilles();
         }
 
         public void Insert(UpsertDataCommand command)
         {
-            _typeTraitementService.InsertFamille(command);
+            _familleService.InsertFamille(command);
         }
 
         /// <summary>
@@ -34,7 +33,7 @@ namespace ZENVETO.Services
         /// </summary>
         public void Update(int id, UpsertDataCommand command)
         {
-            _typeTraitementService.UpdateFamille(id, command);
+            _familleService.UpdateFamille(id, command);
         }
     }
 }

@@ -7,9 +7,9 @@ namespace ZENVETO.Services
     public class FormsService : IFormsService
     {
         /// <summary>
-        /// Vérifie si le formulaire Delete de la composition est déjà ouvert
+        /// Vérifie si le formulaire Delete de la composition est fermé
         /// </summary>
-        public bool CheckIfDeleteFormOpened()
+        public bool IsDeleteFormClosed()
         {
             foreach (Form f in System.Windows.Forms.Application.OpenForms)
             {

@@ -478,13 +478,13 @@ namespace ZENVETO.Services
                     // The stored column key is the enum's numeric value, so reordering or
                     // renumbering RecetteFieldsEnum changes which saved settings apply to which
                     // column.
-                    int Colomn = Convert.ToInt32((RecetteFieldsEnum)Enum.Parse(typeof(RecetteFieldsEnum), dataGrid.Columns[i].Name.ToString()));
+                    int columnNameAsEnum = Convert.ToInt32((RecetteFieldsEnum)Enum.Parse(typeof(RecetteFieldsEnum), dataGrid.Columns[i].Name.ToString()));
                     columns.Add(new ColumnModel()
                     {
                         IsVisible = dataGrid.Columns[i].Visible,
                         DisplayName = EnumHelper.GetEnumDescription((RecetteFieldsEnum)Enum.Parse(typeof(RecetteFieldsEnum), dataGrid.Columns[i].Name.ToString())),
-                        Name = Colomn,
-                        Category = _columnConfigurationService.GetCategoryFicheTechniqueFromEnum(Colomn)
+                        Name = columnNameAsEnum,
+                        Category = _columnConfigurationService.GetCategoryFicheTechniqueFromEnum(columnNameAsEnum)
                     });
                 }
             }

@@ -16,11 +16,11 @@ namespace ZENVETO.Services;
 /// </summary>
 class PDFGenerator : IPDFGenerator
 {
-    private readonly IReadWriteData _mPrint;
+    private readonly IReadWriteData _readWriteData;
 
     public PDFGenerator(IReadWriteData readWriteData)
     {
-        _mPrint = readWriteData;
+        _readWriteData = readWriteData;
     }
 
     /// <summary>
@@ -51,13 +51,13 @@ class PDFGenerator : IPDFGenerator
         // The rule and the texts sit at fixed offsets from the page bottom (47, 45, 37, 17
         // points), independent of the A4 margins used by the headers.
         MyGfx.DrawLine(p, 0, MyPage.Height - 47, MyPage.Width, MyPage.Height - 47);
-        MyGfx.DrawString(strLignePage, PrinterFont.xPFf8Normal, XBrushes.Black, new XRect(0, MyPage.Height - 45, MyPage.Width, _mPrint.MmToPixel(10)), XStringFormats.TopCenter);
-        MyGfx.DrawString(strLignePage2, PrinterFont.xPFf8Normal, XBrushes.Black, new XRect(0, MyPage.Height - 37, MyPage.Width, _mPrint.MmToPixel(10)), XStringFormats.TopCenter);
+        MyGfx.DrawString(strLignePage, PrinterFont.xPFf8Normal, XBrushes.Black, new XRect(0, MyPage.Height - 45, MyPage.Width, _readWriteData.MmToPixel(10)), XStringFormats.TopCenter);
+        MyGfx.DrawString(strLignePage2, PrinterFont.xPFf8Normal, XBrushes.Black, new XRect(0, MyPage.Height - 37, MyPage.Width, _readWriteData.MmToPixel(10)), XStringFormats.TopCenter);
         // The company string and the page number share one band. The company text is centred in a
         // box narrowed by 20 points, while the page number is right-aligned in the full width,
         // which keeps them from overlapping.
-        MyGfx.DrawString(GlobalVar.StringCompany, PrinterFont.xPFf6Normal, XBrushes.Black, new XRect(0, MyPage.Height - 17, MyPage.Width - 20, _mPrint.MmToPixel(5)), XStringFormats.TopCenter);
-        MyGfx.DrawString("Page: " + NumeroPage, PrinterFont.xPFf6Normal, XBrushes.Black, new XRect(0, MyPage.Height - 17, MyPage.Width, _mPrint.MmToPixel(5)), XStringFormats.TopRight);
+        MyGfx.DrawString(GlobalVar.StringCompany, PrinterFont.xPFf6Normal, XBrushes.Black, new XRect(0, MyPage.Height - 17, MyPage.Width - 20, _readWriteData.MmToPixel(5)), XStringFormats.TopCenter);
+        MyGfx.DrawString("Page: " + NumeroPage, PrinterFont.xPFf6Normal, XBrushes.Black, new XRect(0, MyPage.Height - 17, MyPage.Width, _readWriteData.MmToPixel(5)), XStringFormats.TopRight);
 
     }
     
@@ -69,10 +69,10 @@ class PDFGenerator : IPDFGenerator
     {
         XPen p = new XPen(XColors.Black, 0.5);
         XBrush r = new XSolidBrush(XColor.FromArgb((int)150, (int)150, (int)150));
-        XRect myRect = new XRect(_mPrint.MmToPixel(GlobalVar.MargeGaucheA4), _mPrint.MmToPixel(GlobalVar.MargeHautA4), MyPage.Width, _mPrint.MmToPixel(40));
+        XRect myRect = new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4), _readWriteData.MmToPixel(GlobalVar.MargeHautA4), MyPage.Width, _readWriteData.MmToPixel(40));
 
         MyGfx.DrawRectangle(r, myRect);
-        MyGfx.DrawString(MyTitrePage, PrinterFont.xPFf18Bold, XBrushes.Black, new XRect(_mPrint.MmToPixel(GlobalVar.MargeGaucheA4 + 40), _mPrint.MmToPixel(GlobalVar.MargeHautA4 + 5), MyPage.Width - _mPrint.MmToPixel(GlobalVar.MargeGaucheA4 + 40), _mPrint.MmToPixel(35)), XStringFormats.Center);
+        MyGfx.DrawString(MyTitrePage, PrinterFont.xPFf18Bold, XBrushes.Black, new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 40), _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + 5), MyPage.Width - _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 40), _readWriteData.MmToPixel(35)), XStringFormats.Center);
 
         // The logo is re-encoded as JPEG because XImage loads it from a stream rather than from a
         // System.Drawing image. Any transparency is lost.
@@ -80,7 +80,7 @@ class PDFGenerator : IPDFGenerator
         MyLogo.Save(mstream, System.Drawing.Imaging.ImageFormat.Jpeg);
         XImage Picture = XImage.FromStream(mstream);
 
-        XRect r2 = new XRect(_mPrint.MmToPixel(GlobalVar.MargeGaucheA4 + 1), _mPrint.MmToPixel(GlobalVar.MargeHautA4 + 1), _mPrint.MmToPixel(38), _mPrint.MmToPixel(38));
+        XRect r2 = new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 1), _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + 1), _readWriteData.MmToPixel(38), _readWriteData.MmToPixel(38));
         MyGfx.DrawImage(Picture, r2);
 
     }
@@ -94,13 +94,13 @@ class PDFGenerator : IPDFGenerator
         XPen p = new XPen(XColors.Black, 0.5);
         XBrush r = new XSolidBrush(XColor.FromArgb(255, 255, 255));
 
-        MyGfx.DrawString(MyTitrePage, PrinterFont.xPFf18Bold, XBrushes.Black, new XRect(_mPrint.MmToPixel(GlobalVar.MargeGaucheA4 + 30), _mPrint.MmToPixel(GlobalVar.MargeHautA4), MyPage.Width - _mPrint.MmToPixel(GlobalVar.MargeGaucheA4 + 30), _mPrint.MmToPixel(25)), XStringFormats.BottomCenter);
+        MyGfx.DrawString(MyTitrePage, PrinterFont.xPFf18Bold, XBrushes.Black, new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 30), _readWriteData.MmToPixel(GlobalVar.MargeHautA4), MyPage.Width - _readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 30), _readWriteData.MmToPixel(25)), XStringFormats.BottomCenter);
 
         System.IO.MemoryStream mstream = new System.IO.MemoryStream();
         MyLogo.Save(mstream, System.Drawing.Imaging.ImageFormat.Jpeg);
         XImage Picture = XImage.FromStream(mstream);
 
-        XRect r2 = new XRect(_mPrint.MmToPixel(GlobalVar.MargeGaucheA4 + 1), _mPrint.MmToPixel(GlobalVar.MargeHautA4 + 1), _mPrint.MmToPixel(25), _mPrint.MmToPixel(25));
+        XRect r2 = new XRect(_readWriteData.MmToPixel(GlobalVar.MargeGaucheA4 + 1), _readWriteData.MmToPixel(GlobalVar.MargeHautA4 + 1), _readWriteData.MmToPixel(25), _readWriteData.MmToPixel(25));
         MyGfx.DrawImage(Picture, r2);
 
     }
