@@ -186,7 +186,7 @@ namespace ZENVETO
                 // gives 1 and passes.
                 TimeSpan diff = System.DateTime.Now.ToLocalTime() - Convert.ToDateTime(cj.DateCommande).ToLocalTime();
 
-                if (int.Parse(diff.Days.ToString()) > 1)
+                if (diff.Days > 1)
                 {
                     MessageBox.Show("ATTENTION: commande du même jour sur 2 dates différentes, veuillez contacter la personne en charge de la gestion des commandes");
                     Close();
@@ -776,7 +776,7 @@ namespace ZENVETO
             if (btnName == "BtnLeft")
             {
                 // Left stops at GroupeName, the first visible column.
-                if (DgArticles.CurrentCell.ColumnIndex > (int)DgArticles.Columns["GroupeName"]!.Index)
+                if (DgArticles.CurrentCell.ColumnIndex > DgArticles.Columns["GroupeName"].Index)
                 {
                     DgArticles.CurrentCell = DgArticles[DgArticles.CurrentCell.ColumnIndex - 1, DgArticles.CurrentRow.Index];
                 }

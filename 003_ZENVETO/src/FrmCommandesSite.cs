@@ -115,7 +115,7 @@ namespace ZENVETO
                 // day old, e.g. 2 days, counts as a same-weekday order from another date. The grid
                 // is then cleared and no site is selected.
                 TimeSpan tempsEcoule = DateTime.Now.ToLocalTime() - _localCommande.DateCommande.ToLocalTime();
-                if (int.Parse(tempsEcoule.Days.ToString()) > 1)
+                if (tempsEcoule.Days > 1)
                 {
                     MessageBox.Show("ATTENTION: commande du même jour sur 2 dates différentes, veuillez contacter la personne en charge de la gestion des commandes");
                     CbSite.SelectedIndex = 0;

@@ -250,7 +250,7 @@ public partial class FrmFactory : Form
         }
 
         // The progress window is closed on both the success and the failure path.
-        frmMessage!.Close();
+        frmMessage.Close();
         // The result is always 0 whatever happened.
         return 0;
     }

@@ -99,7 +99,7 @@ public partial class FrmFactures : Form
         // The first three characters of the combo text are parsed as the site id. Every item text
         // must therefore start with a 3-digit id; the same slice is used for the search, the save
         // and the journal.
-        var recsite = _siteService.GetById(Convert.ToInt32((string)CbSite.Text[..3]));
+        var recsite = _siteService.GetById(Convert.ToInt32(CbSite.Text[..3]));
 
         LblCoeficientCalculPrixVenteShop.Text = recsite.CoeficientCalculPrixVenteShop?.ToString("0.00");
         // A shop without a due-date delay gets 0, so the due date then equals the invoice date.
@@ -135,7 +135,7 @@ public partial class FrmFactures : Form
         var recordsource = _factureService.GetLivraisons(
             DtpDebutRechercheCommandes.Value,
             DtpFinRechercheCommandes.Value,
-            Convert.ToInt32((string)CbSite.Text[..3])).ToList();
+            Convert.ToInt32(CbSite.Text[..3])).ToList();
 
         NombreColonnesDgFactureDetail = 9;
         NombreLignesDgFactureDetail = recordsource.Count;
@@ -668,7 +668,7 @@ public partial class FrmFactures : Form
                             DateDebutRecherche = Convert.ToDateTime(DtpDebutRechercheCommandes.Value),
                             DateFinRecherche = Convert.ToDateTime(DtpFinRechercheCommandes.Value),
                             Numero = Convert.ToInt32(TxtNumeroFacture.Text),
-                            IdShop = Convert.ToInt32((string)CbSite.Text[..3]),
+                            IdShop = Convert.ToInt32(CbSite.Text[..3]),
                             IdClientBob = "",
                             Reference = TxtReference.Text.Trim(),
                             CoeficientCalculPrixVenteShop = Convert.ToDecimal(LblCoeficientCalculPrixVenteShop.Text),
@@ -686,7 +686,7 @@ public partial class FrmFactures : Form
                         DateDebutRecherche = Convert.ToDateTime(DtpDebutRechercheCommandes.Value),
                         DateFinRecherche = Convert.ToDateTime(DtpFinRechercheCommandes.Value),
                         Numero = Convert.ToInt32(TxtNumeroFacture.Text),
-                        IdShop = Convert.ToInt32((string)CbSite.Text[..3]),
+                        IdShop = Convert.ToInt32(CbSite.Text[..3]),
                         IdClientBob = "",
                         Reference = TxtReference.Text.Trim(),
                         CoeficientCalculPrixVenteShop = Convert.ToDecimal(LblCoeficientCalculPrixVenteShop.Text),
@@ -1347,7 +1347,7 @@ public partial class FrmFactures : Form
     /// </summary>
     private void BtnListeFacture_Click(object sender, EventArgs e)
     {
-        Microsoft.Extensions.DependencyInjection.ServiceProviderServiceExtensions.GetRequiredService<FrmListeFactureVentes>(SingleInstanceManagerWinForm.ServiceProvider)!.ShowDialog();
+        Microsoft.Extensions.DependencyInjection.ServiceProviderServiceExtensions.GetRequiredService<FrmListeFactureVentes>(SingleInstanceManagerWinForm.ServiceProvider).ShowDialog();
         TxtNumeroFacture.Text = FrmListeFactureVentes._NumeroFacture.ToString();
         CheckAndLoadFacture();
     }

@@ -229,7 +229,7 @@ namespace ZENVETO
         /// </summary>
         public Image LoadImage(short IdImage)
         {
-            PictogramImageModel? pictogram = _ficheTechniqueService.GetPictogramById((int)IdImage);
+            PictogramImageModel? pictogram = _ficheTechniqueService.GetPictogramById(IdImage);
             try
             {
                 if (pictogram is not null)

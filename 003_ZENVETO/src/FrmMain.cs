@@ -68,7 +68,7 @@ namespace ZENVETO
         private void FrmMain_Load(object sender, EventArgs e)
         {
             GetOrCreateComputerId();
-            GlobalVar.ApplicationVersion = Convert.ToString(Application.ProductVersion);
+            GlobalVar.ApplicationVersion = Application.ProductVersion;
             GlobalVar.StringCompany = "ZENVETO - © TALDATEC (2018 - " + DateTime.Now.ToString("yyyy") + ") - v." + GlobalVar.ApplicationVersion;
             string[] args = Environment.GetCommandLineArgs();
             Text = GlobalVar.StringCompany;

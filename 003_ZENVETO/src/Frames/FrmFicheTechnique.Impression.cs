@@ -349,7 +349,7 @@ namespace ZENVETO.Frames
             string Txt2 = _parametresGeneraux.TextBasDePage2FicheTechnique;
 
             layPrint.BottomPage(263, e, Txt1, Txt2);
-            layPrint.FactoryData((int)TorviZa.GlobalVar.LargeurPageA4Portrait, 290, e);
+            layPrint.FactoryData(TorviZa.GlobalVar.LargeurPageA4Portrait, 290, e);
 
             // The technical sheet always fits on one page.
             e.HasMorePages = false;
@@ -380,7 +380,7 @@ namespace ZENVETO.Frames
             intReturn += 2;
 
             // --------- pied de page ---------
-            layPrint.FactoryData((int)TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
+            layPrint.FactoryData(TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
             e.HasMorePages = false;
         }
         /// <summary>
@@ -447,7 +447,7 @@ namespace ZENVETO.Frames
             }
 
             // --------- pied de page ---------
-            layPrint.FactoryData((int)TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
+            layPrint.FactoryData(TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
             e.HasMorePages = false;
         }
         /// <summary>
@@ -487,7 +487,7 @@ namespace ZENVETO.Frames
                                         MyUcLogistique._DgComposants, _quantiteAFabriquer);
 
                 // --------- pied de page ---------
-                layPrint.FactoryData((int)TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
+                layPrint.FactoryData(TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
             }
             _recetteImprimee = true;
 
@@ -562,7 +562,7 @@ namespace ZENVETO.Frames
             layPrint.FicheDetailProductionDataGridView(138, e, MyUcComposants._DgComposants, MyUcLogistique._DgComposants, _quantiteAFabriquer);
 
             // --------- pied de page ---------
-            layPrint.FactoryData((int)TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
+            layPrint.FactoryData(TorviZa.GlobalVar.LargeurPageA4Portrait, 297, e);
 
             FindFullIngredientById(Convert.ToInt32(LblIdFicheTechnique.Text));
         }

@@ -96,7 +96,7 @@ internal class ComponentsListIngredientService : IComponentsListService
 
     public System.Windows.Forms.Form InitializeFormWindow()
     {
-        return (System.Windows.Forms.Form)SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmComposants>();
+        return SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmComposants>();
     }
 
     public bool Duplicate(int id, string name)

@@ -322,37 +322,35 @@ namespace ZENVETO.Services
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoUn.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
-                // The logo Id is cast to int, so ComboBoxLogoModel.Id must hold a value for every
-                // selectable item or the cast throws.
-                fiche.LogoUnId = (int)selectedLogo.Id;
+                fiche.LogoUnId = selectedLogo.Id;
                 fiche.LogoUn = selectedLogo.Nom;
                 dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoDeux.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
-                fiche.LogoDeuxId = (int)selectedLogo.Id;
+                fiche.LogoDeuxId = selectedLogo.Id;
                 fiche.LogoDeux = selectedLogo.Nom;
                 dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoTrois.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
-                fiche.LogoTroisId = (int)selectedLogo.Id;
+                fiche.LogoTroisId = selectedLogo.Id;
                 fiche.LogoTrois = selectedLogo.Nom;
                 dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoQuatre.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
-                fiche.LogoQuatreId = (int)selectedLogo.Id;
+                fiche.LogoQuatreId = selectedLogo.Id;
                 fiche.LogoQuatre = selectedLogo.Nom;
                 dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }
             if (currentColumn == dataGrid.Columns[RecetteFieldsEnum.LogoCinq.ToString()].Index)
             {
                 var selectedLogo = (ComboBoxLogoModel)comboBox.SelectedItem;
-                fiche.LogoCinqId = (int)selectedLogo.Id;
+                fiche.LogoCinqId = selectedLogo.Id;
                 fiche.LogoCinq = selectedLogo.Nom;
                 dataGrid.Rows[currentRow].Cells[RecetteFieldsEnum.DateRevision.ToString()].Value = DateTime.Now;
             }

@@ -394,13 +394,13 @@ public class ReadWriteData : IReadWriteData
 
         for (int i = 0; i < Gs1Code.Length; i++)
         {
-            MyEan13Table[i] = Convert.ToInt32(Gs1Code.ToString().Substring(i, 1));
+            MyEan13Table[i] = Convert.ToInt32(Gs1Code.Substring(i, 1));
         }
 
         int j = 0;
         for (int i = Gs1Code.Length; i < Gs1Code.Length + Plu.Length; i++)
         {
-            MyEan13Table[i] = Convert.ToInt32(Plu.ToString().Substring(j, 1));
+            MyEan13Table[i] = Convert.ToInt32(Plu.Substring(j, 1));
             ++j;
         }
 
@@ -410,8 +410,8 @@ public class ReadWriteData : IReadWriteData
         int ti4 = MyEan13Table[3] * 3;
         int ti5 = MyEan13Table[4];
         int ti6 = MyEan13Table[5] * 3;
-        int ti7 = MyEan13Table[6]; int
-        ti8 = MyEan13Table[7] * 3;
+        int ti7 = MyEan13Table[6];
+        int ti8 = MyEan13Table[7] * 3;
         int ti9 = MyEan13Table[8];
         int ti10 = MyEan13Table[9] * 3;
         int ti11 = MyEan13Table[10];
@@ -455,7 +455,7 @@ public class ReadWriteData : IReadWriteData
         }
         catch
         {
-            (SingleInstanceManagerWinForm.ServiceProvider!.GetRequiredService<FrmParametresLocaux>()).ShowDialog();
+            (SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmParametresLocaux>()).ShowDialog();
         }
         return false;
     }
@@ -486,7 +486,7 @@ public class ReadWriteData : IReadWriteData
     /// </summary>
     public int InitializeFrmChoixColonnes(DataSet dataSet, string tableName, string fieldId)
     {
-        FrmChoixToColonnes frm = SingleInstanceManagerWinForm.ServiceProvider!.GetRequiredService<FrmChoixToColonnes>();
+        FrmChoixToColonnes frm = SingleInstanceManagerWinForm.ServiceProvider.GetRequiredService<FrmChoixToColonnes>();
 
 
         if (dataSet.Tables[tableName].Rows.Count == -1)
@@ -500,8 +500,7 @@ public class ReadWriteData : IReadWriteData
 
         if (dataSet.Tables[tableName].Rows.Count == 1)
         {
-            int DocId = Convert.ToInt32(dataSet.Tables[tableName].Rows[0][fieldId]);
-            return DocId;
+            return Convert.ToInt32(dataSet.Tables[tableName].Rows[0][fieldId]);
         }
         else
         {
