@@ -32,7 +32,7 @@ if [ ! -f "$settings/database/values.xml" ]; then
     echo '</values>'; } > "$settings/values.xml"
 fi
 
-dotnet build 003_ZENVETO/ZENVETO.csproj -v quiet -nologo
+dotnet build ZENVETO/ZENVETO.csproj -v quiet -nologo
 # The files the forms hand to "their application" go to xdg-open (stubs/mono-shellopen.c).
 shellopen=stubs/bin/mono-shellopen.so
 [ -f "$shellopen" ] || { mkdir -p stubs/bin && gcc -shared -fPIC -O2 -o "$shellopen" stubs/mono-shellopen.c -ldl; }
@@ -40,7 +40,7 @@ shellopen=stubs/bin/mono-shellopen.so
 # COMPUTERNAME; the culture is French, as on the PCs the program is made for.
 export MONO_IOMAP=all COMPUTERNAME=${COMPUTERNAME:-$(hostname)} LANG=fr_FR.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
-  LD_PRELOAD=$PWD/$shellopen exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
+  LD_PRELOAD=$PWD/$shellopen exec mono ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"
 else
-  exec xvfb-run -a -s "-screen 0 1366x900x24" sh -c 'LD_PRELOAD=$0 exec mono 003_ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"' "$PWD/$shellopen" "$@"
+  exec xvfb-run -a -s "-screen 0 1366x900x24" sh -c 'LD_PRELOAD=$0 exec mono ZENVETO/bin/Debug/net48/ZENVETO.exe "$@"' "$PWD/$shellopen" "$@"
 fi
