@@ -312,14 +312,10 @@ namespace TorviZa.Services
         /// </summary>
         public void UpdateDetailLogistiquePrixTotal(int ficheId, int idComposant, decimal prixFinal)
         {
-            var details = new[] { _detailLogistiqueRepository.GetByIdFicheTechniqueAndIdComposant(ficheId, idComposant) };
+            var detail = _detailLogistiqueRepository.GetByIdFicheTechniqueAndIdComposant(ficheId, idComposant);
 
-            foreach (var detail in details)
-            {
-                detail.DetftlPrixFinal = Convert.ToDouble(prixFinal);
-                // One save per row, as in UpdateDetailIngredientNom.
-                _detailLogistiqueRepository.SaveChanges();
-            }
+            detail.DetftlPrixFinal = Convert.ToDouble(prixFinal);
+            _detailLogistiqueRepository.SaveChanges();
         }
     }
 }
