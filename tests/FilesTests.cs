@@ -340,7 +340,8 @@ public class FilesTests : IDisposable
             Ui.Type(Session.Find<TextBox>(form, "TxtNumeroDocument"), "BL-7782");
             Ui.Field<ToolStripButton>(form, "BtnSave").PerformClick();
         }
-        Assert.Equal((header.Id, "Marc"), (Fresh<ITracabiliteLotsInService>().GetByNumeroAndFournisseur("BL-7781", fournisseur)?.Id, Fresh<ITracabiliteLotsInService>().GetByNumeroAndFournisseur("BL-7782", fournisseur)?.NomChauffeur));
+        var apres = Fresh<ITracabiliteLotsInService>();
+        Assert.Equal((header.Id, "Marc"), (apres.GetByNumeroAndFournisseur("BL-7781", fournisseur)?.Id, apres.GetByNumeroAndFournisseur("BL-7782", fournisseur)?.NomChauffeur));
     }
 
     [Fact]
