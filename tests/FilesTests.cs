@@ -223,6 +223,9 @@ public class FilesTests : IDisposable
         var stored = Fresh<IParametreGenerauxService>().Get();
         try
         {
+            var sansCouleur = Fresh<IParametreGenerauxService>().Get();
+            sansCouleur.PerteStatistiqueCouleurStat = ""; // no statistics colour chosen yet
+            _provider.GetRequiredService<IParametreGenerauxService>().Update(sansCouleur);
             using var form = Ui.OpenFromMenu<FrmParametreGeneraux>(_provider, "HLParametresGeneraux");
             Assert.Equal(stored.FormatNombreGeneral, Session.Find<ComboBox>(form, "CbFormatNombreGeneral").Text);
             Assert.Equal(stored.DefaultNombreJoursDlc.ToString(), Session.Find<TextBox>(form, "TxtDlcDefaut").Text);

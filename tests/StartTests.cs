@@ -301,6 +301,12 @@ public class StartTests
         ClickCell(grid, RowOf(grid, "IdComposant", shop.Articles[1]), "Valeur");
         Touch(Session.Find<Button>(inventory, "BtnKey1"));
         Touch(Session.Find<Button>(inventory, "BtnKey2"));
+        var name = grid.CurrentRow.Cells["NomComposant"];
+        grid.CurrentCell = name; // the arrow's step left, onto the article's name, which the backspace leaves
+        Touch(Session.Find<Button>(inventory, "BtnBksp"));
+        Assert.Equal(shop.Noms[1], name.Value);
+        ClickCell(grid, grid.Rows.Count - 1, "Valeur"); // on the last row, Enter only commits
+        Touch(Session.Find<Button>(inventory, "BtnKeyEnter"));
         Item<ToolStripButton>(inventory, "BtnSave").PerformClick();
 
         var saved = provider.GetRequiredService<IGestionInventairesPertesService>().GetInventaireBySiteIdAndDate(shop.Id, DateTime.Today);
@@ -450,6 +456,8 @@ public class StartTests
         Archive(shop, 0, yesterday, 30);
         Archive(shop, 1, yesterday, 10);
         Loss(shop, 0, yesterday, 4);
+        Loss(shop, 1, yesterday, 2); // the loss of a recipe no longer active is left out
+        Sql($"UPDATE \"TorteVanAdmin\" SET \"FIT_FicheActive\" = 'NON' WHERE \"FIT_Id\" = {shop.Articles[1]}");
         var menu = OpenShopMenu(provider);
         var statistics = OpenFromMenu<FrmStatParGroupesUnSiteTactil>(menu, "BtnStatPertes");
         ChoosePeriod(statistics, yesterday.AddDays(-7), yesterday);

@@ -678,7 +678,7 @@ namespace ZENVETO
                 if (DgArticles.CurrentCell.RowIndex < (DgArticles.Rows.Count - 1))
                     DgArticles.CurrentCell = DgArticles.Rows[Row + 1].Cells[DgArticles.CurrentCell.ColumnIndex];
             }
-            else
+            else if (!DgArticles.Columns[Col].ReadOnly)
             {
                 // A lone "0" is cleared first, so typing 5 into a zero quantity gives "5", not
                 // "05".
@@ -692,8 +692,8 @@ namespace ZENVETO
 
         private void BtnBksp_Click(object sender, EventArgs e)
         {
-            // Removes the last character. An empty or null cell is left as it is.
-            if (DgArticles.Rows[Row].Cells[Col].Value != null)
+            // Removes the last character. An empty or null cell, or a read-only one, is left as it is.
+            if (DgArticles.Rows[Row].Cells[Col].Value != null && !DgArticles.Columns[Col].ReadOnly)
                 if (DgArticles.Rows[Row].Cells[Col].Value.ToString().Length > 0)
                     DgArticles.Rows[Row].Cells[Col].Value = DgArticles.Rows[Row].Cells[Col].Value.ToString().Substring(0, DgArticles.Rows[Row].Cells[Col].Value.ToString().Length - 1);
         }

@@ -860,7 +860,7 @@ namespace ZENVETO
                     DgStockCourant.CurrentCell = DgStockCourant.Rows[this.Row + 1].Cells[DgStockCourant.CurrentCell.ColumnIndex];
                 }
             }
-            if (txt != "Enter")
+            if (txt != "Enter" && !DgStockCourant.Columns[Col].ReadOnly)
             {
                 if (DgStockCourant.Rows[Row].Cells[Col].Value != null)
                 {
@@ -879,7 +879,7 @@ namespace ZENVETO
 
         private void BtnBksp_Click(object sender, EventArgs e)
         {
-            if (DgStockCourant.Rows[Row].Cells[Col].Value != null)
+            if (DgStockCourant.Rows[Row].Cells[Col].Value != null && !DgStockCourant.Columns[Col].ReadOnly)
             {
                 if (DgStockCourant.Rows[Row].Cells[Col].Value.ToString().Length > 0)
                 {

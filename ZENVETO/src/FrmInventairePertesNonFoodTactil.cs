@@ -281,7 +281,7 @@ namespace ZENVETO
         private void BtnBksp_Click(object sender, EventArgs e)
         {
             // Recherche position précédente cellule + curseur editable 
-            if (DgData.Rows[Row].Cells[Col].Value.ToString().Length > 0)
+            if (!DgData.Columns[Col].ReadOnly && DgData.Rows[Row].Cells[Col].Value.ToString().Length > 0)
                 DgData.Rows[Row].Cells[Col].Value = DgData.Rows[Row].Cells[Col].Value.ToString().Substring(0, DgData.Rows[Row].Cells[Col].Value.ToString().Length - 1);
         }
 

@@ -338,11 +338,11 @@ namespace ZENVETO
 
         private void BtnBksp_Click(object sender, EventArgs e)
         {
-            if (DgData.Rows[Row].Cells[Col].Value.ToString().Length > 0)
+            if (!DgData.Columns[Col].ReadOnly && DgData.Rows[Row].Cells[Col].Value.ToString().Length > 0)
             {
 
-                // Works on the text form, so a reloaded 120 becomes "12". It acts on whatever
-                // column was last entered.
+                // Works on the text form, so a reloaded 120 becomes "12". It acts on the last
+                // entered column when that column can be edited.
                 DgData.Rows[Row].Cells[Col].Value = DgData.Rows[Row].Cells[Col].Value.ToString().Substring(0, DgData.Rows[Row].Cells[Col].Value.ToString().Length - 1);
             }
         }
@@ -422,8 +422,9 @@ namespace ZENVETO
         private void BtnKeyEnter_Click(object sender, EventArgs e)
         {
             DgData.EndEdit();
-            // Commits, then moves down one row in the same column.
-            DgData.CurrentCell = DgData[DgData.CurrentCell.ColumnIndex, DgData.CurrentRow.Index + 1];
+            // Commits, then moves down one row in the same column; on the last row it only commits.
+            if (DgData.CurrentRow.Index + 1 < DgData.Rows.Count)
+                DgData.CurrentCell = DgData[DgData.CurrentCell.ColumnIndex, DgData.CurrentRow.Index + 1];
         }
 
         private void BtnSave_Click(object sender, EventArgs e)

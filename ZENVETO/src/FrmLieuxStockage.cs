@@ -135,17 +135,15 @@ namespace ZENVETO
 
         private void BtnAjoutLigneVide_Click(object sender, EventArgs e)
         {
-            // The insert runs outside the try, so if it throws, the click fails before anything is
-            // journaled and the grid is not reloaded.
-            _lieuxStockageService.Insert(new UpsertLieuStockageCommand
-            {
-                Nom = "", Temperature = "0",
-                DateModificationMachine = DateTime.Now,
-                UserModification = MyUser.Nom,
-                ComputerModification = Environment.MachineName
-            });
             try
             {
+                _lieuxStockageService.Insert(new UpsertLieuStockageCommand
+                {
+                    Nom = "", Temperature = "0",
+                    DateModificationMachine = DateTime.Now,
+                    UserModification = MyUser.Nom,
+                    ComputerModification = Environment.MachineName
+                });
                 _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Add Record SUCCESS Of TABLE LIEUX STOCKAGE", Name);
             }
             catch (Exception ex)

@@ -70,9 +70,9 @@ namespace ZENVETO
                 LblColorStatChiffre.Text = chain;
                 // The stored colour string is three zero-padded 3-digit components in R, G, B
                 // order (e.g. "255128000" gives 255,128,0), the same layout LblColorStat_Click
-                // writes; a shorter or non-numeric string throws here and aborts the rest of the
-                // load through the outer catch.
-                LblColorStat.BackColor =  Color.FromArgb(Convert.ToInt32(chain.Substring(0, 3)), Convert.ToInt32(chain.Substring(3, 3)), Convert.ToInt32(chain.Substring(6, 3)));
+                // writes. No colour chosen yet is saved blank, and leaves the label as it is.
+                if (!string.IsNullOrWhiteSpace(chain))
+                    LblColorStat.BackColor =  Color.FromArgb(Convert.ToInt32(chain.Substring(0, 3)), Convert.ToInt32(chain.Substring(3, 3)), Convert.ToInt32(chain.Substring(6, 3)));
 
                 CbBlocageCommandesSites.Text = _parametresGeneraux.BlockageCommandesSites;
                 CbBlocageCommandesSitesJour.Text = _parametresGeneraux.BlockageCommandesSitesJour;

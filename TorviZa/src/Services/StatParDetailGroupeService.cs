@@ -191,9 +191,7 @@ public class StatParDetailGroupeService : IStatParDetailGroupeService
 
     public IEnumerable<ArticleValueModel> GroupPertesByArticleActif(int groupeId, int siteId, DateTime startDate, DateTime endDate)
     {
-        // Calls the same repository query as the non-active variant, so both methods return
-        // identical results.
-        var groupes = _perteRepository.GetByGroupeIdAndDate(groupeId, siteId, startDate,endDate).GroupBy(a => new
+        var groupes = _perteRepository.GetByGroupeIdAndDateActif(groupeId, siteId, startDate,endDate).GroupBy(a => new
         {
             a.PerIdArticle
         });
