@@ -100,6 +100,17 @@ public class RecipeTests : IDisposable
         // A second box, saved again, is in the packaging total on screen and stored.
         EditCell(emballages, 0, "Quantite", Number(2m));
         Assert.Equal("0,70", Session.Find<Label>(form, "LblTotalLogistique").Text);
+        // The recipe's cost counts the packaging once, whether or not the cost includes it.
+        var cout = Session.Find<Label>(form, "LblPrixCalculeRecettePourUnGramme");
+        Assert.Equal("4,33", cout.Text);
+        TorviZa.GlobalVar.InclureLogistiqueDansCost = true;
+        try
+        {
+            EditCell(emballages, 0, "Quantite", Number(3m));
+            EditCell(emballages, 0, "Quantite", Number(2m));
+            Assert.Equal("4,33", cout.Text);
+        }
+        finally { TorviZa.GlobalVar.InclureLogistiqueDansCost = false; }
         ToolItem(form, "BtnSave").PerformClick();
         Pump();
         Assert.Equal(0.70m, Get<IFicheTechniqueService>(provider).GetById(saved.Id).FitPrixTotalLogistique);
@@ -341,15 +352,17 @@ public class RecipeTests : IDisposable
         Assert.Equal(HorizontalAlignment.Center, texte.SelectionAlignment);
 
         var pages = 0;
+        var numbered = 0;
         var document = (System.Drawing.Printing.PrintDocument)typeof(UCWriterX).GetField("MyDocumentToPrint", BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(writer);
-        document.PrintPage += (_, _) => pages++;
+        var page = typeof(UCWriterX).GetField("Page", BindingFlags.Instance | BindingFlags.NonPublic)!;
+        document.PrintPage += (_, _) => { pages++; numbered = (int)page.GetValue(writer) - 1; }; // the note's one page, the last, is numbered too
         // After the preview the printer choice comes back; Escape prints nothing more.
         Modal<FrmPrinterChoice>(() => ToolItem(writer, "BtnPrintDoc").PerformClick(), (choice, fois) =>
         {
             if (fois == 0) ChoosePreview(choice);
             else Key(Session.Find<ListBox>(choice, "LbPrinter"), Keys.Escape);
         }, 2);
-        Assert.True(pages > 0);
+        Assert.Equal((1, 1), (pages, numbered));
 
         Answering(() => ToolItem(form, "BtnSave").PerformClick());
         var note = new RichTextBox { Rtf = Get<IFicheTechniqueService>(provider).GetById(id).FitNoteRecette };

@@ -273,21 +273,18 @@ namespace ZENVETO
             // one stopped.
             this._prochainCaractere = this.TxtMainText.Print(this._prochainCaractere, TxtMainText.TextLength, e);
 
-            // Footer, page number and HasMorePages are set only while text remains; leaving
-            // HasMorePages false ends the job.
-            if (this._prochainCaractere < this.TxtMainText.TextLength)
-            {
-                fmt.Alignment = StringAlignment.Center;
-                // Positions are in hundredths of an inch computed from millimetres: the footer
-                // band starts 290 mm down an A4 page and spans its full 210 mm width.
-                rect = new Rectangle(new Point(MmToP(0), MmToP(290)), new Size(MmToP(210), MmToP(15)));
-                e.Graphics.DrawString(StringBasDePage, font, Brushes.Black, rect, fmt);
-                // **** PAGE **** 
-                rect = new Rectangle(new Point(MmToP(0), MmToP(295)), new Size(MmToP(210), MmToP(15)));
-                e.Graphics.DrawString("Page: " + Page.ToString(), font, Brushes.Black, rect, fmt);
-                this.Page++;
-                e.HasMorePages = true;
-            }
+            // Every page, the last one included, gets the footer and its number; HasMorePages is set
+            // only while text remains, and leaving it false ends the job.
+            fmt.Alignment = StringAlignment.Center;
+            // Positions are in hundredths of an inch computed from millimetres: the footer
+            // band starts 290 mm down an A4 page and spans its full 210 mm width.
+            rect = new Rectangle(new Point(MmToP(0), MmToP(290)), new Size(MmToP(210), MmToP(15)));
+            e.Graphics.DrawString(StringBasDePage, font, Brushes.Black, rect, fmt);
+            // **** PAGE **** 
+            rect = new Rectangle(new Point(MmToP(0), MmToP(295)), new Size(MmToP(210), MmToP(15)));
+            e.Graphics.DrawString("Page: " + Page.ToString(), font, Brushes.Black, rect, fmt);
+            this.Page++;
+            e.HasMorePages = this._prochainCaractere < this.TxtMainText.TextLength;
         }
 
         private void MyDocumentToPrint_BeginPrint(object sender, PrintEventArgs e)

@@ -295,15 +295,16 @@ namespace ZENVETO.Frames
         {
             if (TxtCoeficientPrixDeVente.Text != "" && Convert.ToDecimal(LblTotalQuantite.Text) > 0)
             {
-                // This local value is not used below. The label named "per gram" actually receives
-                // price plus logistics total.
+                // This local value is not used below. The label named "per gram" is the recipe's
+                // cost ("Coût recette"): its price with the logistics, which the total price
+                // already holds when they are included in the cost.
                 decimal _prixUnGramme = Convert.ToDecimal(LblTotalPrix.Text) / Convert.ToDecimal(LblTotalQuantite.Text);
                 // The sale price is total cost times the coefficient. Example: 20.00 × 3 = 60.00.
                 // Logistics are then added on top of the sale price, not multiplied by the
                 // coefficient.
                 LblPrixCalculeFicheTechnique.Text = (Convert.ToDecimal(LblTotalPrix.Text) * Convert.ToDecimal(TxtCoeficientPrixDeVente.Text)).ToString("0.00");
                 LblTotalRecetteAvecLogistique.Text = (Convert.ToDecimal(LblPrixCalculeFicheTechnique.Text) + Convert.ToDecimal(LblTotalLogistique.Text)).ToString("0.00");
-                LblPrixCalculeRecettePourUnGramme.Text = (Convert.ToDecimal(LblTotalPrix.Text) + MyUcLogistique._TotalPrix).ToString("0.00");
+                LblPrixCalculeRecettePourUnGramme.Text = (Convert.ToDecimal(LblTotalPrix.Text) + (GlobalVar.InclureLogistiqueDansCost ? 0 : MyUcLogistique._TotalPrix)).ToString("0.00");
             }
         }
 
