@@ -97,12 +97,16 @@ public class RecipeTests : IDisposable
         Assert.Equal("Sucre semoule, Beurre salé (lait, sel)", fiche.FitEtiquette);
         Assert.Equal(3.625m, fiche.FitPrixTotalIngredients);   // 250 × 0.01 + 750 × 0.0015
         Assert.Equal(0.35m, fiche.FitPrixTotalLogistique);
-        // A second box, saved again, is in the packaging total on screen and stored.
+        // A second box, saved again, is in the packaging total on screen and stored; the totals
+        // are worked out in full while the portions per container are still blank.
+        var portions = Session.Find<TextBox>(form, "TxtNombrePortionsParConteneur");
+        portions.Text = "";
         EditCell(emballages, 0, "Quantite", Number(2m));
         Assert.Equal("0,70", Session.Find<Label>(form, "LblTotalLogistique").Text);
         // The recipe's cost counts the packaging once, whether or not the cost includes it.
         var cout = Session.Find<Label>(form, "LblPrixCalculeRecettePourUnGramme");
         Assert.Equal("4,33", cout.Text);
+        portions.Text = "1";
         TorviZa.GlobalVar.InclureLogistiqueDansCost = true;
         try
         {

@@ -213,6 +213,14 @@ public class SitesSuiteTests
         Session.Find<ComboBox>(form, "CbJourCommande").SelectedItem = jour;
         d.Run(() => Session.Find<Button>(form, "BtnRecherche").PerformClick());
         d.Run(() => Session.Find<Button>(form, "BtnTransfertQuantiteCommandeToLivraison").PerformClick());
+        // The delivered quantity is a whole number: its decimal separator is refused as it is typed.
+        var lignes = Session.Find<DataGridView>(form, "DgCommande");
+        lignes.CurrentCell = lignes.Rows[0].Cells["Livraison"];
+        lignes.BeginEdit(true);
+        var point = new KeyPressEventArgs('.');
+        typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.Invoke(lignes.EditingControl, new object[] { point });
+        Assert.True(point.Handled);
+        lignes.EndEdit();
         var barre = Session.Find<ToolStrip>(form, "ToolStrip1");
         d.Run(() => barre.Items["BtnValider"].PerformClick());
         pdf = SitesSuiteData.NewTempPdf(() => d.RunOpeningPdf(() => barre.Items["BtnPrint"].PerformClick()));

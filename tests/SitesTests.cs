@@ -200,6 +200,13 @@ public class SitesTests
         d.Run(() => liste.CurrentCell = liste.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == site.Id).Cells["Nom"]);
         Assert.Equal(Session.Number(25.00m), Session.Find<TextBox>(form, "TxtCoeficientCalculPrixVenteShop").Text);
         Session.Find<TextBox>(form, "TxtCoeficientCalculPrixVenteShop").Text = Session.Number(10.5m);
+        // A save refused (an order that is not a number) keeps what was typed, to be corrected.
+        var ordre = Session.Find<TextBox>(form, "TxtOrdreAffichage");
+        var ordreSaisi = ordre.Text;
+        ordre.Text = "x";
+        d.Run(() => barre.Items["BtnSave"].PerformClick());
+        Assert.Equal(Session.Number(10.5m), Session.Find<TextBox>(form, "TxtCoeficientCalculPrixVenteShop").Text);
+        ordre.Text = ordreSaisi;
         d.Run(() => barre.Items["BtnSave"].PerformClick());
         form.Close();
         Assert.Equal(10.5m, d.Get<ISiteService>().GetById(site.Id).CoeficientCalculPrixVenteShop);

@@ -481,6 +481,8 @@ namespace ZENVETO
         private void Txt_Edition(object sender, KeyPressEventArgs e)
         {
             _readWriteData.TransformCommaInDecimal(sender, e);
+            // The delivered quantity is stored as a whole number, so no decimal separator is taken.
+            if (e.KeyChar == ',') e.Handled = true;
         }
         private void DgCommande_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {

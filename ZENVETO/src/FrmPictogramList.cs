@@ -173,6 +173,7 @@ public partial class FrmPictogramList : Form
     private void DgImages_DoubleClick(object sender, EventArgs e)
     {
         // Double-click hands the row's key and image to the caller and closes the form.
+        if (DgImages.CurrentRow == null) return;
         Id = Convert.ToInt16(DgImages.CurrentRow.Cells["Id"].Value);
         var stream = new MemoryStream((byte[])DgImages.CurrentRow.Cells["Image"].Value);
         Pictogram = Image.FromStream(stream);
@@ -182,6 +183,7 @@ public partial class FrmPictogramList : Form
     private void DgImages_Click(object sender, EventArgs e)
     {
         // A single click loads the row into the editor and switches to update mode.
+        if (DgImages.CurrentRow == null) return;
         Id = Convert.ToInt16(DgImages.CurrentRow.Cells["Id"].Value);
         TxtNomPictogram.Text = DgImages.CurrentRow.Cells["Nom"].Value.ToString();
         var stream = new MemoryStream((byte[])DgImages.CurrentRow.Cells["Image"].Value);

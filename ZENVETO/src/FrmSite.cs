@@ -143,11 +143,12 @@ namespace ZENVETO
                 // shows the mode the save was attempted in.
                 _readWriteData.WriteJnl(MyUser.Nom, Environment.GetEnvironmentVariable("COMPUTERNAME"), "Save Detail Site Record FAULT of " + LblIdSite.Text + " NewRecord is " + NewRecord + " - " + ex.Message, Name);
                 MessageBox.Show(ex.Message);
+                // The fields keep what was typed, so that it can be corrected and saved again.
+                return;
             }
 
-            // The grid is reloaded whether the save succeeded or failed. Rebinding can change the
-            // current row, and once ProgramLoaded is set this reloads the fields from the grid, so
-            // unsaved edits may be replaced.
+            // The grid is reloaded after a save. Rebinding can change the current row, and once
+            // ProgramLoaded is set this reloads the fields from the grid.
             LoadDataTodataGrid();
         }
         private void LoadDataTodataGrid()

@@ -197,9 +197,9 @@ namespace ZENVETO.Frames
 
                     #region "Calcule Poids Conteneur"
                         // Container weight is the computed total times portions per container.
-                        // Example: 1.2 × 10 = 12. A non-numeric portion count throws here.
-                        if (Convert.ToDecimal(TxtNombrePortionsParConteneur.Text) > 0 & Convert.ToDecimal(LblPoidsTotalCalcule.Text) > 0)
-                            LblPoidsTotalConteneurCalcule.Text = (Convert.ToDecimal(LblPoidsTotalCalcule.Text) * Convert.ToDecimal(TxtNombrePortionsParConteneur.Text)).ToString(GlobalVar.FormatNombreGeneral);
+                        // Example: 1.2 × 10 = 12. A blank or non-numeric portion count leaves it.
+                        if (decimal.TryParse(TxtNombrePortionsParConteneur.Text, out decimal portions) && portions > 0 & Convert.ToDecimal(LblPoidsTotalCalcule.Text) > 0)
+                            LblPoidsTotalConteneurCalcule.Text = (Convert.ToDecimal(LblPoidsTotalCalcule.Text) * portions).ToString(GlobalVar.FormatNombreGeneral);
                     #endregion
 
                     LblTotalPrix.Text = _Totalprix.ToString("0.00");
