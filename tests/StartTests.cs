@@ -301,10 +301,9 @@ public class StartTests
         ClickCell(grid, RowOf(grid, "IdComposant", shop.Articles[1]), "Valeur");
         Touch(Session.Find<Button>(inventory, "BtnKey1"));
         Touch(Session.Find<Button>(inventory, "BtnKey2"));
-        var name = grid.CurrentRow.Cells["NomComposant"];
-        grid.CurrentCell = name; // the arrow's step left, onto the article's name, which the backspace leaves
+        Touch(Session.Find<Button>(inventory, "BtnLeft")); // onto the article's name, which the backspace leaves
         Touch(Session.Find<Button>(inventory, "BtnBksp"));
-        Assert.Equal(shop.Noms[1], name.Value);
+        Assert.Equal(("NomComposant", shop.Noms[1]), (grid.CurrentCell.OwningColumn.Name, grid.CurrentCell.Value));
         ClickCell(grid, grid.Rows.Count - 1, "Valeur"); // on the last row, Enter only commits
         Touch(Session.Find<Button>(inventory, "BtnKeyEnter"));
         Item<ToolStripButton>(inventory, "BtnSave").PerformClick();

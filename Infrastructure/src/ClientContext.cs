@@ -2666,9 +2666,9 @@ public partial class ClientContext : DbContext, IClientContext
 
             entity.Property(e => e.SitstkId).HasColumnName("SITSTK_Id");
             entity.Property(e => e.SitstkComputerModification).IsRequired().HasMaxLength(35).HasColumnName("SITSTK_ComputerModification");
-            // HasDefaultValue takes DateTime.Now.Date once, when the model is built, so the
-            // database default is fixed to that one date and does not move forward with later
-            // inserts.
+            // HasDefaultValue takes DateTime.Now.Date once, when the model is built, but that value
+            // only serves a schema made from the model. An insert that leaves the date unset
+            // leaves the column out, and db/client.sql's own default, CURRENT_DATE, applies.
             entity.Property(e => e.SitstkDateModificationMachine).HasDefaultValue(DateTime.Now.Date).HasColumnType("datetime").HasColumnName("SITSTK_DateModificationMachine");
             entity.Property(e => e.SitstkIdArticle).HasColumnName("SITSTK_IdArticle");
             entity.Property(e => e.SitstkIdSite).HasColumnName("SITSTK_IdSite");

@@ -331,9 +331,9 @@ namespace ZENVETO
                     }
                     break;
                 case "BtnLeft":
-                    // Left stops at the first displayed column. The hidden Id column is never
-                    // reached this way.
-                    if (DgData.CurrentCell.ColumnIndex > DgData.FirstDisplayedCell.ColumnIndex)
+                    // Left stops at the first displayed column, CodeInterne. The hidden Id column is
+                    // never reached this way.
+                    if (DgData.CurrentCell.ColumnIndex > DgData.Columns["CodeInterne"].Index)
                     {
                         DgData.CurrentCell = DgData[DgData.CurrentCell.ColumnIndex - 1, DgData.CurrentRow.Index];
 

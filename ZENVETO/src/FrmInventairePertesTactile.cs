@@ -402,8 +402,8 @@ namespace ZENVETO
                     }
                     break;
                 case "BtnLeft":
-                    // Keyboard(Left) -> check if already on the first column
-                    if (DgData.CurrentCell.ColumnIndex > DgData.FirstDisplayedCell.ColumnIndex)
+                    // Keyboard(Left) -> check if already on the first column (Plu, as IdComposant is hidden)
+                    if (DgData.CurrentCell.ColumnIndex > DgData.Columns["Plu"].Index)
                     {
                         DgData.CurrentCell = DgData[DgData.CurrentCell.ColumnIndex - 1, DgData.CurrentRow.Index];
                     }
